@@ -1,0 +1,16 @@
+using PresentationServices.ViewObjects;
+using TVAMS.DataTranslationServices.DataTranslationObjects;
+using BusinessServices.BusinessRuleServices;
+using TVAMS.Configurations;
+using TVAMS.PresentationServices;
+
+namespace TVAMS.BusinessServices.UCController
+{
+    /// <summary>
+    /// Declares no members, so it adds nothing beyond its name.
+    /// </summary>
+    class UCInputBarcodeCtrl
+    {
+        
+    }
+}

@@ -1,0 +1,12 @@
+namespace DataAccessServices.ADODataProvider
+{
+    /// <summary>
+    /// Summary description for ADOClassObjects.
+    /// </summary>
+    public class ADOdtBAS : SQLConst
+    {
+        public ADOdtBAS()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace DataAccessServices.ADODataProvider
+{
+    public class clsSoldaBexCommon
+    {
+        #region Contructure
+
+        public clsSoldaBexCommon()
+        {
+
+        }
+        #endregion
+    }
+}

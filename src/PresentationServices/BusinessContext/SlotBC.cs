@@ -1,0 +1,6 @@
+namespace TVAMS.PresentationServices.BusinessContext
+{
+    public class SlotBC
+    {
+    }
+}

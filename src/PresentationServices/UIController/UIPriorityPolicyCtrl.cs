@@ -1,0 +1,40 @@
+using TVAMS.BusinessServices.UCController;
+using TVAMS.DataTranslationServices.DataTranslationObjects;
+using TVAMSFrameWork.Inherit_Class;
+using TVAMS.BusinessServices.BusinessObjects;
+using TVAMS.BusinessServices.BusinessRuleServices;
+using TVAMSFrameWork.Base;
+using TVAMS.PresentationServices.ViewObjects;
+using TVAMSFrameWork.Util;
+using DevExpress.XtraGrid.Columns;
+using System.Windows.Forms;
+using TVAMS.UTIL;
+
+namespace TVAMS.PresentationServices.UIController
+{
+    public class UIPriorityPolicyListCtrl : UIListCtrl
+    {
+        public UIPriorityPolicyListCtrl()
+        {
+            _uCCtrl = new UCManagePriorityPolicyCtrl();
+            ObjType = typeof(PriorityPolicyModel);
+            _searchConfigFile = "PriorityPolicy.xml";
+        }
+    }
+
+    class UIPriorityPolicyDetailCtrl : UIDetailCtrl
+    {
+        public UIPriorityPolicyDetailCtrl()
+        {
+            _uCCtrl = new UCManagePriorityPolicyDetailCtrl();
+        }
+    }
+
+    class UIPriorityPolicyCtrl : UIDetailCtrl
+    {
+        public UIPriorityPolicyCtrl()
+        {
+            _uCCtrl = new UCManagePriorityPolicyCtrl();
+        }
+    }
+}

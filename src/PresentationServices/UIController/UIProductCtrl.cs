@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using TVAMS.PresentationServices.ViewObjects;
+using TVAMS.BusinessServices.UCController;
+using TVAMS.BusinessServices.BusinessRuleServices;
+using TVAMS.PresentationServices.Forms;
+
+namespace TVAMS.PresentationServices.UIController
+{
+    /// <summary>
+    /// Detail screen controller backed by the product management control.
+    /// </summary>
+    class UIProductCtrl : UIDetailCtrl
+    {
+        public UIProductCtrl()
+        {
+            _uCCtrl = new UCManageProductCtrl();    
+        }
+        
+    }
+}

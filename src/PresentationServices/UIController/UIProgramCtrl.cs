@@ -1,0 +1,21 @@
+using TVAMS.BusinessServices.UCController;
+using System.Windows.Forms;
+using TVAMS.PresentationServices.ViewObjects;
+using TVAMS.DataTranslationServices.DataTranslationObjects;
+using TVAMS.ServiceInterface;
+using TVAMS.PresentationServices.FormObjects;
+using TVAMS.PresentationServices.UserControls;
+
+namespace TVAMS.PresentationServices.UIController
+{
+    /// <summary>
+    /// Detail screen controller for programs. Its logic lives in UCManageProgramCtrl.
+    /// </summary>
+    class UIProgramCtrl:UIDetailCtrl
+    {
+        public UIProgramCtrl():base()
+        {
+            _uCCtrl = new UCManageProgramCtrl();
+        }
+    }
+}

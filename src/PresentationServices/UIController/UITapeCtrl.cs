@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+using TVAMS.BusinessServices.UCController;
+using TVAMS.DataTranslationServices.DataTranslationObjects;
+using TVAMSFrameWork.Base;
+using TVAMSFrameWork.Inherit_Class;
+using TVAMS.PresentationServices.ViewObjects;
+using TVAMSFrameWork.Util;
+using TVAMS.BusinessServices.BusinessRuleServices;
+using TVAMS.BusinessServices.BusinessObjects;
+
+namespace TVAMS.PresentationServices.UIController
+{
+    class UITapeCtrl : UIDetailCtrl
+    {
+        public UITapeCtrl()
+        {
+            _uCCtrl = new UCManageTapeCtrl();
+        }
+        internal bool RemoveCustomer(Guid id)
+        {
+            return ((UCManageTapeCtrl)_uCCtrl).RemoveCustomer(id);
+        }
+    }
+}

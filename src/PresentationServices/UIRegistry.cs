@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using System.ComponentModel.Design;
+using TVAMS.PresentationServices.UserDefineClass;
+using TVAMS.PresentationServices.Forms;
+using TVAMS.PresentationServices.UserDefineClass.Designers;
+using TVAMS.PresentationServices.UserDefineClass.Editors;
+using TVAMS.PresentationServices.UserDefineClass.GridView;
+using TVAMS.PresentationServices.UserDefineClass.UI;
+
+namespace TVAMS.PresentationServices
+{
+    public partial class UIRegistry
+    {
+        /// <summary>
+        /// Runs every registry step once, in a fixed order; each define method fills one kind of UI
+        /// registration.
+        /// </summary>
+        public static void registerServices()
+        {
+            defineGridViewInfos();
+            defineColumnInfos();
+            defineUserControlsInfos();
+            defineFormInfos();
+            defineReportInfos();
+            defineIntegratedUCInfos();
+            defineUSCInfos();
+        
+        }
+}
+}
