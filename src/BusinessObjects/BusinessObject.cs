@@ -16,6 +16,15 @@ namespace BusinessObjects
 
         protected TVAMS.DataTranslationServices.DataTranslationObjects.ObjectDTO _dtoObj;
 
+        protected BusinessObject()
+        {
+        }
+
+        protected BusinessObject(ObjectDTO dtoObj)
+        {
+            _dtoObj = dtoObj;
+        }
+
         /// <summary>
         /// Get validation errors of the <see cref="BusinessObject"/>
         /// so that the user interface can present them

@@ -197,7 +197,7 @@ namespace DataAccessServices
             if (_numTryToConnect <= MAX_TRY)
             {
                 F1MessageParser.F1MessageParser parser = new F1MessageParser.F1MessageParser();
-                string msg = parser.ParseMsg(ex);
+                string msg = parser.ParseMsg(ex)?.Message;
                 if (msg != null)
                 {
                     StartConnectThread();

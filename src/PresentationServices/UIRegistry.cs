@@ -1,12 +1,7 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.ComponentModel.Design;
-using TVAMS.PresentationServices.UserDefineClass;
 using TVAMS.PresentationServices.Forms;
-using TVAMS.PresentationServices.UserDefineClass.Designers;
-using TVAMS.PresentationServices.UserDefineClass.Editors;
-using TVAMS.PresentationServices.UserDefineClass.GridView;
-using TVAMS.PresentationServices.UserDefineClass.UI;
 
 namespace TVAMS.PresentationServices
 {

@@ -12,7 +12,6 @@ using TVAMS.UTIL;
 using Encryption;
 using System.Windows.Forms;
 using System.IO;
-using TVAMS.Launcher.Updates;
 using System.Management;
 using DevExpress.XtraEditors;
 

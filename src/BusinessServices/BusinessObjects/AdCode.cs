@@ -211,7 +211,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
                     {
                         if (TVAMS.BusinessServices.BusinessRuleServices.AdType_Price.DeleteByID(adType_PriceDTO.ID, ref desc1))
                         {
-                            if (TVAMS.BusinessServices.BusinessRuleServices.SubBlock_Price.DeleteByID(subBlock_PriceDTO.ID.ToString()))
+                            if (TVAMS.BusinessServices.BusinessObjects.SubBlock_Price.DeleteByID(subBlock_PriceDTO.ID.ToString()))
                             {
                                 if (TVAMS.BusinessServices.BusinessRuleServices.Price.DeleteByID(priceDTO.ID, ref desc1))
                                 {
@@ -275,7 +275,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
             else
             {
                 priceDTO = TVAMS.BusinessServices.BusinessRuleServices.Price.GetPriceByID(adCodeDTO.PriceID);
-                subBlock_PriceDTO =  TVAMS.BusinessServices.BusinessRuleServices.SubBlock_Price.GetSubBlock_PricesByID(adCodeDTO.SubBlock_PriceID.ToString());
+                subBlock_PriceDTO =  TVAMS.BusinessServices.BusinessObjects.SubBlock_Price.GetSubBlock_PricesByID(adCodeDTO.SubBlock_PriceID.ToString());
                 subBlock_PriceDTO.FromDate = adCodeDTO.FromDate;
                 subBlock_PriceDTO.ToDate = adCodeDTO.ToDate;
 

@@ -8,7 +8,6 @@ using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.DataTranslationServices.DT;
 using TVAMS.PresentationServices.Forms;
 using TVAMS.Security;
-using Object = BusinessObjects.Object;
 using TVAMS.PresentationServices.ViewObjects;
 
 namespace TVAMS.BusinessServices.BusinessObjects

@@ -5,7 +5,6 @@ using DataAccessServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.DataTranslationServices.DT;
 using System.Collections.Generic;
-using DataAccessServices.DataAccessExceptions;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using System;

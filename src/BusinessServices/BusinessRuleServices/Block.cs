@@ -55,24 +55,24 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             _obj = (BlockDTO)dto;
                        
             this._dtoObj = dto;
-            AddRule(new BusinessObjects.BusinessRules.ValidateRequired("Code", "Mã"));
-            AddRule(new BusinessObjects.BusinessRules.ValidateRequired("Name", "Tên"));
-            AddRule(new BusinessObjects.BusinessRules.ValidateLength("Code", "Mã", 1, 50));
-            AddRule(new BusinessObjects.BusinessRules.ValidateLength("Name", "Tên", 1, 255));
-            AddRule(new BusinessObjects.BusinessRules.ValidateLength("Description", "Mô tả", 0, 255));
-            AddRule(new BusinessObjects.BusinessRules.ValidateRequired("DaySessionID", "Thời gian trong ngày"));
-            AddRule(new BusinessObjects.BusinessRules.ValidateRequired("ChanelID", "Kênh phát sóng"));
-            AddRule(new BusinessObjects.BusinessRules.ValidateRequired("BlockGroupID", "Nhóm block"));
-            AddRule(new BusinessObjects.BusinessRules.ValidateRequired("PriceID", "Giá mặc định"));
-            AddRule(new BusinessObjects.BusinessRules.ValidateRequired("PriorityPolicyID", "Giá ưu tiên mặc đinh"));
-            AddRule(new BusinessObjects.BusinessRules.ValidateRange("MaxBookDuration", "Thời lượng tối đa", 1, 3000, BusinessObjects.BusinessRules.ValidationOperator.GreaterThan, BusinessObjects.BusinessRules.ValidationDataType.Integer));
-            AddRule(new BusinessObjects.BusinessRules.ValidateCompare("ValidFrom", "ValidTo", "Thời gian hiệu lực phải nhỏ hơn thời gian kết thúc", BusinessObjects.BusinessRules.ValidationOperator.LessThan, BusinessObjects.BusinessRules.ValidationDataType.Date));
-            AddRule(new BusinessObjects.BusinessRules.ValidateRange("Discount", "Discount", 0, 100, BusinessObjects.BusinessRules.ValidationOperator.GreaterThan, BusinessObjects.BusinessRules.ValidationDataType.Integer));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("Code", "Mã"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("Name", "Tên"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateLength("Code", "Mã", 1, 50));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateLength("Name", "Tên", 1, 255));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateLength("Description", "Mô tả", 0, 255));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("DaySessionID", "Thời gian trong ngày"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("ChanelID", "Kênh phát sóng"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("BlockGroupID", "Nhóm block"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("PriceID", "Giá mặc định"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("PriorityPolicyID", "Giá ưu tiên mặc đinh"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRange("MaxBookDuration", "Thời lượng tối đa", 1, 3000, global::BusinessObjects.BusinessRules.ValidationOperator.GreaterThan, global::BusinessObjects.BusinessRules.ValidationDataType.Integer));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateCompare("ValidFrom", "ValidTo", "Thời gian hiệu lực phải nhỏ hơn thời gian kết thúc", global::BusinessObjects.BusinessRules.ValidationOperator.LessThan, global::BusinessObjects.BusinessRules.ValidationDataType.Date));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRange("Discount", "Discount", 0, 100, global::BusinessObjects.BusinessRules.ValidationOperator.GreaterThan, global::BusinessObjects.BusinessRules.ValidationDataType.Integer));
             // The duplicate-code check gets the existing block once, here, using the Code the DTO
             // holds now. A later change to Code is checked against that stored result, not a fresh
             // lookup. A null Code makes this constructor throw, because GetBlocksByCol rejects a
             // null value for any column except All.
-            AddRule(new BusinessObjects.BusinessRules.ValidateCode("Code", "ID", "Mã", GetABlockByCol(BlockColumns.Code, _obj.Code)));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateCode("Code", "ID", "Mã", GetABlockByCol(BlockColumns.Code, _obj.Code)));
          }
         /// <summary>
         /// Extract data from an array of string into a collection of BlockDTO
@@ -231,7 +231,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             }
             // The && short-circuits, so the audit record is written only after the row is deleted.
             // The transaction commits only when both succeed.
-            if (BlockDT.DeleteByID(id.ToString()) && SecurityManager.Audit(BusinessObjects.ObjectCommand.Delete, "Block", id, ""))
+            if (BlockDT.DeleteByID(id.ToString()) && SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Delete, "Block", id, ""))
             {
                 DBAccess.CommitTrans();
                 return true;
@@ -268,7 +268,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // transaction. The audit runs only if the insert succeeded. If the name row fails,
                 // all three roll back, and the message is added to ValidationErrors for the
                 // caller.
-                if (BlockDT.Insert(array) && SecurityManager.Audit(BusinessObjects.ObjectCommand.Create, "Block", _obj.ID, ""))
+                if (BlockDT.Insert(array) && SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Create, "Block", _obj.ID, ""))
                 {
                     BlockNamesDTO bnDTO = new BlockNamesDTO();
                     bnDTO.BlockID = _obj.ID;
@@ -310,7 +310,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 string diff = DiffBlocks(_obj, oldBlock);
                 // The result of the audit call is not checked, so it never changes what Update
                 // returns. The audit and the update are not wrapped in a transaction.
-                SecurityManager.Audit(BusinessObjects.ObjectCommand.Update, "Block", oldBlock.ID, diff);
+                SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "Block", oldBlock.ID, diff);
 
                 String[] array = PackToStringArray(this._obj);
                 return BlockDT.UpdateByID(_obj.ID.ToString(), array);

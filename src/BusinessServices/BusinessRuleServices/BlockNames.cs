@@ -115,7 +115,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             DataAccessServices.DBAccess.BeginTrans();
             if (BlockNamesDT.DeleteByID(id.ToString()))
             {
-                if (TVAMS.Security.SecurityManager.Audit(BusinessObjects.ObjectCommand.Delete, "BlockNames", id, ""))
+                if (TVAMS.Security.SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Delete, "BlockNames", id, ""))
                 {
                     DataAccessServices.DBAccess.CommitTrans();
                     return true;
@@ -171,7 +171,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 {
                     // The Create audit is keyed by BlockID, not by the entry's own ID, so every
                     // entry in a block logs under the same key.
-                    if (TVAMS.Security.SecurityManager.Audit(BusinessObjects.ObjectCommand.Create, "Block", _obj.BlockID,""))
+                    if (TVAMS.Security.SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Create, "Block", _obj.BlockID,""))
                     {
                         DataAccessServices.DBAccess.CommitTrans();
                         // Rechaining runs after the commit and opens its own transaction for each
@@ -198,7 +198,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 DataAccessServices.DBAccess.BeginTrans();
                 if (BlockNamesDT.UpdateByID(_obj.ID.ToString(), lst))
                 {
-                    if (TVAMS.Security.SecurityManager.Audit(BusinessObjects.ObjectCommand.Update, "Block", oldObj.BlockID, diff))
+                    if (TVAMS.Security.SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "Block", oldObj.BlockID, diff))
                     {
                         DataAccessServices.DBAccess.CommitTrans();
                         CapNhatTGHieuLuc(_obj.BlockID);
@@ -278,7 +278,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                         String[] lstString = PackToStringArray(lst[i]);
                         DataAccessServices.DBAccess.BeginTrans();
                         if (BlockNamesDT.UpdateByID(lst[i].ID.ToString(), lstString)
-                            && TVAMS.Security.SecurityManager.Audit(BusinessObjects.ObjectCommand.Update, "Block", oldBlockNames.BlockID, diff))
+                            && TVAMS.Security.SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "Block", oldBlockNames.BlockID, diff))
                         {
                             DataAccessServices.DBAccess.CommitTrans();
                             // If the current entry was trimmed, _obj is replaced with the reloaded

@@ -5,7 +5,6 @@ using System.IO;
 using DataAccessServices;
 using DataTranslationServices;
 using BusinessObjects;
-using BusinessServices.BusinessRuleServices.Finder;
 using TVAMS.DataTranslationServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.DataTranslationServices.DT;

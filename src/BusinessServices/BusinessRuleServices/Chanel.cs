@@ -334,7 +334,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             DailyScheduleDTO dailyCDT = DailySchedule.GetDailyScheduleByChanelAndDate(chanel.Code, date);
             if (dailyCDT != null)
             {
-                if (dailyCDT.Status == (int) DailyScheduleStatus.Locked)
+                if (dailyCDT.Status == (int) DailyScheduleDTO.DailyScheduleStatus.Locked)
                 {
                     return true;
                 }

@@ -2,8 +2,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 {
     using System;
     using System.Collections.Generic;
-    using BusinessObjects;
-    using BusinessObjects.BusinessRules;
+    using global::BusinessObjects;
+    using global::BusinessObjects.BusinessRules;
     using DataAccessServices;
     using global::DataTranslationServices;
     using PresentationServices.Forms;

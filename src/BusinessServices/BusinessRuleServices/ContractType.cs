@@ -8,7 +8,6 @@ using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.DataTranslationServices.DT;
 using TVAMS.PresentationServices.Forms;
 using TVAMS.Security;
-using Object = BusinessObjects.Object;
 using System.Collections.Generic;
 
 

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using BusinessObjects;
 using BusinessObjects.BusinessRules;
+using DataTranslationServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.BusinessServices.BusinessObjects;
 using TVAMS.DataTranslationServices.DT;

@@ -4,7 +4,6 @@ using BusinessObjects.BusinessRules;
 using DataAccessServices;
 using DataTranslationServices;
 using TVAMS.PresentationServices.Forms;
-using Object = BusinessObjects.Object;
 using TVAMS.DataTranslationServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.DataTranslationServices.DT;

@@ -8,7 +8,6 @@ using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.Forms;
 using TVAMS.Global;
 using DataTranslationServices;
-using PreconditionException=TVAMS.DataTranslationServices.DT.PreconditionException;
 
 namespace TVAMS.BusinessServices.BusinessRuleServices
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DataAccessServices;
 using DataTranslationServices;
-using DataAccessServices.Interfaces;
 using BusinessObjects;
 using BusinessObjects.BusinessRules;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
@@ -236,7 +235,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 DataAccessServices.DBAccess.BeginTrans();
                 if (PriceDetailDT.Insert(lst))
                 {
-                    if (SecurityManager.Audit(BusinessObjects.ObjectCommand.Create, "PriceDetail", _obj.ID, ""))
+                    if (SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Create, "PriceDetail", _obj.ID, ""))
                     {
                         // Rechaining runs after the insert so the new row is part of the ordered
                         // list and earlier rows get their end dates trimmed to the day before it
@@ -343,7 +342,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             {
                 PriceDetailDTO oldObj = GetAPriceDetailByCol(PriceDetailColumns.ID, _obj.ID.ToString());
                 String diff = DiffPriceDetails(_obj, oldObj);
-                SecurityManager.Audit(BusinessObjects.ObjectCommand.Update, "PriceDetail", oldObj.ID, diff);
+                SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "PriceDetail", oldObj.ID, diff);
                 String[] lst = PackToStringArray(_obj);
                 Boolean result = PriceDetailDT.UpdateByID(_obj.ID.ToString(), lst);
                 if (result)
@@ -421,7 +420,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                         lst[i].ToDate = lst[i + 1].FromDate.AddDays(-1);
                         String diff = DiffPriceDetails(lst[i], oldpriceDetail);
                         String[] lstString = PackToStringArray(lst[i]);
-                        SecurityManager.Audit(BusinessObjects.ObjectCommand.Update, "PriceDetail", oldpriceDetail.ID, diff);
+                        SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "PriceDetail", oldpriceDetail.ID, diff);
                         // When the current object's own row is trimmed, _obj.ToDate is updated
                         // too, so later derived rows copy the new end date.
                         if (PriceDetailDT.UpdateByID(lst[i].ID.ToString(), lstString) && (_obj.ID == lst[i].ID))

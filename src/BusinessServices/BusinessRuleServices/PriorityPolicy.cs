@@ -4,9 +4,7 @@ using System.Collections;
 
 using BusinessObjects;
 using BusinessObjects.BusinessRules;
-using BusinessObjects.UI;
 using DataAccessServices;
-using DataAccessServices.Exceptions;
 
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using DataTranslationServices;

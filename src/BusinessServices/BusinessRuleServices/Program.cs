@@ -1,5 +1,4 @@
 using BusinessObjects;
-using BusinessObjects.PersistenceService;
 using DataTranslationServices;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using DataAccessServices;
@@ -40,15 +39,15 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             _dtoObj = dto;
 
             //Check Required
-            AddRule(new BusinessObjects.BusinessRules.ValidateRequired("Name","Tên"));
-            AddRule(new BusinessObjects.BusinessRules.ValidateRequired("BlockID", "Block"));            
-            AddRule(new BusinessObjects.BusinessRules.ValidateRequired("StartTime", "Thời gian bắt đầu"));
-            AddRule(new BusinessObjects.BusinessRules.ValidateRequired("EndTime", "Thời gian kết thúc"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("Name","Tên"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("BlockID", "Block"));            
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("StartTime", "Thời gian bắt đầu"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("EndTime", "Thời gian kết thúc"));
 
             //Check Length
-            AddRule(new BusinessObjects.BusinessRules.ValidateLength("Code", "Mã", 0, 100));
-            AddRule(new BusinessObjects.BusinessRules.ValidateLength("Name", "Tên", 1, 255));
-            AddRule(new BusinessObjects.BusinessRules.ValidateLength("Description", "Mô tả", 0, 255));            
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateLength("Code", "Mã", 0, 100));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateLength("Name", "Tên", 1, 255));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateLength("Description", "Mô tả", 0, 255));            
         }
 
         /// <summary>
@@ -183,7 +182,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             }
             DataAccessServices.DBAccess.BeginTrans();
             if (ProgramDT.DeleteByID(id.ToString())
-                && SecurityManager.Audit(BusinessObjects.ObjectCommand.Delete, "Program", id, ""))
+                && SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Delete, "Program", id, ""))
             {
                 DataAccessServices.DBAccess.CommitTrans();
                 return true;
@@ -231,7 +230,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // Insert and audit run in a single transaction; short-circuit evaluation skips the
                 // audit when the insert fails, and the rollback then discards both.
                 if (ProgramDT.Insert(paras)
-                    && SecurityManager.Audit(BusinessObjects.ObjectCommand.Create, "Program", _obj.ID , ""))
+                    && SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Create, "Program", _obj.ID , ""))
                 {
                     DataAccessServices.DBAccess.CommitTrans();
                     return true;
@@ -334,7 +333,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // The update and its audit share one transaction, and the audit runs only if the
                 // update succeeded.
                 if (ProgramDT.UpdateByID(_obj.ID.ToString(), paras)
-                    && SecurityManager.Audit(BusinessObjects.ObjectCommand.Update, "Program", oldProgram.ID, diffValues))
+                    && SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "Program", oldProgram.ID, diffValues))
                 {
                     DataAccessServices.DBAccess.CommitTrans();
                     return true;

@@ -8,7 +8,6 @@ using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.Forms;
 using TVAMS.Global;
 using DataTranslationServices;
-using PreconditionException=TVAMS.DataTranslationServices.DT.PreconditionException;
 
 namespace TVAMS.BusinessServices.BusinessRuleServices
 {
@@ -149,6 +148,14 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         {
             return GetAReceiptDetailByCol(ReceiptDetailColumns.ID, id.ToString());
 
+        }
+
+        /// <summary>
+        /// A receipt line has no code, so nothing is found by code.
+        /// </summary>
+        public static ReceiptDetailDTO GetReceiptDetailByCode(string code)
+        {
+            return null;
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Linq;
 using TVAMS.DataTranslationServices.DT;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using DataTranslationServices;
+using BusinessObjects;
 using BusinessObjects.BusinessRules;
 using TVAMS.PresentationServices.Forms;
 

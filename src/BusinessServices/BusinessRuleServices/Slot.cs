@@ -11,6 +11,7 @@ using TVAMS.UTIL;
 using TVAMS.Context;
 using TVAMS.PresentationServices.Forms;
 using Action = TVAMS.Context.Action;
+using DT = TVAMS.DataTranslationServices.DT;
 
 
 namespace TVAMS.BusinessServices.BusinessRuleServices

@@ -10,9 +10,10 @@ using TVAMS.DataTranslationServices.DT;
 using DataTranslationServices;
 using TVAMS.Security;
 using TVAMS.Context;
-using TVAMS.Configurations.DailyScheduleRules;
+using static TVAMS.Configurations.DailyScheduleRules;
 using TVAMS.UTIL;
 using BusinessObjects;
+using Action = TVAMS.Context.Action;
 
 namespace TVAMS.BusinessServices.BusinessRuleServices
 {

@@ -65,12 +65,12 @@ namespace TVAMS.BusinessServices.UCController
             IList<SpotDTO> spots = Spot.GetSpotsOfBookSch(BookSch.ID);
             if (IsGRPBook)
             {
-                IList<SpotDTO> deSpots = Spot.GetDeGRPSpot(BookSch.ID);
+                IList<SpotDTO> deSpots = Spot.GetDeGRPSpot(BookSch.ID, "3.DELIVERY");
                 for (int i = 0; i < deSpots.Count; i++)
                 {
                     spots.Add(deSpots[i]);
                 }
-                IList<SpotDTO> planSpots = Spot.GetPlanGRPSpot(BookSch.ID);
+                IList<SpotDTO> planSpots = Spot.GetPlanGRPSpot(BookSch.ID, "2.PLAN");
                 for (int i = 0; i < planSpots.Count; i++)
                 {
                     spots.Add(planSpots[i]);

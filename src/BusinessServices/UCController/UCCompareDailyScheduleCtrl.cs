@@ -1,8 +1,6 @@
 using BusinessObjects;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using DevExpress.XtraGrid.Columns;
-using TVAMS.Launcher;
-using TVAMS.PresentationServices.ReportsWindow;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.ViewObjects;
 using DevExpress.XtraEditors.Repository;
@@ -11,11 +9,7 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraEditors;
 using TVAMS.BusinessServices.UCController;
 using DevExpress.XtraSplashScreen;
-using TVAMS.Common.ExcelManager;
-using TVAMS.PresentationServices.UserSetting;
-using TVAMS.Common.UserSettings;
 using System.Windows.Forms;
-using System.Transactions;
 using TVAMS.DataTranslationServices.DT;
 using DataAccessServices;
 namespace TVAMS.BusinessServices.UCController

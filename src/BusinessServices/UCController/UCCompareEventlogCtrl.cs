@@ -6,7 +6,6 @@ using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.BusinessServices.BusinessObjects;
 using System.Collections;
 using TVAMS.BusinessServices.BusinessRuleServices;
-using TVAMS.UI;
 
 namespace TVAMS.BusinessServices.UCController
 {

@@ -5,28 +5,18 @@ using DataTranslationServices;
 using DataAccessServices;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using System.Transactions;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.PresentationServices.Forms;
 using System.Windows.Forms;
-using TVAMS.Launcher;
 using TVAMS.BusinessServices.BusinessRuleServices;
-using TVAMS.PresentationServices.UCObjects;
-using TVAMS.PresentationServices.ReportsWindow;
 using DevExpress.XtraGrid.Columns;
 using TVAMS.DataTranslationServices.DT;
 using DevExpress.XtraGrid.Views.Base;
-using TVAMS.BusinessServices.ObjectSearch;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using DevExpress.XtraPivotGrid;
-using TVAMS.PresentationServices.UserSetting;
-using TVAMS.Common.UserSettings;
 using DevExpress.XtraEditors.Repository;
-using TVAMS.Common.ExcelManager;
 using DevExpress.XtraEditors;
-using TVAMS.Common.Public;
 using DevExpress.XtraSplashScreen;
-using MyConstraint;
 
 namespace TVAMS.BusinessServices.UCController
 {

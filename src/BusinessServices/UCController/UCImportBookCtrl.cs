@@ -10,7 +10,6 @@ using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.Context;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.UTIL;
-using TVAMS.VIEW.UserControls;
 
 
 

@@ -1,6 +1,4 @@
-using PresentationServices.ViewObjects;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using BusinessServices.BusinessRuleServices;
 using TVAMS.Configurations;
 using TVAMS.PresentationServices;
 

@@ -8,10 +8,7 @@ using DataAccessServices;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.BusinessServices.BusinessObjects;
 using DataTranslationServices;
-using Utils;
-using TVAMS.Policy;
 using TVAMS.PresentationServices.ViewObjects;
-using TVAMS.Report;
 using TVAMS.Context;
 namespace TVAMS.BusinessServices.UCController
 {

@@ -8,10 +8,7 @@ using DataAccessServices;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.BusinessServices.BusinessObjects;
 using DataTranslationServices;
-using Utils;
-using TVAMS.Policy;
 using TVAMS.PresentationServices.ViewObjects;
-using TVAMS.Report;
 namespace TVAMS.BusinessServices.UCController
 {
     /// <summary>

@@ -6,7 +6,6 @@ using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.PresentationServices.Forms;
 using TVAMS.BusinessServices;
-using TVAMS.PresentationServices.Controls;
 
 
 namespace TVAMS.BusinessServices.UCController

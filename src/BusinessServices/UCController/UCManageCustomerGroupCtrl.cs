@@ -2,17 +2,11 @@ using System;
 using System.Collections.Generic;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMS.Launcher;
 using System.Windows.Forms;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.Security;
-using TVAMS.PresentationServices.UCObjects;
-using TVAMS.Common.UserSettings;
 using DevExpress.XtraPivotGrid;
-using TVAMS.PresentationServices.UserSetting;
 using DevExpress.XtraEditors.Repository;
-using TVAMS.PresentationServices.ReportsWindow;
-using TVAMS.Common.ExcelManager;
 using TVAMS.PresentationServices.Forms;
 
 namespace TVAMS.BusinessServices.UCController

@@ -1045,7 +1045,7 @@ namespace TVAMS.BusinessServices.UCController
         {
             DailyScheduleDTO schdule = DailySchedule.GetDailyScheduleByChanelAndDate(chanelCode, date);
             if (schdule == null) return false;
-            return (schdule.Status == (int)DailyScheduleStatus.Locked);
+            return (schdule.Status == (int)DailyScheduleDTO.DailyScheduleStatus.Locked);
         }
 
 

@@ -30,7 +30,13 @@ namespace TVAMS.BusinessServices.UCController
 
         public abstract Type GetDTOType();
 
-        public abstract ObjectDTO GetByCode(string objCode);
+        /// <summary>
+        /// Entities without a code find nothing by code.
+        /// </summary>
+        public virtual ObjectDTO GetByCode(string objCode)
+        {
+            return null;
+        }
 
         internal virtual bool AddMember(Guid p, Guid ObjID)
         {

@@ -45,6 +45,14 @@ namespace TVAMS.BusinessServices.UCController
             return PriorityPolicyDetail.DeleteByID(SelectedID);
         }
 
+        /// <summary>
+        /// Details are only listed per priority policy, so there is no list of all of them.
+        /// </summary>
+        public override System.Collections.Generic.IList<ObjectDTO> GetDTOList()
+        {
+            return new System.Collections.Generic.List<ObjectDTO>();
+        }
+
         public override ObjectDTO GetByID(System.Guid objID)
         {
             return PriorityPolicyDetail.GetPriorityPolicyDetailByID(objID);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMS.DataAccessServices.ADODataProvider;
 using TVAMS.PresentationServices.Forms;
 using TVAMS.PresentationServices.ViewObjects;
 

@@ -2,7 +2,7 @@ using System;
 
 using DataAccessServices;
 
-namespace TVAMS.DataAccessServices.ADODataProvider
+namespace DataAccessServices.ADODataProvider
 {
     public class ADOVar: DBVar
     {

@@ -7,9 +7,6 @@ using System.Linq;
 using DataAccessServices;
 using System.Data.Common;
 using DataTranslationServices;
-using DataTranslationServices.Properties;
-using DataAccessServices.Util;
-using DataTransferObjects;
 using TVAMS.PresentationServices.Forms;
 
 namespace TVAMS.DataTranslationServices.DT

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using TVAMS.BusinessServices.Domain;
 using DataAccessServices;
-using TVAMS.DataAccessServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.Forms;
 

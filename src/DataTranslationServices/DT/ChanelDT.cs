@@ -1,7 +1,6 @@
 using System;
 using DataAccessServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMS.Library.FrameworkUtilities;
 using DataTranslationServices;
 using System.Collections.Generic;
 using TVAMS.PresentationServices.Forms;

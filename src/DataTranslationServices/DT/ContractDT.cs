@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DataAccessServices;
 using DataTranslationServices;
-using TVAMS.Common;
 
 using TVAMS.PresentationServices.Forms;
 using DevExpress.XtraReports.UI;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using DataAccessServices;
 using DataTranslationServices;
-using DataTranslationServices.BusinessModel;
 
 using TVAMS.PresentationServices.Forms;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using DataAccessServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 
-using TVAMS.Library.FrameworkUtilities;
 using DataTranslationServices;
 
 namespace TVAMS.DataTranslationServices.DT

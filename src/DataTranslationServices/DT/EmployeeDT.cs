@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using DataAccessServices;
 using TVAMS.PresentationServices.Forms;
-using TVAMS.BusinessServices.BE.RDO;
-using TVAMS.ResoureManager;
 using DataTranslationServices;
 
 namespace TVAMS.DataTranslationServices.DT

@@ -2,7 +2,6 @@ using System;
 
 using DataAccessServices;
 using DataTranslationServices;
-using DataTranslationServices.BusinessModel;
 
 namespace TVAMS.DataTranslationServices.DT
 {

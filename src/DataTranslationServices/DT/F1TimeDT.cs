@@ -2,7 +2,6 @@ using System;
 using DataAccessServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 
-using TVAMS.Library.FrameworkUtilities;
 using DataTranslationServices;
 
 namespace TVAMS.DataTranslationServices.DT

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using DataAccessServices;
 using DataTranslationServices;
-using TVAMS.Entity;
 using TVAMS.PresentationServices.Forms;
 
 namespace TVAMS.DataTranslationServices.DT

@@ -119,6 +119,17 @@ namespace TVAMS.DataTranslationServices.DT
 
         }
 
+        /// <summary>
+        /// Tìm theo ghi chú dựa vào từ khóa
+        /// </summary>
+        public static bool Search(string txt, out string[][] table)
+        {
+            string sqlStatement = " SELECT  *  FROM " + TABLE_NAME;
+            txt = DBVar.EscByVarType(txt + '%', DBVar.Type.DBString);
+            sqlStatement += " WHERE " + string.Format(" {0} like {1} ", NOTE, txt);
+            return _dBProvider.DARetrieve(sqlStatement, out table);
+        }
+
         #endregion
     }
 }

@@ -5,7 +5,6 @@ using DataAccessServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.Forms;
 
-using TVAMS.Library.FrameworkUtilities;
 using DataTranslationServices;
 
 namespace TVAMS.DataTranslationServices.DT

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DataTranslationServices;
-using TVAMS.BusinessObjects;
 using TVAMS.PresentationServices.Forms;
 using DataAccessServices;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DataTranslationServices;
-using TVAMS.BusinessObjects;
 using DataAccessServices;
 
 namespace TVAMS.DataTranslationServices.DT

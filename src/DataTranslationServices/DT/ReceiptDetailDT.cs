@@ -91,5 +91,14 @@ namespace TVAMS.DataTranslationServices.DT
                 sqlcmd += " WHERE " + Filter.Substring(0, Filter.Length - 4);
             _dBProvider.DARetrieve(sqlcmd, out table);
         }
+
+        /// <summary>
+        /// The table has no text column to match, so a keyword finds nothing.
+        /// </summary>
+        public static bool Search(string txt, out string[][] table)
+        {
+            table = null;
+            return false;
+        }
     }
 }

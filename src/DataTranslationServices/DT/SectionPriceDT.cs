@@ -95,5 +95,16 @@ namespace TVAMS.DataTranslationServices.DT
                 sqlcmd += " WHERE " + Filter.Substring(0, Filter.Length - 4);
             _dBProvider.DARetrieve(sqlcmd, out table);
         }
+
+        /// <summary>
+        /// Tìm theo ghi chú dựa vào từ khóa
+        /// </summary>
+        public static bool Search(string txt, out string[][] table)
+        {
+            string sqlcmd = " SELECT  *" + " FROM " + TABLE_NAME;
+            txt = DBVar.EscByVarType(txt + '%', DBVar.Type.DBString);
+            sqlcmd += " WHERE " + string.Format(" {0} like {1} ", NOTE, txt);
+            return _dBProvider.DARetrieve(sqlcmd, out table);
+        }
     }
 }

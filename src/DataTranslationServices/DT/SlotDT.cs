@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using DataAccessServices;
 using TVAMS.PresentationServices.Forms;
-using TVAMS.BusinessServices.BE.RDO;
-using TVAMS.ResoureManager;
 using System.Collections;
 using System.Data.OleDb;
 using DataTranslationServices;
 using System.Windows.Forms;
-using TVAMS.Control.Task;
 
 namespace TVAMS.DataTranslationServices.DT
 {

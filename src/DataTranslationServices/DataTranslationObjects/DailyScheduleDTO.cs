@@ -87,6 +87,9 @@ namespace TVAMS.DataTranslationServices.DataTranslationObjects
         
         #endregion
 
-        
+        /// <summary>
+        /// DailySchedule.Status: 0 not scheduled yet; LockThisDate writes 3.
+        /// </summary>
+        public enum DailyScheduleStatus { NOT_READY = 0, Locked = 3 }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using TVAMS.DatabaseService;
 namespace TVAMS.DataTranslationServices.DataTranslationObjects
 {
     /// <summary>

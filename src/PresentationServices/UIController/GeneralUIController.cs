@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMS.PresentationServices.Notification;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.PresentationServices.Forms;
-using TVAMS.PresentationServices.Helper;
 
 using TVAMS.BusinessServices.UCController;
 using TVAMS.BusinessServices;

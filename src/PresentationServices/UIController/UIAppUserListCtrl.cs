@@ -1,17 +1,8 @@
 using System.Windows.Forms;
 using TVAMS.BusinessServices;
-using TVAMS.BusinessServices.TranslationGate;
 using TVAMS.BusinessServices.UCController;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMS.DataTranslationServices.DataValidatorObjects;
-using TVAMS.DataTranslationServices.Interfaces;
-using TVAMS.DataTranslationServices.LogController;
-using TVAMS.DataTranslationServices.SearchProviders;
-using TVAMS.DataTranslationServices.SearchTranslators;
-using TVAMS.PresentationServices.Interfaces;
 using TVAMS.PresentationServices.ViewObjects;
-using TVAMS.BusinessServices.PrintServices;
-using TVAMS.BusinessServices.PrintServices.MyResources;
 using TVAMS.UTIL;
 using DevExpress.XtraReports.UI;
 using TVAMS.DataTranslationServices;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using TVAMS.BusinessServices.UCController;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMSFrameWork.Inherit_Class;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.BusinessServices.BusinessObjects;
 

@@ -1,11 +1,9 @@
 using TVAMS.BusinessServices.UCController;
-using TVAMS.BusinessServices.BusinessCalculationServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.ViewObjects;
 using DevExpress.XtraLayout;
 using System.Windows.Forms;
 using TVAMS.BusinessServices.BusinessObjects;
-using TVAMS.BusinessServices.UnitOfWork;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using DevExpress.XtraNavBar;
 using System.Management;

@@ -1,18 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TVAMS.DataAccessServices.DataAccessObjects;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMS.BusinessServices.BusinessCalculationServices;
 using TVAMS.BusinessServices.UCController;
-using TVAMS.PresentationServices.BusinessContext;
 using System.Windows.Forms;
 using TVAMS.PresentationServices.Forms.DetailFrms;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.BusinessServices.BusinessObjects;
-using TVAMS.BusinessServices.UnitOfWork;
-using TVAMS.DataAccessServices.DataSourceObjects;
 
 namespace TVAMS.PresentationServices.UIController
 {
@@ -33,7 +28,6 @@ namespace TVAMS.PresentationServices.UIController
         private IList<BookingModel> _bookingVOs = new List<BookingModel>();
         private IList<DaySessionDTO> _daySessions = new List<DaySessionDTO>();
         private IList<SlotDTO> _slots = new List<SlotDTO>();
-        private IList<SubBlockBC> _cuts = new List<SubBlockBC>();
         private SlotDTO _slot = null;
         private BookSchedulerDTO _bookScheduler = null;
         private Guid bookSchID;

@@ -8,8 +8,6 @@ using DataAccessServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.BusinessServices.BusinessObjects;
 using TVAMS.UTIL;
-using TVAMS.PresentationServices.Controls;
-using TVAMS.PresentationServices.UIController.ReportController;
 using TVAMS.BusinessServices.UCController;
 
 namespace TVAMS.PresentationServices.UIController
@@ -20,6 +18,12 @@ namespace TVAMS.PresentationServices.UIController
     /// </summary>
     public class UIDailyScheduleOrderCtrl
     {
+        /// <summary>
+        /// What the daily schedule is compared with: nothing (0), a TNS broadcast report (1);
+        /// DailyScheduleListFrm passes 2 for an event log.
+        /// </summary>
+        public enum EventLogStyle { None = 0, TNSReport = 1 }
+
         DateTime _date;
         ChanelDTO _chanel;
 

@@ -1,9 +1,6 @@
 using TVAMS.BusinessServices.UCController;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMSFrameWork.Inherit_Class;
 using TVAMS.PresentationServices.ViewObjects;
-using TVAMSFrameWork.Util;
-using TVAMSFrameWork.Base;
 using System.Windows.Forms;
 
 namespace TVAMS.PresentationServices.UIController

@@ -2,9 +2,6 @@ using TVAMS.BusinessServices.UCController;
 using System.Windows.Forms;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMS.ServiceInterface;
-using TVAMS.PresentationServices.FormObjects;
-using TVAMS.PresentationServices.UserControls;
 
 namespace TVAMS.PresentationServices.UIController
 {

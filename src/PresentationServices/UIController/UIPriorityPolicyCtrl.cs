@@ -1,11 +1,8 @@
 using TVAMS.BusinessServices.UCController;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMSFrameWork.Inherit_Class;
 using TVAMS.BusinessServices.BusinessObjects;
 using TVAMS.BusinessServices.BusinessRuleServices;
-using TVAMSFrameWork.Base;
 using TVAMS.PresentationServices.ViewObjects;
-using TVAMSFrameWork.Util;
 using DevExpress.XtraGrid.Columns;
 using System.Windows.Forms;
 using TVAMS.UTIL;

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using TVAMS.BusinessServices.UCController;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMSFrameWork.Inherit_Class;
-using TVAMSFrameWork.Util;
-using TVAMSFrameWork.Base;
 using TVAMS.PresentationServices.ViewObjects;
 
 namespace TVAMS.PresentationServices.UIController

@@ -1,13 +1,9 @@
 using TVAMS.PresentationServices.ViewObjects;
 using System.Windows.Forms;
-using TVAMS.DataTranslationServices.Interfaces;
-using TVAMS.PresentationServices.Interfaces;
 using TVAMS.UTIL;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.BusinessServices;
-using TVAMS.BusinessServices.PrintServices;
-using TVAMS.BusinessServices.PrintServices.MyResources;
 using TVAMS.BusinessServices.UCController;
 
 namespace TVAMS.PresentationServices.UIController

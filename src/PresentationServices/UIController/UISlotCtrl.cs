@@ -4,10 +4,8 @@ using System.Linq;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.UTIL;
 using System.Collections;
-using TVAMS.UTIL.DataAccessObjects;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.BusinessServices.UCController;
-using TVAMS.PresentationServices.UI.BaseUCs;
 using TVAMS.BusinessServices;
 
 namespace TVAMS.PresentationServices.UIController

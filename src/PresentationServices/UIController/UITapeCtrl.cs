@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using TVAMS.BusinessServices.UCController;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMSFrameWork.Base;
-using TVAMSFrameWork.Inherit_Class;
 using TVAMS.PresentationServices.ViewObjects;
-using TVAMSFrameWork.Util;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.BusinessServices.BusinessObjects;
 

@@ -4,7 +4,6 @@ using TVAMS.BusinessServices.UCController;
 using TVAMS.UTIL;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.DataMapper;
-using TVAMS.PresentationServices.Forms.UCControls;
 using TVAMS.DataTranslationServices.DT;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.PresentationServices.ViewObjects;

@@ -3,7 +3,6 @@ using TVAMS.DataTranslationServices.DataTranslationObjects;
 using DevExpress.XtraEditors;
 using TVAMS.PresentationServices.ViewObjects;
 using System.Windows.Forms;
-using TVAMS.PresentationServices.Utilities;
 using TVAMS.BusinessServices.BusinessObjects;
 using TVAMS.Security;
 using TVAMS.BusinessServices.UCController;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.UTIL;
-using TVAMS.PresentationServices.FormObjects;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using System.Windows.Forms;
 namespace TVAMS.PresentationServices.ViewObjects

@@ -7,7 +7,6 @@ using TVAMS.DataTranslationServices.DT;
 using DataAccessServices;
 using TVAMS.PresentationServices.Forms;
 using TVAMS.PresentationServices.ViewObjects;
-using TVAMS.PresentationServices.Views;
 using TVAMS.Security;
 using DataTranslationServices;
 using System.Xml.Serialization;

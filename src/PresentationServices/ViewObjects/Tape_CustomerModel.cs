@@ -135,6 +135,16 @@ namespace TVAMS.PresentationServices.ViewObjects
         {
             this.ID = id;
         }
+
+        public override string GetCode()
+        {
+            throw new NotSupportedException();
+        }
+
+        public override void SetCode(string code)
+        {
+            throw new NotSupportedException();
+        }
         #endregion
 
     }

@@ -4,9 +4,12 @@ using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.ViewObjects;
 
-namespace TVAMS.BusinessServices.UCController
+namespace TVAMS.PresentationServices.UIController
 {
-    public class UCMappingCtrl
+    /// <summary>
+    /// Links TNS report campaigns to tapes for MappingFrm.
+    /// </summary>
+    public class UIMappingCtrl
     {
         public IList<ObjectDTO> GetProductList()
         {
@@ -16,9 +19,15 @@ namespace TVAMS.BusinessServices.UCController
         /// <summary>
         /// get Từ BusinessRuleServices 
         /// </summary>
-        public IList<ObjectDTO> GetTapeList()
+        public IList<TapeModel> GetTapes()
         {
-            return Tape.GetTapeList();
+            IList<ObjectDTO> list = Tape.GetTapeList();
+            IList<TapeModel> tapes = new List<TapeModel>();
+            for (int i = 0; i < list.Count; i++)
+            {
+                tapes.Add(TapeModel.FromDTO((TapeDTO)list[i]));
+            }
+            return tapes;
         }
 
         private string GetBrandName(string productName, IList<TNSReportModel> items)

@@ -1,0 +1,1081 @@
+-- TVAMS database schema (SQL Server / T-SQL), written from the data layer in src/.
+-- Column order follows each *Columns enum, because the code reads SELECT * / T.* rows by index.
+-- Every ID is a client-generated uniqueidentifier. All other columns allow NULL: the client writes
+-- Guid.Empty as NULL, and the business layer (not the database) checks required fields, duplicate
+-- codes and references before deleting, so there are no UNIQUE or FOREIGN KEY constraints.
+
+CREATE TABLE dbo.[AdType]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [AdTypeGroupID] uniqueidentifier NULL,
+    [AdTypeID] uniqueidentifier NULL,
+    [Discount] smallint NULL,
+    [Description] nvarchar(4000) NULL,
+    [Kind] smallint NULL,
+    [Style] smallint NULL
+)
+GO
+
+CREATE TABLE dbo.[AdType_Price]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [Code] nvarchar(100) NULL,
+    [AdTypeID] uniqueidentifier NULL,
+    [PriceID] uniqueidentifier NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[AppUser]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [UserName] nvarchar(100) NULL,
+    [Password] nvarchar(100) NULL,
+    [ValidFromDate] datetime NULL,
+    [ValidToDate] datetime NULL,
+    [Status] smallint NULL,
+    [Kind] smallint NULL,
+    [EmployeeID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE dbo.[AppUser_Group]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [AppUserID] uniqueidentifier NULL,
+    [GroupID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE dbo.[Audit]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Time] datetime NULL,
+    [AccessedObject] nvarchar(255) NULL,
+    [ObjectID] uniqueidentifier NULL,
+    [Action] smallint NULL,
+    [ResourceID] uniqueidentifier NULL,
+    [UserID] uniqueidentifier NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[BangKeChungTu]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [SoChungTuGhiSo] nvarchar(100) NULL,
+    [MaDoiTuong] nvarchar(100) NULL,
+    [TenDoiTuong] nvarchar(255) NULL,
+    [DienGiai] nvarchar(4000) NULL,
+    [TKNo] nvarchar(100) NULL,
+    [TKCo] nvarchar(100) NULL,
+    [Tien] decimal(18, 2) NULL,
+    [TienNTe] decimal(18, 2) NULL,
+    [MaDoiTuongBuTru] nvarchar(100) NULL,
+    [TenDoiTuongBuTru] nvarchar(255) NULL,
+    [MaHopDong] nvarchar(100) NULL,
+    [TenHopDong] nvarchar(255) NULL,
+    [ThueSuat] decimal(18, 2) NULL,
+    [MaCTu] nvarchar(100) NULL,
+    [NgayCTu] datetime NULL,
+    [SoCTu] nvarchar(100) NULL,
+    [SoSeriVAT] nvarchar(100) NULL,
+    [NgayCTuVAT] datetime NULL,
+    [MaThue] nvarchar(100) NULL,
+    [MaSoThue] nvarchar(100) NULL,
+    [NgayKy] datetime NULL,
+    [NgayKtHD] datetime NULL,
+    [SoCtuVAT] nvarchar(100) NULL
+)
+GO
+
+CREATE TABLE dbo.[Block]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [DaySessionID] uniqueidentifier NULL,
+    [BlockGroupID] uniqueidentifier NULL,
+    [PriorityPolicyID] uniqueidentifier NULL,
+    [PriceID] uniqueidentifier NULL,
+    [PrintedName] nvarchar(255) NULL,
+    [MaxBookDuration] int NULL,
+    [ValidFrom] datetime NULL,
+    [ValidTo] datetime NULL,
+    [Status] smallint NULL,
+    [Discount] smallint NULL,
+    [Description] nvarchar(4000) NULL,
+    [IsGolden] bit NULL,
+    [StartTime] datetime NULL,
+    [EndTime] datetime NULL,
+    [ChanelID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE dbo.[BlockGroup]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [Code] nvarchar(100) NULL,
+    [PrintedName] nvarchar(255) NULL,
+    [Status] smallint NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[BlockNames]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [Description] nvarchar(4000) NULL,
+    [BlockID] uniqueidentifier NULL,
+    [StartDate] datetime NULL,
+    [EndDate] datetime NULL,
+    [StartTime] datetime NULL,
+    [EndTime] datetime NULL
+)
+GO
+
+-- BookScheduler: BookNumber is never written by the code: it stays NULL (read back as 0).
+CREATE TABLE dbo.[BookScheduler]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [TapeID] uniqueidentifier NULL,
+    [ChanelID] uniqueidentifier NULL,
+    [ContractID] uniqueidentifier NULL,
+    [ContractSectionID] uniqueidentifier NULL,
+    [Name] nvarchar(255) NULL,
+    [RegisterDate] datetime NULL,
+    [ValidFrom] datetime NULL,
+    [ValidToDate] datetime NULL,
+    [GPRP] int NULL,
+    [Status] smallint NULL,
+    [Note] nvarchar(4000) NULL,
+    [Code] nvarchar(100) NULL,
+    [JobCodeID] uniqueidentifier NULL,
+    [SpotCount] int NULL,
+    [BookNumber] decimal(18, 0) NULL,
+    [Adjusted] bit NULL,
+    [PrintedCNPS] bit NULL,
+    [UserID] uniqueidentifier NULL,
+    [CreateTime] datetime NULL,
+    [ModifiedTime] datetime NULL,
+    [GRPID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE dbo.[ByMinutes]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Date] datetime NULL,
+    [Timebands] nvarchar(255) NULL,
+    [Programs] nvarchar(255) NULL,
+    [Bprograms] nvarchar(255) NULL,
+    [Rtg] decimal(18, 4) NULL,
+    [Target] nvarchar(255) NULL,
+    [Market] nvarchar(255) NULL,
+    [Channel] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE dbo.[CNPSNO]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Section] nvarchar(100) NULL,
+    [TapeCode] nvarchar(100) NULL,
+    [Time] datetime NULL,
+    [CNPS] nvarchar(100) NULL
+)
+GO
+
+CREATE TABLE dbo.[CUTCopy]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [BlockID] uniqueidentifier NULL,
+    [SubBlockID] uniqueidentifier NULL,
+    [DisplayName] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE dbo.[CUTSplit]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [Order] int NULL,
+    [SubBlockID] uniqueidentifier NULL,
+    [Status] int NULL
+)
+GO
+
+CREATE TABLE dbo.[Chanel]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [Status] smallint NULL,
+    [Description] nvarchar(4000) NULL,
+    [LockSpot] smallint NULL,
+    [LockDays] smallint NULL
+)
+GO
+
+CREATE TABLE dbo.[Configuration]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Description] nvarchar(4000) NULL,
+    [Value] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[Contract]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [CustomerID] uniqueidentifier NULL,
+    [EmployeeID] uniqueidentifier NULL,
+    [BlockID] uniqueidentifier NULL,
+    [ContractTypeID] uniqueidentifier NULL,
+    [SignDate] datetime NULL,
+    [ValidFrom] datetime NULL,
+    [ValidTo] datetime NULL,
+    [SignSource] smallint NULL,
+    [Status] smallint NULL,
+    [Content] nvarchar(4000) NULL,
+    [Description] nvarchar(4000) NULL,
+    [CType] bit NULL
+)
+GO
+
+CREATE TABLE dbo.[ContractSection]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [ContractID] uniqueidentifier NULL,
+    [Status] smallint NULL,
+    [Discount] smallint NULL,
+    [Currency] smallint NULL,
+    [Value] real NULL,
+    [ExcludeValue] real NULL,
+    [ValidFrom] datetime NULL,
+    [ValidTo] datetime NULL,
+    [Type] smallint NULL,
+    [BookPolicy] smallint NULL,
+    [IncomePolicy] smallint NULL,
+    [InvoicePolicy] smallint NULL,
+    [PriorityPolicy] smallint NULL,
+    [InvoiceDay] smallint NULL,
+    [PaymentDay] smallint NULL,
+    [MaxBookSpot] int NULL,
+    [MaxBookValue] int NULL,
+    [MaxBookPriority] int NULL,
+    [MaxPriorityValue] int NULL,
+    [MaxPriorityPercent] int NULL,
+    [MaxGoldenValue] int NULL,
+    [MaxGoldenPercent] int NULL,
+    [Description] nvarchar(4000) NULL,
+    [ContractTypeID] uniqueidentifier NULL,
+    [MaxPrioritySpot] int NULL,
+    [MaxGoldenSpot] int NULL,
+    [CType] bit NULL,
+    [RequestRating] int NULL,
+    [CPRP] int NULL,
+    [MaxGRP] int NULL,
+    [MaxPercent] decimal(18, 2) NULL,
+    [BonusDiscount] decimal(18, 2) NULL,
+    [PriorityDiscount] decimal(18, 2) NULL
+)
+GO
+
+CREATE TABLE dbo.[ContractType]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [ContractSectionID] uniqueidentifier NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[Customer]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [PrintedName] nvarchar(255) NULL,
+    [Address] nvarchar(255) NULL,
+    [Kind] smallint NULL,
+    [Status] smallint NULL,
+    [Phone] varchar(100) NULL,
+    [Fax] varchar(100) NULL,
+    [TaxCode] varchar(50) NULL,
+    [Description] nvarchar(4000) NULL,
+    [CustomerGroupID] uniqueidentifier NULL,
+    [ERPCode] nvarchar(100) NULL
+)
+GO
+
+CREATE TABLE dbo.[CustomerGroup]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [Code] nvarchar(100) NULL,
+    [Status] smallint NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+-- DailySchedule: exactly 5 columns: SELECT * is joined with 3 computed columns read at 5-7.
+CREATE TABLE dbo.[DailySchedule]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [ChanelID] uniqueidentifier NULL,
+    [Date] datetime NULL,
+    [Status] int NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[DaySession]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [StartTime] datetime NULL,
+    [EndTime] datetime NULL,
+    [Discount] smallint NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[Employee]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [Address] nvarchar(255) NULL,
+    [Phone] nvarchar(100) NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+-- ForecastGRP: exactly 9 columns: ForecastGRP.* is followed by 4 joined names read at 9-12.
+CREATE TABLE dbo.[ForecastGRP]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [FromDate] datetime NULL,
+    [ToDate] datetime NULL,
+    [ProgramID] uniqueidentifier NULL,
+    [MarketID] uniqueidentifier NULL,
+    [TargetID] uniqueidentifier NULL,
+    [UserID] uniqueidentifier NULL,
+    [Note] nvarchar(4000) NULL,
+    [GRP] decimal(18, 4) NULL
+)
+GO
+
+-- GRP: exactly 15 columns: GRP.* is followed by 2 joined names read at 15-16.
+CREATE TABLE dbo.[GRP]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [TapeID] uniqueidentifier NULL,
+    [ContractSectionID] uniqueidentifier NULL,
+    [RequestGRP] decimal(18, 4) NULL,
+    [GPRP] decimal(18, 4) NULL,
+    [MaxGRP] decimal(18, 4) NULL,
+    [MaxGRPPercent] decimal(18, 2) NULL,
+    [CPRP] decimal(18, 2) NULL,
+    [Note] nvarchar(4000) NULL,
+    [BookMonth] datetime NULL,
+    [PurchaseGRP] decimal(18, 4) NULL,
+    [FromDate] datetime NULL,
+    [ToDate] datetime NULL,
+    [TargetID] uniqueidentifier NULL,
+    [MarketID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE dbo.[Group]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[JobCode]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[Market]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [Note] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[PaidForReceipt]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [ReceiptID] uniqueidentifier NULL,
+    [Paid] decimal(18, 2) NULL,
+    [PaidDate] datetime NULL,
+    [Note] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[PaymentTerm]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [SectionID] uniqueidentifier NULL,
+    [PaymentDate] datetime NULL,
+    [Amount] decimal(18, 2) NULL,
+    [Currency] int NULL
+)
+GO
+
+CREATE TABLE dbo.[Permission]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [PermissionType] int NULL,
+    [ResourceID] uniqueidentifier NULL,
+    [GroupID] uniqueidentifier NULL,
+    [AppUserID] uniqueidentifier NULL,
+    [ValidFrom] datetime NULL,
+    [ValidTo] datetime NULL
+)
+GO
+
+CREATE TABLE dbo.[Playlist]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [FileName] nvarchar(255) NULL,
+    [OnAir] varchar(50) NULL,
+    [In] varchar(50) NULL,
+    [Out] varchar(50) NULL,
+    [Duration] varchar(50) NULL,
+    [Note] nvarchar(4000) NULL,
+    [DatePlaylist] datetime NULL
+)
+GO
+
+CREATE TABLE dbo.[Price]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [Status] smallint NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[PriceDetail]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Unit] int NULL,
+    [PriceType] smallint NULL,
+    [MinDur] int NULL,
+    [MaxDur] int NULL,
+    [Amount] decimal(18, 2) NULL,
+    [AdType_PriceID] uniqueidentifier NULL,
+    [AdType] int NULL,
+    [FromDate] datetime NULL,
+    [ToDate] datetime NULL
+)
+GO
+
+CREATE TABLE dbo.[PriorityPolicy]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [Status] smallint NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[PriorityPolicyDetail]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [PriorityPolicyID] uniqueidentifier NULL,
+    [Name] nvarchar(255) NULL,
+    [SpotPos] char(1) NULL,
+    [Unit] int NULL,
+    [PolicyType] smallint NULL,
+    [AddedPercent] numeric(18, 2) NULL,
+    [AddedValue] int NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[ProductCategory]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [Desciption] nvarchar(4000) NULL
+)
+GO
+
+-- Program: InID is last (SELECT * reads 0-13); ProgramDT.Insert runs "Update Program set Code = InID".
+CREATE TABLE dbo.[Program]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [StartTime] datetime NULL,
+    [EndTime] datetime NULL,
+    [Description] nvarchar(4000) NULL,
+    [BlockID] uniqueidentifier NULL,
+    [Mo] bit NULL,
+    [Tu] bit NULL,
+    [We] bit NULL,
+    [Th] bit NULL,
+    [Fr] bit NULL,
+    [Sa] bit NULL,
+    [Su] bit NULL,
+    [InID] int IDENTITY(1, 1) NOT NULL
+)
+GO
+
+CREATE TABLE dbo.[Promotion]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [ValidFrom] datetime NULL,
+    [ValidTo] datetime NULL,
+    [BlockID] uniqueidentifier NULL,
+    [CustomerID] uniqueidentifier NULL,
+    [Content] nvarchar(4000) NULL,
+    [Style] smallint NULL,
+    [Discount] decimal(18, 2) NULL,
+    [Value] int NULL,
+    [PriorityDiscount] decimal(18, 2) NULL,
+    [AdStyle] smallint NULL,
+    [ContractID] uniqueidentifier NULL,
+    [SectionID] uniqueidentifier NULL,
+    [ProgramID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE dbo.[Receipt]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [ContractID] uniqueidentifier NULL,
+    [Code] nvarchar(100) NULL,
+    [SubCode] nvarchar(100) NULL,
+    [Date] datetime NULL,
+    [Amount] decimal(18, 2) NULL,
+    [ForBook] decimal(18, 2) NULL,
+    [ForPriority] decimal(18, 2) NULL,
+    [PaymentType] smallint NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[ReceiptDetail]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [ReceiptID] uniqueidentifier NULL,
+    [TermID] uniqueidentifier NULL,
+    [Amount] decimal(18, 2) NULL
+)
+GO
+
+CREATE TABLE dbo.[Resource]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [Description] nvarchar(4000) NULL,
+    [Type] int NULL
+)
+GO
+
+CREATE TABLE dbo.[Rule]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [Conditional] nvarchar(4000) NULL,
+    [ValidFrom] datetime NULL,
+    [ValidTo] datetime NULL,
+    [Group] nvarchar(255) NULL,
+    [Note] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[SectionPrice]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [SectionID] uniqueidentifier NULL,
+    [BlockID] uniqueidentifier NULL,
+    [PriceID] uniqueidentifier NULL,
+    [Note] nvarchar(4000) NULL
+)
+GO
+
+CREATE TABLE dbo.[Slot]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [SubBlockID] uniqueidentifier NULL,
+    [PriceID] uniqueidentifier NULL,
+    [PriorityPolicyID] uniqueidentifier NULL,
+    [WeekDay] smallint NULL,
+    [StartDate] datetime NULL,
+    [EndDate] datetime NULL,
+    [IssueDate] datetime NULL,
+    [Description] nvarchar(4000) NULL,
+    [ProgramID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE dbo.[SubBlock]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [PrintedName] nvarchar(255) NULL,
+    [Name] nvarchar(255) NULL,
+    [BlockID] uniqueidentifier NULL,
+    [Order] smallint NULL,
+    [MaxDuration] int NULL,
+    [StartDate] datetime NULL,
+    [EndDate] datetime NULL,
+    [Status] int NULL,
+    [StartTime] datetime NULL,
+    [EndTime] datetime NULL,
+    [PriceID] uniqueidentifier NULL,
+    [PriorityPolicyID] uniqueidentifier NULL,
+    [Description] nvarchar(4000) NULL
+)
+GO
+
+-- Tape: always selected with explicit column lists; order follows TapeColumns 0-10, then the rest.
+CREATE TABLE dbo.[Tape]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Duration] int NULL,
+    [Status] smallint NULL,
+    [ValidFrom] datetime NULL,
+    [ValidTo] datetime NULL,
+    [ProductID] uniqueidentifier NULL,
+    [AddTypeID] uniqueidentifier NULL,
+    [Description] nvarchar(4000) NULL,
+    [CustomerID] uniqueidentifier NULL,
+    [Name] nvarchar(255) NULL,
+    [UserID] uniqueidentifier NULL,
+    [Campaign] nvarchar(255) NULL,
+    [ModifiedTime] datetime NULL,
+    [ApprovedDate] datetime NULL,
+    [IsAllowGolden] bit NULL,
+    [IsAllowPriority] bit NULL
+)
+GO
+
+CREATE TABLE dbo.[Tape_Customer]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [TapeID] uniqueidentifier NULL,
+    [CustomerID] uniqueidentifier NULL,
+    [FromDate] datetime NULL,
+    [ToDate] datetime NULL
+)
+GO
+
+-- Spot: no DT class in the tree; SpotColumns order. BookScheudlerID and Policty are spelled as in the code.
+CREATE TABLE dbo.[Spot]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [BookScheudlerID] uniqueidentifier NULL,
+    [SlotID] uniqueidentifier NULL,
+    [BookDate] datetime NULL,
+    [Position] char(1) NULL,
+    [Ord] smallint NULL,
+    [Note] nvarchar(4000) NULL,
+    [Amount] decimal(18, 2) NULL,
+    [PriorityAmount] decimal(18, 2) NULL,
+    [IsBroadcast] bit NULL,
+    [Status] smallint NULL,
+    [ScheduleTime] datetime NULL,
+    [BroadcastTime] datetime NULL,
+    [Policty] smallint NULL,
+    [Priority] smallint NULL,
+    [Pending] bit NULL,
+    [GPRP] decimal(18, 4) NULL,
+    [CUTSplitID] uniqueidentifier NULL,
+    [Color] nvarchar(255) NULL
+)
+GO
+
+-- Product: no DT class in the tree; ProductColumns order.
+CREATE TABLE dbo.[Product]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [ProductCategoryID] uniqueidentifier NULL,
+    [Code] varchar(100) NULL,
+    [Description] nvarchar(4000) NULL,
+    [BrandName] nvarchar(255) NULL,
+    [Name] nvarchar(255) NULL
+)
+GO
+
+-- Quota: no DT class in the tree; QuotaColumns order.
+CREATE TABLE dbo.[Quota]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Code] nvarchar(100) NULL,
+    [Name] nvarchar(255) NULL,
+    [CustomerID] uniqueidentifier NULL,
+    [BlockID] uniqueidentifier NULL,
+    [StartTime] datetime NULL,
+    [EndTime] datetime NULL,
+    [GoldenPercent] decimal(18, 2) NULL,
+    [GoldenSpot] int NULL,
+    [PriorityPercent] decimal(18, 2) NULL,
+    [PrioritySpot] int NULL,
+    [Description] nvarchar(4000) NULL,
+    [Status] smallint NULL,
+    [Discount] decimal(18, 2) NULL,
+    [GoldenPercentBL] decimal(18, 2) NULL,
+    [PriorityPercentBL] decimal(18, 2) NULL
+)
+GO
+
+-- Target: no DT class in the tree; TargetColumns order.
+CREATE TABLE dbo.[Target]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [Note] nvarchar(4000) NULL
+)
+GO
+
+-- SubBlock_Price: no DT class in the tree; SubBlock_PriceColumns order.
+CREATE TABLE dbo.[SubBlock_Price]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [FromDate] datetime NULL,
+    [ToDate] datetime NULL,
+    [SubBlockID] uniqueidentifier NULL,
+    [PriceID] uniqueidentifier NULL
+)
+GO
+
+-- Promotion_ContractSection: the code inserts (PromotionID, ContractSectionID) only; no ID column.
+CREATE TABLE dbo.[Promotion_ContractSection]
+(
+    [PromotionID] uniqueidentifier NOT NULL,
+    [ContractSectionID] uniqueidentifier NOT NULL,
+    PRIMARY KEY ([PromotionID], [ContractSectionID])
+)
+GO
+
+-- Promotion_Program: the code inserts (PromotionID, ProgramID) only; no ID column.
+CREATE TABLE dbo.[Promotion_Program]
+(
+    [PromotionID] uniqueidentifier NOT NULL,
+    [ProgramID] uniqueidentifier NOT NULL,
+    PRIMARY KEY ([PromotionID], [ProgramID])
+)
+GO
+
+-- Promotion_Customer: the code inserts (PromotionID, CustomerID) only; no ID column.
+CREATE TABLE dbo.[Promotion_Customer]
+(
+    [PromotionID] uniqueidentifier NOT NULL,
+    [CustomerID] uniqueidentifier NOT NULL,
+    PRIMARY KEY ([PromotionID], [CustomerID])
+)
+GO
+
+-- StdDuration: read only (vwTape, ReportFilterFrm.3): a tape of MinDur < Duration <= MaxDur counts Ratio 30 s spots.
+CREATE TABLE dbo.[StdDuration]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [MinDur] int NULL,
+    [MaxDur] int NULL,
+    [Ratio] numeric(18, 2) NULL
+)
+GO
+
+-- Andi: read only ("select * from Andi where [AirDate] ..." shown as is); only AirDate is known.
+CREATE TABLE dbo.[Andi]
+(
+    [ID] uniqueidentifier NOT NULL PRIMARY KEY,
+    [AirDate] datetime NULL
+)
+GO
+-- Scalar functions used by the report SQL.
+
+-- Total discount in percent from a contract section's discount and a promotion's discount
+-- (reports compute net = gross * (100 - GetDiscount(...)) / 100). A missing promotion counts as 0;
+-- the sum is capped at 100.
+CREATE FUNCTION dbo.GetDiscount(@SectionDiscount decimal(18, 2), @PromotionDiscount decimal(18, 2))
+RETURNS decimal(18, 2)
+AS
+BEGIN
+    RETURN (CASE WHEN ISNULL(@SectionDiscount, 0) + ISNULL(@PromotionDiscount, 0) > 100 THEN 100
+                 ELSE ISNULL(@SectionDiscount, 0) + ISNULL(@PromotionDiscount, 0) END)
+END
+GO
+
+-- An amount shown in a report for user @UserID and contract @ContractID; @Kind is 1 for gross
+-- amounts and prices, 0 for discounts and net totals. Returns the amount as a decimal (reports
+-- unbox the result with (decimal)). No masking by user rights is done here.
+CREATE FUNCTION dbo.ToMoney(@UserID uniqueidentifier, @ContractID uniqueidentifier, @Amount decimal(38, 6), @Kind int)
+RETURNS decimal(38, 4)
+AS
+BEGIN
+    RETURN (CAST(@Amount AS decimal(38, 4)))
+END
+GO
+
+-- Vietnamese name of the weekday of a date (1900-01-01 was a Monday; independent of SET DATEFIRST).
+CREATE FUNCTION dbo.myWeekDay(@Date datetime)
+RETURNS nvarchar(20)
+AS
+BEGIN
+    RETURN (CASE (DATEDIFF(day, '1900-01-01', @Date) % 7 + 7) % 7
+                WHEN 0 THEN N'Thứ hai'
+                WHEN 1 THEN N'Thứ ba'
+                WHEN 2 THEN N'Thứ tư'
+                WHEN 3 THEN N'Thứ năm'
+                WHEN 4 THEN N'Thứ sáu'
+                WHEN 5 THEN N'Thứ bảy'
+                ELSE N'Chủ nhật' END)
+END
+GO
+
+-- Quarter (1-4) of a date.
+CREATE FUNCTION dbo.myQuater(@Date datetime)
+RETURNS int
+AS
+BEGIN
+    RETURN ((MONTH(@Date) + 2) / 3)
+END
+GO
+
+-- Vietnamese name of a Slot.WeekDay value (0 = Sunday ... 6 = Saturday, as DayOfWeek).
+CREATE FUNCTION dbo.mySmallIntWeekDay(@WeekDay smallint)
+RETURNS nvarchar(20)
+AS
+BEGIN
+    RETURN (CASE @WeekDay
+                WHEN 0 THEN N'Chủ nhật'
+                WHEN 1 THEN N'Thứ hai'
+                WHEN 2 THEN N'Thứ ba'
+                WHEN 3 THEN N'Thứ tư'
+                WHEN 4 THEN N'Thứ năm'
+                WHEN 5 THEN N'Thứ sáu'
+                WHEN 6 THEN N'Thứ bảy' END)
+END
+GO
+
+-- Effective charge of a spot: 0 = free, 1 = charged. Spot.Policty: 0 follows the contract section,
+-- 1 charged, 2 free, 3 promotional booking (free). ContractSection.BookPolicy: 0 charged, 1 free.
+CREATE FUNCTION dbo.resolvePolicy(@SpotPolicy smallint, @BookPolicy smallint)
+RETURNS int
+AS
+BEGIN
+    RETURN (CASE WHEN @SpotPolicy IN (2, 3) THEN 0
+                 WHEN @SpotPolicy = 0 AND @BookPolicy = 1 THEN 0
+                 ELSE 1 END)
+END
+GO
+
+-- Views read by the report and booking SQL, always joined as
+--   b.S_SubBlockID = bl.SB_ID AND b.SP_BookDate BETWEEN bl.BN_StartDate AND bl.BN_EndDate,
+--   b.BS_ContractSectionID = c.CS_ID, b.BS_TapeID = t.T_ID.
+-- Some queries name view columns unqualified, so names are distinct across the views, except
+-- AT_Style (vwBooking, vwTape) and P_Name (vwTape, vwBlock), which the code always qualifies.
+
+-- One row per spot. Amounts are in thousands (reports multiply by 1000). P_Discount and
+-- P_PriorityDiscount are the largest discounts of the promotions linked to the spot's contract
+-- section (Promotion_ContractSection) that are valid on the spot's date and match the tape's ad
+-- style (AdStyle 9 = all), or 0.
+CREATE VIEW dbo.vwBooking
+AS
+SELECT
+    sp.[ID] AS SP_ID,
+    sp.[BookDate] AS SP_BookDate,
+    sp.[Position] AS SP_Position,
+    sp.[Ord] AS SP_Ord,
+    sp.[Note] AS SP_Note,
+    sp.[Amount] AS SP_Amount,
+    sp.[PriorityAmount] AS SP_PriorityAmount,
+    sp.[IsBroadcast] AS SP_IsBroadcast,
+    sp.[Status] AS SP_Status,
+    sp.[ScheduleTime] AS SP_ScheduleTime,
+    sp.[BroadcastTime] AS SP_BroadcastTime,
+    sp.[Policty] AS SP_Policty,
+    sp.[Policty] AS SP_Policy,
+    sp.[Priority] AS SP_Priority,
+    sp.[Pending] AS SP_Pending,
+    sp.[GPRP] AS SP_GPRP,
+    sp.[Amount] AS SP_GrossAmount,
+    sp.[PriorityAmount] AS SP_GrossPriorityAmount,
+    CASE WHEN sp.[Position] <> 'A' THEN 1 ELSE 0 END AS SP_IsPriority,
+    CASE WHEN dbo.resolvePolicy(sp.[Policty], cs.[BookPolicy]) = 0 THEN 1 ELSE 0 END AS SpotFree,
+    CASE WHEN sp.[Priority] = 2 OR (sp.[Priority] = 0 AND cs.[PriorityPolicy] = 1) THEN 1 ELSE 0 END AS PriorityFree,
+    CASE WHEN sp.[Status] = 4 THEN 1 END AS IsRepaird,
+    sp.[Color] AS Color,
+    s.[ID] AS S_ID,
+    s.[SubBlockID] AS S_SubBlockID,
+    s.[WeekDay] AS S_WeekDay,
+    s.[PriceID] AS S_PriceID,
+    s.[ProgramID] AS S_ProgramID,
+    bs.[ID] AS BS_ID,
+    bs.[Code] AS BS_Code,
+    bs.[ChanelID] AS BS_ChanelID,
+    bs.[ContractSectionID] AS BS_ContractSectionID,
+    bs.[TapeID] AS BS_TapeID,
+    bs.[Note] AS BS_Note,
+    bs.[GPRP] AS BS_GPRP,
+    bs.[UserID] AS BS_UserID,
+    bs.[ValidFrom] AS BS_ValidFrom,
+    bs.[ValidToDate] AS BS_ValidToDate,
+    ISNULL((SELECT MAX(p.[Discount])
+            FROM dbo.[Promotion] p
+                INNER JOIN dbo.[Promotion_ContractSection] pcs ON pcs.[PromotionID] = p.[ID]
+            WHERE pcs.[ContractSectionID] = bs.[ContractSectionID]
+                AND sp.[BookDate] BETWEEN p.[ValidFrom] AND p.[ValidTo]
+                AND (p.[AdStyle] = 9 OR p.[AdStyle] = at.[Style])), 0) AS P_Discount,
+    ISNULL((SELECT MAX(p.[PriorityDiscount])
+            FROM dbo.[Promotion] p
+                INNER JOIN dbo.[Promotion_ContractSection] pcs ON pcs.[PromotionID] = p.[ID]
+            WHERE pcs.[ContractSectionID] = bs.[ContractSectionID]
+                AND sp.[BookDate] BETWEEN p.[ValidFrom] AND p.[ValidTo]
+                AND (p.[AdStyle] = 9 OR p.[AdStyle] = at.[Style])), 0) AS P_PriorityDiscount,
+    at.[Style] AS AT_Style
+FROM dbo.[Spot] sp
+    INNER JOIN dbo.[Slot] s ON sp.[SlotID] = s.[ID]
+    INNER JOIN dbo.[BookScheduler] bs ON sp.[BookScheudlerID] = bs.[ID]
+    LEFT JOIN dbo.[ContractSection] cs ON bs.[ContractSectionID] = cs.[ID]
+    LEFT JOIN dbo.[Tape] t ON bs.[TapeID] = t.[ID]
+    LEFT JOIN dbo.[AdType] at ON t.[AddTypeID] = at.[ID]
+GO
+
+-- One row per contract section, with its contract, contract type, customer and customer group.
+CREATE VIEW dbo.vwContract
+AS
+SELECT
+    c.[ID] AS C_ID,
+    c.[Code] AS C_Code,
+    c.[Content] AS C_Content,
+    c.[CType] AS C_CType,
+    c.[SignSource] AS C_SignSource,
+    c.[BlockID] AS C_BlockID,
+    c.[EmployeeID] AS C_EmployeeID,
+    cs.[ID] AS CS_ID,
+    cs.[Code] AS CS_Code,
+    cs.[Discount] AS CS_Discount,
+    cs.[PriorityDiscount] AS CS_PriorityDiscount,
+    cs.[BonusDiscount] AS CS_BonusDiscount,
+    cs.[BookPolicy] AS CS_BookPolicy,
+    cs.[CPRP] AS CS_CPRP,
+    cs.[CType] AS CS_CType,
+    cs.[ExcludeValue] AS CS_ExcludeValue,
+    cs.[RequestRating] AS CS_RequestRating,
+    cs.[Value] AS CS_Value,
+    cs.[ValidFrom] AS CS_ValidFrom,
+    cs.[ValidTo] AS CS_ValidTo,
+    ct.[Code] AS CT_Code,
+    ct.[Name] AS CT_Name,
+    cus.[ID] AS Cus_ID,
+    cus.[Code] AS Cus_Code,
+    cus.[Name] AS Cus_Name,
+    cus.[PrintedName] AS Cus_PrintedName,
+    cus.[Address] AS Cus_Address,
+    cus.[Phone] AS Cus_Phone,
+    cus.[Fax] AS Cus_Fax,
+    cus.[ERPCode] AS Cus_ERPCode,
+    cg.[Code] AS CG_Code
+FROM dbo.[ContractSection] cs
+    LEFT JOIN dbo.[Contract] c ON cs.[ContractID] = c.[ID]
+    LEFT JOIN dbo.[ContractType] ct ON cs.[ContractTypeID] = ct.[ID]
+    LEFT JOIN dbo.[Customer] cus ON c.[CustomerID] = cus.[ID]
+    LEFT JOIN dbo.[CustomerGroup] cg ON cus.[CustomerGroupID] = cg.[ID]
+GO
+
+-- One row per tape, with its product, ad type and 30 s spot ratio.
+CREATE VIEW dbo.vwTape
+AS
+SELECT
+    t.[ID] AS T_ID,
+    t.[Code] AS T_Code,
+    t.[Name] AS T_Name,
+    t.[Duration] AS T_Duration,
+    t.[Campaign] AS T_Campaign,
+    t.[AddTypeID] AS T_AddTypeID,
+    p.[ID] AS P_ID,
+    p.[Code] AS P_Code,
+    p.[Name] AS P_Name,
+    p.[ProductCategoryID] AS P_ProductCategoryID,
+    p.[BrandName] AS BrandName,
+    at.[Code] AS AT_Code,
+    at.[Name] AS AT_Name,
+    at.[Style] AS AT_Style,
+    std.[Ratio] AS STD_Spot30Ratio
+FROM dbo.[Tape] t
+    LEFT JOIN dbo.[Product] p ON t.[ProductID] = p.[ID]
+    LEFT JOIN dbo.[AdType] at ON t.[AddTypeID] = at.[ID]
+    LEFT JOIN dbo.[StdDuration] std ON std.[MinDur] < t.[Duration] AND t.[Duration] <= std.[MaxDur]
+GO
+
+-- One row per Block x BlockNames x SubBlock. BN_BroadcastTime is 'HH:mm-HH:mm'; P_Name is the
+-- block's price list name.
+CREATE VIEW dbo.vwBlock
+AS
+SELECT
+    b.[ID] AS B_ID,
+    b.[Code] AS B_Code,
+    b.[Name] AS B_Name,
+    b.[PrintedName] AS B_PrintedName,
+    b.[DaySessionID] AS B_DaySessionID,
+    b.[Status] AS B_Status,
+    b.[StartTime] AS B_StartTime,
+    b.[EndTime] AS B_EndTime,
+    b.[MaxBookDuration] AS B_MaxBookDuration,
+    bg.[Code] AS BG_Code,
+    bg.[Name] AS BG_Name,
+    bg.[PrintedName] AS BG_PrintedName,
+    bn.[ID] AS BN_ID,
+    bn.[Name] AS BN_Name,
+    bn.[StartDate] AS BN_StartDate,
+    bn.[EndDate] AS BN_EndDate,
+    bn.[StartTime] AS BN_StartTime,
+    bn.[EndTime] AS BN_EndTime,
+    CONVERT(varchar(5), bn.[StartTime], 14) + '-' + CONVERT(varchar(5), bn.[EndTime], 14) AS BN_BroadcastTime,
+    sb.[ID] AS SB_ID,
+    sb.[Name] AS SB_Name,
+    sb.[PrintedName] AS SB_PrintedName,
+    sb.[Order] AS SB_Order,
+    sb.[MaxDuration] AS SB_MaxDuration,
+    sb.[StartTime] AS SB_StartTime,
+    pr.[Name] AS P_Name
+FROM dbo.[Block] b
+    INNER JOIN dbo.[SubBlock] sb ON sb.[BlockID] = b.[ID]
+    LEFT JOIN dbo.[BlockNames] bn ON bn.[BlockID] = b.[ID]
+    LEFT JOIN dbo.[BlockGroup] bg ON b.[BlockGroupID] = bg.[ID]
+    LEFT JOIN dbo.[Price] pr ON b.[PriceID] = pr.[ID]
+GO
+
+-- The first account. Password = Security/Encrypter.Hash("admin") = Base64(MD5(UTF-8 "admin")).
+-- SecurityManager gives the user named "Administrator" every right; Kind 2 is "Quản trị viên",
+-- Status 1 is "Kích hoạt". No employee is linked.
+INSERT INTO dbo.[AppUser] ([ID], [UserName], [Password], [ValidFromDate], [ValidToDate], [Status], [Kind], [EmployeeID])
+VALUES ('0130ed11-aa3a-4168-a410-caf5f1053777', N'Administrator', N'ISMvKXpXpadDiUoOSoAfww==',
+    '2026-01-01 00:00:00', '2036-12-31 00:00:00', 1, 2, NULL)
+GO

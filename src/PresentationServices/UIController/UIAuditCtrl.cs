@@ -1,0 +1,10 @@
+namespace TVAMS.PresentationServices.UIController
+{
+    public class UIAuditCtrl : UIDetailCtrl
+    {
+        public UIAuditCtrl()
+        {
+            _uCCtrl = new TVAMS.BusinessServices.UCController.UCManageAuditCtrl();
+        }
+    }
+}
