@@ -5,16 +5,12 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using TVAMS.Context;
 using TVAMS.Configurations;
-using TVAMS.BussinessLogic;
-using TVAMS.BussinessLogic.ListObjectsForView;
-using TVAMS.BussinessLogic.Exceptions;
 using TVAMS.PresentationServices.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraEditors;
 using TVAMS.Security;
-using TVAMS.Launcher;
 using System.Deployment.Application;
 
 namespace TVAMS

@@ -1,16 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TVAMS.Configuration;
-using TVAMS.Launcher.Security;
 using TVAMS.PresentationServices.Forms;
 using TVAMS.PresentationServices.Forms.DetailFrms;
 using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.Forms.OtherFrms;
-using TVAMS.Services.Exceptions;
-using TVAMS.Services.Properties;
-using TVAMS.Tools;
-using TVAMS.Tools.Security;
 using TVAMS.Security;
 using F1Configuration;
 

@@ -4,7 +4,6 @@ using TVAMS.Context;
 using TVAMS.Properties;
 using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.Forms.OtherFrms;
-using TVAMS.Core.Utils;
 
 namespace TVAMS
 {

@@ -3,15 +3,9 @@ using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
 
-using TVAMS.TVBusinessLogicLayer;
-using TVAMS.TVBusinessLogicLayer.DataTransferObjects;
-using TVAMS.BaseCommon;
-using TVAMS.TVShared;
-using TVAMS.LauncherServices;
 using TVAMS.PresentationServices;
 using TVAMS.PresentationServices.Forms;
 using TVAMS.PresentationServices.Forms.DetailFrms;
-using TVAMS.Utilities.TaskThreading;
 
 using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;

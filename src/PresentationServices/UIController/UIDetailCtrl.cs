@@ -73,7 +73,7 @@ namespace TVAMS.PresentationServices.UIController
                     ObjectDTO dto = _uCCtrl.GetByID(_objID);
                     if (dto != null)
                     {
-                        _currentBook = ((BookSchedulerDTO)dto);
+                        _currentBook = dto as BookSchedulerDTO;
                         _objModel = Mapper.FromDTO(dto);
                     }
                     else

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using TVAMS.PresentationServices.UIController;
-using TVAMS.PresentationServices.UIInterfaces;
 using TVAMS.PresentationServices.ViewObjects;
 using DevExpress.XtraEditors;
 using TVAMS.DataTranslationServices.DataTranslationObjects;

@@ -6,25 +6,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
-using TVAMS.DataAccessServices.DAO.ContractManagement;
-using TVAMS.DataAccessServices.DAO.DataTranslationObjects.ContractManagement;
-using TVAMS.DataTranslationServices.DataTranslationObjects.ContractManagement;
-using TVAMS.GlobalObjects;
-using TVAMS.PresentationServices.Forms.Dictionaries;
 using TVAMS.PresentationServices.UIController;
-using TVAMS.Localization;
 using TVAMS.PresentationServices.Forms.ListFrms;
-using TVAMS.PresentationServices.UIController.DisplayController;
-using TVAMS.PresentationServices.UserControls;
-using TVAMS.PresentationServices.UserControls.ContractManagements;
 using TVAMS.Context;
-using TVAMS.DataAccessServices;
 using TVAMS.PresentationServices.ViewObjects;
-using TVAMS.PresentationServices.UserControls.DefaultForms;
-using TVAMS.DataAccessServices.DAO;
 using System.Collections;
 using TVAMS.BusinessServices;
-using TVAMS.PresentationServices.DefaultCommands;
 
 namespace TVAMS.PresentationServices.Forms.DetailFrms
 {

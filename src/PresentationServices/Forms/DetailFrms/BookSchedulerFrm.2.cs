@@ -12,7 +12,6 @@ using TVAMS.PresentationServices.UIController;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.PresentationServices.Forms.OtherFrms;
 using DevExpress.XtraEditors;
-using TVAMS.PresentationServices.Forms.ReportFrms;
 using System.Drawing.Drawing2D;
 using TVAMS.UTIL;
 using System.Collections;

@@ -4,28 +4,19 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using TVAMS.Configurations;
-using TVAMS.DataAccessServices.DAO;
-using TVAMS.DataAccessServices.DAO.ContractManagement;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
-using TVAMS.GlobalObjects;
-using TVAMS.Localization;
 using TVAMS.PresentationServices.Forms.BookingFrms;
 using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.Forms.OtherFrms;
 using TVAMS.PresentationServices.UIController;
-using TVAMS.PresentationServices.UIController.DisplayController;
-using TVAMS.PresentationServices.UserControls;
-using TVAMS.PresentationServices.UserControls.DefaultForms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using TVAMS.Context;
 using TVAMS.BusinessServices.BusinessRuleServices;
-using TVAMS.PresentationServices.DefaultCommands;
 using TVAMS.BusinessServices;
 using TVAMS.DataTranslationServices;
-using TVAMS.DataAccessServices;
 using DevExpress.XtraGrid;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.PresentationServices.Forms;
@@ -46,7 +37,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
 			SpotDTO spot = (SpotDTO)this.listBox_Spots.Items[e.Index];
 			// The weekend-slot brush is the fallback that GetBrushByStatus may return unchanged.
 			HatchBrush spotBrush = this._weekendSlotBrush;
-			spotBrush = base.GetBrushByStatus(spot.Status, false, spotBrush);
+			spotBrush = this.GetBrushByStatus(spot.Status, false, spotBrush);
 			// Status 0 is drawn in plain black; every other status uses the brush chosen for it.
 			if (spot.Status == 0)
 			{
@@ -113,7 +104,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
 				Guid spotID = (spot != null) ? spot.ID : Guid.Empty;
 				this._dailyFrm.Display(this.Date, this._uICtrl.Chanel, spotID);
 				// Repaints the current slot's row after the daily form has been used.
-				base.InvalidateRow(this.SubBlockName);
+				this.InvalidateRow(this.SubBlockName);
 			}
 		}
 
@@ -132,7 +123,11 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
 					FilterName = this._uICtrl.Booking[i].SubBlockName
 				});
 			}
-			frm.ShowDialog();
+			// Cancelling, or ticking no CUT, leaves the current filter as it is.
+			if (frm.ShowDialog() != DialogResult.OK || frm.GetSelecteds().Count == 0)
+			{
+				return;
+			}
 			string filter = "";
 			for (int k = 0; k < frm.GetSelecteds().Count; k++)
 			{
@@ -163,7 +158,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
 			this.listBox_Spots.Visible = false;
 			this.labelControl_PriorityPercent.Text = "";
 			this._showDailySchedule = BookRules.Settings.ShowDailySchedule;
-			this.gridView_Spot.KeyDown += base.CopySpotsEvent;
+			this.gridView_Spot.KeyDown += this.CopySpotsEvent;
 			// Preselects the first report so the print button always has a choice.
 			this.comboBox_Reports.SelectedIndex = 0;
 		}

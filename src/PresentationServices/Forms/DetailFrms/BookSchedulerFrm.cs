@@ -6,15 +6,11 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using TVAMS.Context;
 using TVAMS.Global;
-using TVAMS.Global.Enums;
-using TVAMS.Launcher;
 using TVAMS.PresentationServices.Forms.BookingFrms;
 using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.Forms.OtherFrms;
-using TVAMS.PresentationServices.PresentationUtility;
 using TVAMS.PresentationServices.UIController;
 using TVAMS.PresentationServices.ViewObjects;
-using TVAMS.ServiceProxy.ContractService;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.BusinessServices.UCController;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
@@ -570,6 +566,11 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             _uICtrl = new UIBookingCtrl(spotID, true);
             _spotID = spotID;
             _cut = CUT;
+            // Loads the spot's booking schedule (header, security and spot grid) before showing
+            // it; DetailFrm's Display is called directly so a modal subclass does not show twice.
+            base.Display(_uICtrl.BookSchedulerObj.ID);
+            if (IsDisposed || !_permission.CanRead)
+                return;
             ShowDialog();
         }
         private void DetailBookingFrm_Load(object sender, EventArgs e)

@@ -8,7 +8,6 @@ using TVAMS.DataMapper;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.Forms.OtherFrms;
 using TVAMS.PresentationServices.Forms.UserControls;
-using TVAMS.PresentationServices.Presenters;
 using TVAMS.PresentationServices.UIController;
 using TVAMS.Security;
 using TVAMS.UTIL;
@@ -576,6 +575,22 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         {
             IList<MyControl> myControls = new List<MyControl>();
             return myControls;
+        }
+
+        /// <summary>
+        /// The value list of a dictionary-backed field (for example Status); none by default.
+        /// </summary>
+        public virtual object GetDictionary(string name)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Links the object with this id as a child of the one shown (many-to-many lists);
+        /// nothing by default.
+        /// </summary>
+        internal virtual void AddChildObj(Guid SelectedID)
+        {
         }
 
         public virtual void InvalidateContent()

@@ -57,7 +57,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
       priceDetailModel.AdType_PriceID = this.ParentID;
       priceDetailModel.FromDate = this.dateEdit_FromDate.DateTime;
       priceDetailModel.ToDate = this.dateEdit_ToDate.DateTime;
-      this._uIDetailCtrl.ObjModel = (object) priceDetailModel;
+      this._uIDetailCtrl.ObjModel = priceDetailModel;
     }
   }
 }

@@ -8,7 +8,6 @@ using TVAMS.PresentationServices.ViewObjects;
 
 using TVAMS.PresentationServices.Forms.ListFrms;
 
-using TVAMS.ProcessorServices;
 using TVAMS.PresentationServices.Forms.OtherFrms;
 using System.Collections;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using TVAMS.Business;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.PresentationServices.UIController;
 using TVAMS.PresentationServices;
@@ -15,9 +14,10 @@ using DevExpress.XtraEditors.Controls;
 using TVAMS.PresentationServices.Forms.DetailFrms;
 using TVAMS.PresentationServices.Forms.OtherFrms;
 using TVAMS.PresentationServices.Forms.BookingFrms;
+using TVAMS.PresentationServices.Forms.Reports;
 namespace TVAMS.PresentationServices.Forms.ListFrms
 {
-    public partial class BookSchedulerQuangBaListFrm : TVAMS.PresentationServices.Forms.ListFrms.ListObjectsFrm
+    public partial class BookSchedulerQuangBaListFrm : TVAMS.PresentationServices.Forms.ListObjectsFrm
     {
         private const int TAT_CA = -1;
         IList<BookSchedulerModel> BookSchedulers = new List<BookSchedulerModel>();

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using TVAMS.PresentationServices.UIController; 
 using TVAMS.PresentationServices.ViewObjects;
-using TVAMS.SharedServices;
 using TVAMS.DataMapper;
 using TVAMS.PresentationServices.Forms.DetailFrms;
 using TVAMS.PresentationServices.Forms.Reports;
@@ -18,7 +17,6 @@ using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 using Microsoft.Office.Interop.Excel;
-using TVAMS.BusinessLogic;
 
 namespace TVAMS.PresentationServices.Forms.ListFrms
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using DevExpress.XtraEditors;
-using TVAMS.BusinessLogics.Applications;
 using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.PresentationServices.UIController;

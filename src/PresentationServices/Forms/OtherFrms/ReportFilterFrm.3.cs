@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using TVAMS.BusinessLogicLayer;
-using TVAMS.PresentationServices.Forms.Report.Objects;
 
 namespace TVAMS.PresentationServices.Forms.OtherFrms
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using TVAMS.PresentationServices.Forms.UserControls;
 using System.Data;
 using DataAccessServices;
-using TVAMS.QueryService.Services.DAC;
 
 namespace TVAMS.PresentationServices.Forms.OtherFrms
 {

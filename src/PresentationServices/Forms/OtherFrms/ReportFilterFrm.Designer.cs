@@ -99,5 +99,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
         private System.Windows.Forms.RadioButton radioButton_FirstAiring;
         private System.Windows.Forms.RadioButton radioButton_Andi;
         private System.Windows.Forms.RadioButton radioButton_CNPS;
+        private System.Windows.Forms.RadioButton radioButton_Prinotor;
+        private System.Windows.Forms.RadioButton radioButton_BangTheoDoiTLPS_MelriTra;
     }
 }

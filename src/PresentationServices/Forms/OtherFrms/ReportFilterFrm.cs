@@ -4,18 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using TVAMS.Reports.Today;
-using TVAMS.Reports.NORLELIO;
-using TVAMS.Reports.Jalvilia;
-using TVAMS.Helper;
-using TVAMS.Reports;
 using TVAMS.PresentationServices.Forms.UserControls;
-using TVAMS.Reports.ReportBase;
-using TVAMS.BusinessUpdateServices.Calendars;
-using TVAMS.PresentationServices.Forms.Books;
 using DevExpress.XtraPivotGrid;
-using TVAMS.Reports.Today.PivotGrids;
-using TVAMS.Reports.Prinotor.PivotGrids;
 
 namespace TVAMS.PresentationServices.Forms.OtherFrms
 {

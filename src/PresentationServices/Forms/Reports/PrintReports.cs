@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using DataAccessServices;
 using System.Data;
-using TVAMS.Launcher;
 using DevExpress.XtraReports.UI;
 using TVAMS.PresentationServices.Forms.OtherFrms;
 using TVAMS.PresentationServices.ViewObjects;

@@ -1,0 +1,185 @@
+namespace TVAMS.PresentationServices.Forms.DetailFrms
+{
+    partial class ChanelFrm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.textEdit_Code = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.textEdit_Name = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.comboBox_Status = new System.Windows.Forms.ComboBox();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.spinEdit_LockDaysBefore = new DevExpress.XtraEditors.SpinEdit();
+            this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+            this.spinEdit_LockDaysAfter = new DevExpress.XtraEditors.SpinEdit();
+            this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
+            this.memoEdit_Descripton = new DevExpress.XtraEditors.MemoEdit();
+            this.panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Code.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Name.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_LockDaysBefore.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_LockDaysAfter.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.memoEdit_Descripton.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Location = new System.Drawing.Point(0, 288);
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Location = new System.Drawing.Point(20, 68);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.TabIndex = 101;
+            this.labelControl1.Text = "Mã";
+            // 
+            // textEdit_Code
+            // 
+            this.textEdit_Code.Location = new System.Drawing.Point(170, 65);
+            this.textEdit_Code.Name = "textEdit_Code";
+            this.textEdit_Code.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_Code.TabIndex = 0;
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Location = new System.Drawing.Point(20, 96);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.TabIndex = 102;
+            this.labelControl2.Text = "Tên";
+            // 
+            // textEdit_Name
+            // 
+            this.textEdit_Name.Location = new System.Drawing.Point(170, 93);
+            this.textEdit_Name.Name = "textEdit_Name";
+            this.textEdit_Name.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_Name.TabIndex = 1;
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.Location = new System.Drawing.Point(20, 124);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.TabIndex = 103;
+            this.labelControl3.Text = "Trạng thái";
+            // 
+            // comboBox_Status
+            // 
+            this.comboBox_Status.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_Status.FormattingEnabled = true;
+            this.comboBox_Status.Location = new System.Drawing.Point(170, 121);
+            this.comboBox_Status.Name = "comboBox_Status";
+            this.comboBox_Status.Size = new System.Drawing.Size(330, 20);
+            this.comboBox_Status.TabIndex = 2;
+            // 
+            // labelControl4
+            // 
+            this.labelControl4.Location = new System.Drawing.Point(20, 152);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.TabIndex = 104;
+            this.labelControl4.Text = "Số ngày khóa trước";
+            // 
+            // spinEdit_LockDaysBefore
+            // 
+            this.spinEdit_LockDaysBefore.Location = new System.Drawing.Point(170, 149);
+            this.spinEdit_LockDaysBefore.Name = "spinEdit_LockDaysBefore";
+            this.spinEdit_LockDaysBefore.Size = new System.Drawing.Size(150, 20);
+            this.spinEdit_LockDaysBefore.TabIndex = 3;
+            // 
+            // labelControl5
+            // 
+            this.labelControl5.Location = new System.Drawing.Point(20, 180);
+            this.labelControl5.Name = "labelControl5";
+            this.labelControl5.TabIndex = 105;
+            this.labelControl5.Text = "Số ngày khóa sau";
+            // 
+            // spinEdit_LockDaysAfter
+            // 
+            this.spinEdit_LockDaysAfter.Location = new System.Drawing.Point(170, 177);
+            this.spinEdit_LockDaysAfter.Name = "spinEdit_LockDaysAfter";
+            this.spinEdit_LockDaysAfter.Size = new System.Drawing.Size(150, 20);
+            this.spinEdit_LockDaysAfter.TabIndex = 4;
+            // 
+            // labelControl6
+            // 
+            this.labelControl6.Location = new System.Drawing.Point(20, 208);
+            this.labelControl6.Name = "labelControl6";
+            this.labelControl6.TabIndex = 106;
+            this.labelControl6.Text = "Mô tả";
+            // 
+            // memoEdit_Descripton
+            // 
+            this.memoEdit_Descripton.Location = new System.Drawing.Point(170, 205);
+            this.memoEdit_Descripton.Name = "memoEdit_Descripton";
+            this.memoEdit_Descripton.Size = new System.Drawing.Size(330, 60);
+            this.memoEdit_Descripton.TabIndex = 5;
+            // 
+            // ChanelFrm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(520, 338);
+            this.Controls.Add(this.labelControl1);
+            this.Controls.Add(this.textEdit_Code);
+            this.Controls.Add(this.labelControl2);
+            this.Controls.Add(this.textEdit_Name);
+            this.Controls.Add(this.labelControl3);
+            this.Controls.Add(this.comboBox_Status);
+            this.Controls.Add(this.labelControl4);
+            this.Controls.Add(this.spinEdit_LockDaysBefore);
+            this.Controls.Add(this.labelControl5);
+            this.Controls.Add(this.spinEdit_LockDaysAfter);
+            this.Controls.Add(this.labelControl6);
+            this.Controls.Add(this.memoEdit_Descripton);
+            this.Name = "ChanelFrm";
+            this.Text = "Chi tiết kênh phát sóng";
+            this.panel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Code.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Name.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_LockDaysBefore.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_LockDaysAfter.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.memoEdit_Descripton.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.TextEdit textEdit_Code;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.TextEdit textEdit_Name;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private System.Windows.Forms.ComboBox comboBox_Status;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.SpinEdit spinEdit_LockDaysBefore;
+        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private DevExpress.XtraEditors.SpinEdit spinEdit_LockDaysAfter;
+        private DevExpress.XtraEditors.LabelControl labelControl6;
+        private DevExpress.XtraEditors.MemoEdit memoEdit_Descripton;
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using TVAMS.PresentationServices.UIController;
+using TVAMS.PresentationServices.ViewObjects;
+
+namespace TVAMS.PresentationServices.Forms.DetailFrms
+{
+    /// <summary>
+    /// Detail form for an audience target (name and note).
+    /// </summary>
+    public partial class TargetFrm : DetailFrm
+    {
+        public TargetFrm()
+        {
+            InitializeComponent();
+            _uIDetailCtrl = new UITargetCtrl();
+            BusinessObject = "Target";
+            Info = "đối tượng khán giả";
+            _objIdentify = "Name";
+
+            // Only direct children of the form are hooked.
+            foreach (Control c in Controls)
+            {
+                c.TextChanged += ChildControlsChanged;
+                c.Enter += ctrl_Enter;
+                c.Leave += ctrl_Leave;
+            }
+        }
+
+        protected override void DataToForm()
+        {
+            TargetModel model = (TargetModel)_uIDetailCtrl.ObjModel;
+            textEdit_Name.Text = model.Name;
+            memoEdit_Note.Text = model.Note;
+        }
+
+        protected override void FormToData()
+        {
+            // The loaded model is edited in place, so the fields this form does not show keep
+            // their values.
+            TargetModel model = (TargetModel)_uIDetailCtrl.ObjModel;
+            model.Name = textEdit_Name.Text;
+            model.Note = memoEdit_Note.Text;
+            _uIDetailCtrl.ObjModel = model;
+        }
+
+        public override IList<MyControl> GetControlFields()
+        {
+            IList<MyControl> controls = new List<MyControl>();
+            controls.Add(new MyControl(textEdit_Name, "Tên", "Name"));
+            controls.Add(new MyControl(memoEdit_Note, "Ghi chú", "Note"));
+            return controls;
+        }
+    }
+}

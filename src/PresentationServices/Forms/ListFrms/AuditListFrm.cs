@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using TVAMS.DataMapper;
+using TVAMS.PresentationServices.Forms.DetailFrms;
+using TVAMS.PresentationServices.UIController;
+using TVAMS.PresentationServices.ViewObjects;
+
+namespace TVAMS.PresentationServices.Forms.ListFrms
+{
+    /// <summary>
+    /// List of audit log entries written by SecurityManager.Audit.
+    /// </summary>
+    public class AuditListFrm : ListObjectsFrm
+    {
+        #region Members
+        private IContainer components;
+        private IList<AuditModel> _audits = new List<AuditModel>();
+        #endregion
+
+        #region Init
+        public AuditListFrm()
+        {
+            InitializeComponent();
+            _uICtrl = new UIAuditListCtrl();
+            Info = "nhật ký thao tác";
+        }
+        #endregion
+
+        #region Function
+
+        protected override void BindData()
+        {
+            _uICtrl.Search(GetSearchString());
+            Mapper.AuditModelListCast(_uICtrl.ObjModels, ref _audits);
+            this.gridControl1.DataSource = _audits;
+        }
+
+        protected override void RefeshDataSource()
+        {
+            Mapper.AuditModelListCast(_uICtrl.ObjModels, ref _audits);
+        }
+        #endregion
+
+        #region override
+
+        public override void LoadDetailFrm()
+        {
+            // Created once and reused; BusinessObject and Info are copied at creation time.
+            if (DetailFrm == null)
+            {
+                DetailFrm = new AuditFrm();
+                DetailFrm.BusinessObject = BusinessObject;
+                DetailFrm.Info = Info;
+            }
+        }
+
+        private void AuditListFrm_Load(object sender, EventArgs e)
+        {
+            this.LoadDetailFrm();
+        }
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.splitContainer_Main.Panel1.SuspendLayout();
+            this.splitContainer_Main.Panel2.SuspendLayout();
+            this.splitContainer_Main.SuspendLayout();
+            this.splitContainer_List.Panel2.SuspendLayout();
+            this.splitContainer_List.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // AuditListFrm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.ClientSize = new System.Drawing.Size(859, 514);
+            this.Name = "AuditListFrm";
+            this.Load += new System.EventHandler(this.AuditListFrm_Load);
+            this.splitContainer_Main.Panel1.ResumeLayout(false);
+            this.splitContainer_Main.Panel2.ResumeLayout(false);
+            this.splitContainer_Main.Panel2.PerformLayout();
+            this.splitContainer_Main.ResumeLayout(false);
+            this.splitContainer_List.Panel2.ResumeLayout(false);
+            this.splitContainer_List.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using TVAMS.DataMapper;
+using TVAMS.PresentationServices.Forms.DetailFrms;
+using TVAMS.PresentationServices.UIController;
+using TVAMS.PresentationServices.ViewObjects;
+
+namespace TVAMS.PresentationServices.Forms.ListFrms
+{
+    /// <summary>
+    /// List of contracts; also the picker behind the contract lookups of the report and booking forms.
+    /// </summary>
+    public class ContractListFrm : ListObjectsFrm
+    {
+        #region Members
+        private IContainer components;
+        private IList<ContractModel> _contracts = new List<ContractModel>();
+        #endregion
+
+        #region Init
+        public ContractListFrm()
+        {
+            InitializeComponent();
+            _uICtrl = new UIContractListCtrl();
+            Info = "hợp đồng";
+        }
+        #endregion
+
+        #region Function
+
+        protected override void BindData()
+        {
+            _uICtrl.Search(GetSearchString());
+            Mapper.ContractModelListCast(_uICtrl.ObjModels, ref _contracts);
+            this.gridControl1.DataSource = _contracts;
+        }
+
+        protected override void RefeshDataSource()
+        {
+            Mapper.ContractModelListCast(_uICtrl.ObjModels, ref _contracts);
+        }
+        #endregion
+
+        #region override
+
+        public override void LoadDetailFrm()
+        {
+            // Created once and reused; BusinessObject and Info are copied at creation time.
+            if (DetailFrm == null)
+            {
+                DetailFrm = new ContractFrm();
+                DetailFrm.BusinessObject = BusinessObject;
+                DetailFrm.Info = Info;
+            }
+        }
+
+        private void ContractListFrm_Load(object sender, EventArgs e)
+        {
+            this.LoadDetailFrm();
+        }
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.splitContainer_Main.Panel1.SuspendLayout();
+            this.splitContainer_Main.Panel2.SuspendLayout();
+            this.splitContainer_Main.SuspendLayout();
+            this.splitContainer_List.Panel2.SuspendLayout();
+            this.splitContainer_List.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // ContractListFrm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.ClientSize = new System.Drawing.Size(859, 514);
+            this.Name = "ContractListFrm";
+            this.Load += new System.EventHandler(this.ContractListFrm_Load);
+            this.splitContainer_Main.Panel1.ResumeLayout(false);
+            this.splitContainer_Main.Panel2.ResumeLayout(false);
+            this.splitContainer_Main.Panel2.PerformLayout();
+            this.splitContainer_Main.ResumeLayout(false);
+            this.splitContainer_List.Panel2.ResumeLayout(false);
+            this.splitContainer_List.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,13 @@
+// Stands in for DevExpress.XtraPrinting export options.
+namespace DevExpress.XtraPrinting
+{
+    public enum TextExportMode
+    {
+        Text
+    }
+
+    public class XlsExportOptions
+    {
+        public TextExportMode TextExportMode { get; set; }
+    }
+}

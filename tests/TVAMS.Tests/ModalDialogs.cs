@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace TVAMS.Tests
+{
+    /// <summary>
+    /// Runs code that may show modal message boxes, closing each one and keeping its text.
+    /// </summary>
+    public static class ModalDialogs
+    {
+        public static IList<string> Run(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in new List<Form>(OpenForms()))
+                {
+                    texts.Add(form.Text + ":" + AllText(form));
+                    form.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        private static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form form in Application.OpenForms)
+                if (form.Modal)
+                    yield return form;
+        }
+
+        private static string AllText(Control control)
+        {
+            string text = "";
+            foreach (Control child in control.Controls)
+                text += " " + child.Text + AllText(child);
+            return text;
+        }
+    }
+}
