@@ -13,7 +13,6 @@ namespace TVAMS.Tests
     /// </summary>
     public sealed class DatabaseFixture : IDisposable
     {
-        private const int Port = 14339;
         private readonly int _pid;
 
         public DatabaseFixture()
@@ -23,11 +22,15 @@ namespace TVAMS.Tests
                 root = Path.GetDirectoryName(root);
             string dir = Path.Combine(Path.GetTempPath(), "tvams-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            var free = new TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
 
             var start = new ProcessStartInfo("bash")
             {
                 Arguments = string.Format("\"{0}\" {1} \"{2}\" --schema \"{3}\" --log \"{4}\"",
-                    Path.Combine(root, "stubs", "SqlServer", "start.sh"), Port, Path.Combine(dir, "tvams.db"),
+                    Path.Combine(root, "stubs", "SqlServer", "start.sh"), port, Path.Combine(dir, "tvams.db"),
                     Path.Combine(root, "db", "schema.sql"), Path.Combine(dir, "sql.log")),
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -47,7 +50,7 @@ namespace TVAMS.Tests
                 System.Text.RegularExpressions.Regex.Match(shipped, "connectionstring=\"([^\"]*)\"").Groups[1].Value);
             string config = Path.Combine(dir, "config.xml");
             File.WriteAllText(config, shipped.Replace(Encryption.Crypto.ActionEncrypt(connection),
-                Encryption.Crypto.ActionEncrypt(connection.Replace(",14330;", "," + Port + ";"))));
+                Encryption.Crypto.ActionEncrypt(connection.Replace(",14330;", "," + port + ";"))));
             TVAMS.Global.Global.Config = config;
             DBAccess.StartDB();
         }

@@ -23,7 +23,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             _dtoObj = dto;
             // The existing market with the same name is looked up once here, so a record added
             // after construction is not seen by Save or Update.
-            AddRule(new ValidateCode("Name", "Tên", GetAMarketByCol(MarketColumns.Name, _obj.Name)));
+            AddRule(new ValidateCode("Name", "ID", "Tên", GetAMarketByCol(MarketColumns.Name, _obj.Name)));
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
             // The duplicate-name lookup runs once, here, so Validate compares against the row that
             // existed at construction time; a target saved elsewhere afterwards is not seen.
-            AddRule(new ValidateCode("Name", "Tên", GetATargetByCol(TargetColumns.Name, _obj.Name)));
+            AddRule(new ValidateCode("Name", "ID", "Tên", GetATargetByCol(TargetColumns.Name, _obj.Name)));
         }
         #endregion
         #region Static Method

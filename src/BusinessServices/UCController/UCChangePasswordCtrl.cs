@@ -22,7 +22,8 @@ namespace TVAMS.BusinessServices.UCController
                 return false;
             }
 
-            t.Password = Encrypter.Hash(newPassword);
+            // AppUser.Update hashes a password that differs from the stored hash.
+            t.Password = newPassword;
            
             AppUser m_AppUser = new AppUser(t);
             if (m_AppUser.Update())

@@ -128,7 +128,7 @@ namespace TVAMS.DataTranslationServices.DT
             string cmdFmt = @"select case when SUM(t.Duration) is null then 0 else SUM(t.Duration) end
                     from Spot sp inner join BookScheduler bs on sp.BookScheudlerID = bs.ID
                     inner join Tape t on bs.TapeID = t.ID
-                    inner join ContractSecion cs on cs.ID = bs.ContractSectionID
+                    inner join ContractSection cs on cs.ID = bs.ContractSectionID
                     inner join Contract c on cs.ContractID = c.ID
                     inner join Customer cus on c.CustomerID = cus.ID
                     where sp.BookDate = {0} and cus.ID = {1}  and sp.Status in (0, 1, 4)";

@@ -152,6 +152,8 @@ namespace TVAMS.PresentationServices.UIController
                 status = string.Format("Điều khoản {0} không tồn tại trong hợp đồng {1}", objModel.ContractSectionCode, objModel.ContractCode);
                 return false;
             }
+            // BookSchedulerModel.ToDTO takes the section from ContractSectionCodeID.
+            objModel.ContractSectionCodeID = conts[cindex].ID;
 
             // A new code is saved at once; an existing code is only reused after the user
             // confirms, by taking over the old ID instead of saving.

@@ -7,7 +7,6 @@ namespace DevExpress.XtraGrid
 {
     public enum FormatConditionEnum
     {
-        None,
         Expression
     }
 

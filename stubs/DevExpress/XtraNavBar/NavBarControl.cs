@@ -115,7 +115,6 @@ namespace DevExpress.XtraNavBar
     {
         public NavBarControl()
         {
-            AutoScroll = true;
             Groups = new NavBarGroupCollection();
             Groups.Changed += delegate
             {
@@ -129,6 +128,7 @@ namespace DevExpress.XtraNavBar
                 PerformLayout();
             };
             OptionsNavPane = new NavPaneOptions();
+            AutoScroll = true;
         }
 
         public NavBarGroupCollection Groups { get; private set; }
@@ -166,6 +166,11 @@ namespace DevExpress.XtraNavBar
                     if (group.Expanded)
                     {
                         int height = group.GroupClientHeight > 0 ? group.GroupClientHeight : container.PreferredSize.Height;
+                        // Mono's vertical ToolStrip draws no overflow button: a group too short for its menu grows to show every item.
+                        foreach (Control child in container.Controls)
+                        {
+                            height = Math.Max(height, child.PreferredSize.Height);
+                        }
                         container.SetBounds(0, y, width, height);
                         y += height;
                     }

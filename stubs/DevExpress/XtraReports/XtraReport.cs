@@ -1,13 +1,14 @@
-// Stands in for DevExpress.XtraReports.UI.XtraReport: the preview is a window listing the report's data; the .xls export is tab-separated text.
+// Stands in for DevExpress.XtraReports.UI.XtraReport: the preview is a window listing the report's data; the .xls export is a real workbook written through NPOI.
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 
 namespace DevExpress.XtraReports.UI
 {
@@ -76,22 +77,40 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
+        // A real .xls workbook (NPOI): the title row, the header row, then one row per data row, each value as the text
+        // the preview shows (the program asks for TextExportMode.Text, the only mode).
         public void ExportToXls(string path, XlsExportOptions options)
         {
             BindingSource rows = new BindingSource(Rows(), null);
             PropertyDescriptorCollection fields = rows.GetItemProperties(null);
             List<string[]> shown = Shown(fields);
-            StringBuilder text = new StringBuilder();
+            List<object[]> lines = new List<object[]>();
             if (Title != null)
             {
-                text.AppendLine(Title);
+                lines.Add(new object[] { Title });
             }
-            text.AppendLine(string.Join("\t", shown.Select(c => c[1])));
+            lines.Add(shown.Select(c => (object)c[1]).ToArray());
             foreach (object row in rows)
             {
-                text.AppendLine(string.Join("\t", shown.Select(c => fields.Find(c[0], true).GetValue(row))));
+                lines.Add(shown.Select(c => fields.Find(c[0], true).GetValue(row)).ToArray());
             }
-            File.WriteAllText(path, text.ToString(), Encoding.Unicode);
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet();
+            for (int i = 0; i < lines.Count; i++)
+            {
+                IRow sheetRow = sheet.CreateRow(i);
+                for (int j = 0; j < lines[i].Length; j++)
+                {
+                    if (lines[i][j] != null && !(lines[i][j] is System.DBNull))
+                    {
+                        sheetRow.CreateCell(j).SetCellValue(lines[i][j].ToString());
+                    }
+                }
+            }
+            using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write))
+            {
+                book.Write(file);
+            }
         }
 
         private object Rows()

@@ -2569,12 +2569,13 @@ bk.SP_BookDate as SpotDate,cn.Code as ChanelCode,
             count(*) as Spots, g.RequestGRP as CS_RequestRating, g.MaxGRP as CS_MaxGRP, 
              case when sum(b.BS_GPRP) < g.MaxGRP then sum(b.BS_GPRP) else g.MaxGRP end as GrossGRP,                
             c.CS_CPRP as CPRP,  sum(b.BS_GPRP)*c.CS_CPRP as GrossValue,
-            sum(t.STD_Spot30Ratio)*b.BS_GPRP as GRP30,c.Tel,cus.Address,t.P_Name,t.T_Duration,c.CS_CPRP as CPRP
+            sum(t.STD_Spot30Ratio)*b.BS_GPRP as GRP30,c.Cus_Phone as Tel,cus.Address,t.P_Name,t.T_Duration,c.CS_CPRP as CPRP
             from vwContract c inner join vwBooking b on c.CS_ID = b.BS_ContractSectionID               
             inner join vwTape t on b.BS_TapeID = t.T_ID inner join GRP g on g.ContractSectionID = c.CS_ID 
+            inner join Customer cus on c.Cus_ID = cus.ID
             where c.C_CType = 1 and b.SP_Status in (0, 1, 4)
             group by c.Cus_PrintedName, c.CT_Code, year(b.SP_BookDate), month(b.SP_BookDate), t.P_Name,                
-            t.T_Code, t.T_Name, g.RequestGRP, g.MaxGRP, b.BS_GPRP,c.Tel,cus.Address,t.P_Name,t.T_Duration,c.CS_CPRP");
+            t.T_Code, t.T_Name, g.RequestGRP, g.MaxGRP, b.BS_GPRP,c.Cus_Phone,cus.Address,t.P_Name,t.T_Duration,c.CS_CPRP");
 
 
             DBAccess dBProvider = DBAccess.CreateInstance();
@@ -2766,14 +2767,14 @@ bk.SP_BookDate as SpotDate,cn.Code as ChanelCode,
             t.T_Code, t.T_Name, sum(b.BS_GPRP) as GPRP,
             count(*) as Spots, g.RequestGRP as CS_RequestRating, g.MaxGRP as CS_MaxGRP, 
              case when sum(b.BS_GPRP) < g.MaxGRP then sum(b.BS_GPRP) else g.MaxGRP end as GrossGRP,                
-             sum(b.BS_GPRP)*c.CS_CPRP as GrossValue, b.BS_ValidFrom,b.BS_ValidToDate
-            sum(t.STD_Spot30Ratio)*b.BS_GPRP as GRP30,c.Tel,cus.Address,t.P_Name,t.T_Duration,c.CS_CPRP as CPRP
+             sum(b.BS_GPRP)*c.CS_CPRP as GrossValue, b.BS_ValidFrom,b.BS_ValidToDate,
+            sum(t.STD_Spot30Ratio)*b.BS_GPRP as GRP30,c.Cus_Phone as Tel,cus.Address,t.P_Name,t.T_Duration,c.CS_CPRP as CPRP
             from vwContract c inner join vwBooking b on c.CS_ID = b.BS_ContractSectionID               
             inner join vwTape t on b.BS_TapeID = t.T_ID inner join GRP g on g.ContractSectionID = c.CS_ID 
-            inner join Customer cus on c.CustomerID = cus.CustomerID
-            where c.C_CType = 1 and b.AT_Style=0 and b.SP_Status and  in (0, 1, 4) and {0} and {1}
+            inner join Customer cus on c.Cus_ID = cus.ID
+            where c.C_CType = 1 and b.AT_Style=0 and b.SP_Status in (0, 1, 4) and {0} and {1}
             group by c.Cus_PrintedName, c.CT_Code, year(b.SP_BookDate), month(b.SP_BookDate),                
-            t.T_Code, t.T_Name, g.RequestGRP, g.MaxGRP, b.BS_GPRP,c.Tel,cus.Address,t.P_Name,t.T_Duration,c.CS_CPRP, b.BS_ValidFrom,b.BS_ValidToDate", Paramenterized("b.SP_BookDate", " >= ", DateTimeUtil.GetFirstDateOfMonth(BookMonth)),
+            t.T_Code, t.T_Name, g.RequestGRP, g.MaxGRP, b.BS_GPRP,c.Cus_Phone,cus.Address,t.P_Name,t.T_Duration,c.CS_CPRP, b.BS_ValidFrom,b.BS_ValidToDate", Paramenterized("b.SP_BookDate", " >= ", DateTimeUtil.GetFirstDateOfMonth(BookMonth)),
                 Paramenterized("b.SP_BookDate", " <= ", DateTimeUtil.GetLastDateOfMonth(BookMonth)));
 
 

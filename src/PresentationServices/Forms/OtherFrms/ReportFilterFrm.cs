@@ -74,6 +74,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
             this.radioButton_CNPS = new System.Windows.Forms.RadioButton();
             this.radioButton_Prinotor = new System.Windows.Forms.RadioButton();
             this.radioButton_FirstAiring = new System.Windows.Forms.RadioButton();
+            this.radioButton_Andi = new System.Windows.Forms.RadioButton();
             this.radioButton_CusTape = new System.Windows.Forms.RadioButton();
             this.radioButton_ChiTietDoanhThuGRP = new System.Windows.Forms.RadioButton();
             this.radioButton_BangTheoDoiTLPS_MelriTra = new System.Windows.Forms.RadioButton();
@@ -686,6 +687,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
             this.groupBox5.Controls.Add(this.radioButton_CNPS);
             this.groupBox5.Controls.Add(this.radioButton_Prinotor);
             this.groupBox5.Controls.Add(this.radioButton_FirstAiring);
+            this.groupBox5.Controls.Add(this.radioButton_Andi);
             this.groupBox5.Controls.Add(this.radioButton_CusTape);
             this.groupBox5.Controls.Add(this.radioButton_ChiTietDoanhThuGRP);
             this.groupBox5.Controls.Add(this.radioButton_BangTheoDoiTLPS_MelriTra);
@@ -744,6 +746,9 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
             this.radioButton_FirstAiring.Text = "Băng phát lần đầu";
             this.radioButton_FirstAiring.UseVisualStyleBackColor = true;
             this.radioButton_FirstAiring.Visible = false;
+            this.radioButton_Andi.AutoSize = true;
+            this.radioButton_Andi.Text = "Dữ liệu Andi";
+            this.radioButton_Andi.Visible = false;
             // 
             // radioButton_CusTape
             // 

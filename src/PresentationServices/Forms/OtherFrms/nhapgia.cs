@@ -20,12 +20,12 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
         public nhapgia()
         {
             InitializeComponent();
-            ShowDialog();
             dateEdit.DateTime = DateTime.Now;
             dateEdit.Properties.Mask.EditMask = "yyyy-MM-dd";
             dateEdit.Properties.Mask.UseMaskAsDisplayFormat = true;
             buttonEditUserCtrl_AdTypeCode.ListFrm = new AdTypeListFrm();
             buttonEditUserCtrl_DefaultPriority.ListFrm = new PriorityPolicyListFrm();
+            ShowDialog(); // shown once the date and the two pickers are set
         }
 
         private void button3_Click(object sender, EventArgs e)
@@ -101,7 +101,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                     string SubblockNameold = "";
                     var Subblockdetail = new List<string[]>();
 //add 1 cot vao la digit
-                    foreach (string[] dong in data)
+                    foreach (string[] dong in data ?? new string[0][]) // no row when every sub-block is new
                     {
                         // Rows arrive sorted by price name, so equal names are adjacent and each
                         // distinct name gets the next number from 1. Example:

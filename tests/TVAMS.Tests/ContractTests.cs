@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using TVAMS.BusinessServices.BusinessRuleServices;
+using TVAMS.BusinessServices.UCController;
+using TVAMS.DataTranslationServices.DataTranslationObjects;
+using Xunit;
+
+namespace TVAMS.Tests
+{
+    [Collection("Database")]
+    public class ContractTests
+    {
+        [Fact]
+        public void C1_ContractWithSectionsAndPaymentTermsIsSavedAndASectionOutOfRangeIsRefused()
+        {
+            var w = new World();
+            Assert.Equal(w.Contract.ID, Contract.GetContractByCode(w.Contract.Code).ID);
+            Assert.Equal(w.Section.ID, Assert.Single(World.Static<IList<ContractSectionDTO>>(typeof(ContractSection), "GetContractSectionByContractID", w.Contract.ID)).ID);
+
+            var term = new PaymentTermDTO { ID = Guid.NewGuid(), SectionID = w.Section.ID, PaymentDate = new DateTime(2027, 3, 15), Amount = 500, Currency = 0 };
+            World.Add(World.UC("UCManagePaymentTermCtrl"), term);
+            Assert.Contains(World.UC("UCManagePaymentTermCtrl").GetDTOListByParentID(w.Contract.ID), t => ((PaymentTermDTO)t).ID == term.ID);
+
+            var bad = new ContractSectionDTO { ID = Guid.NewGuid(), Code = "X" + w.Tag, Name = "Sai " + w.Tag, ContractID = w.Contract.ID, Discount = 150, ValidFrom = World.From, ValidTo = World.To, ContractTypeID = w.ContractType.ID, Description = "" };
+            UCManageInfoCtrl ctrl = World.UC("UCManageContractSectionCtrl");
+            Assert.False(ctrl.Add(bad));
+            Assert.Equal("Chiết khấu phải trong khoảng 0 đến 100", Assert.Single(ctrl.ValidationErrors));
+
+            var dup = new ContractDTO { ID = Guid.NewGuid(), Code = w.Contract.Code, Name = "Khác " + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "" };
+            ctrl = World.UC("UCManageContractCtrl");
+            Assert.False(ctrl.Add(dup));
+            Assert.Equal("Mã đã tồn tại", Assert.Single(ctrl.ValidationErrors));
+        }
+
+        [Fact]
+        public void C2_JobCodeIsSavedOnceAndADuplicateCodeIsRefused()
+        {
+            World.Login();
+            string code = "JC" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            UCManageInfoCtrl ctrl = World.UC("UCManageJobCodeCtrl");
+            World.Add(ctrl, new JobCodeDTO { ID = Guid.NewGuid(), Code = code, Name = "Job " + code, Description = "" });
+            Assert.NotNull(ctrl.GetByCode(code));
+            Assert.False(ctrl.Add(new JobCodeDTO { ID = Guid.NewGuid(), Code = code, Name = "Khác " + code, Description = "" }));
+            Assert.Equal("Mã đã tồn tại", Assert.Single(ctrl.ValidationErrors));
+        }
+
+        [Fact]
+        public void C7_QuotaIsSavedForTheCustomerAndAPercentOver100IsRefused()
+        {
+            var w = new World();
+            UCManageInfoCtrl ctrl = World.UC("UCManageQuotaCtrl");
+            var quota = new QuotaDTO { ID = Guid.NewGuid(), Code = "HN" + w.Tag, Name = "Hạn ngạch " + w.Tag, CustomerID = w.Customer.ID, BlockID = w.Block.ID, StartTime = World.From, EndTime = World.To, PriorityPercentBL = 30, Status = 1, Description = "" };
+            World.Add(ctrl, quota);
+            Assert.Equal(quota.ID, Assert.Single(World.Static<IList<QuotaDTO>>(typeof(Quota), "GetQuotaByCus", w.Customer.ID)).ID);
+
+            var over = new QuotaDTO { ID = Guid.NewGuid(), Code = "HX" + w.Tag, Name = "Quá " + w.Tag, CustomerID = w.Customer.ID, StartTime = World.From, EndTime = World.To, PriorityPercent = 120, Description = "" };
+            Assert.False(ctrl.Add(over));
+            Assert.Equal("Tỉ lệ spot ưu tiên trong tháng phải trong khoảng 0 đến 100", Assert.Single(ctrl.ValidationErrors));
+        }
+
+        [Fact]
+        public void C13_ContractConversionMarksTheContractAndItsSectionsAsGRP()
+        {
+            var w = new World();
+            Type t = typeof(UCManageInfoCtrl).Assembly.GetType("TVAMS.BusinessServices.UCController.UCContractConvertCtrl");
+            object ctrl = Activator.CreateInstance(t, true);
+            var contract = (ContractDTO)t.GetMethod("GetContract", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctrl, new object[] { w.Contract.Code });
+            Assert.True((bool)t.GetMethod("Convert", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctrl, new object[] { contract, true }));
+            Assert.True(Contract.GetContractByID(w.Contract.ID).CType);
+            Assert.True(ContractSection.GetContractSectionByID(w.Section.ID).CType);
+        }
+    }
+}

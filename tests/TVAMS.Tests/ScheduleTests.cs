@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TVAMS.BusinessServices.BusinessRuleServices;
+using TVAMS.BusinessServices.UCController;
+using TVAMS.DataTranslationServices.DataTranslationObjects;
+using TVAMS.PresentationServices.UIController;
+using TVAMS.PresentationServices.ViewObjects;
+using Xunit;
+
+namespace TVAMS.Tests
+{
+    [Collection("Database")]
+    public class ScheduleTests
+    {
+        private static object CallInternal(object target, string name, params object[] args)
+        {
+            MethodInfo m = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            try { return m.Invoke(target, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        [Fact]
+        public void P1_DailyScheduleListsTheDaysSpotsInOrderAndSwapsAndReordersThem()
+        {
+            var w = new World();
+            DateTime day = new DateTime(2027, 3, 4);
+            BookSchedulerDTO book = w.NewBook(day, day);
+            var ui = World.Open(book.ID);
+            decimal n, p, f;
+            Assert.True(ui.Book(Keys.A, w.Sub.Name, day, "", out n, out p, out f));
+            Assert.True(ui.Book(Keys.A, w.Sub.Name, day, "", out n, out p, out f));
+
+            var order = new UIDailyScheduleOrderCtrl(day, w.Chanel.Code);
+            IList<DailySchedulerOrderModel> rows = order.GetDailySchedulerOrderList(w.AdType.Style);
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(new[] { 1, 2 }, rows.Select(r => r.Ord).ToArray());
+            Assert.All(rows, r => Assert.Equal(w.Tape.Code, r.TapeCode));
+            Assert.All(rows, r => Assert.Equal(w.Sub.Name, r.AdCode));
+
+            // DailySchedulerOrderFrm.CreateSpotOrds numbers the rows of one CUT 1..n; MoveSpot then swaps two of them.
+            rows[0].SpotOrd = 1;
+            rows[1].SpotOrd = 2;
+            Assert.True(order.Update(rows[0].SpotID, rows[0].SpotOrd, rows[0].SlotID, rows[1].SpotID, rows[1].SpotOrd, rows[1].SlotID));
+            IList<DailySchedulerOrderModel> swapped = order.GetDailySchedulerOrderList(w.AdType.Style);
+            Assert.Equal(2, swapped.Single(r => r.SpotID == rows[0].SpotID).Ord);
+            Assert.Equal(1, swapped.Single(r => r.SpotID == rows[1].SpotID).Ord);
+
+            Assert.True(order.UpdateSpotOrd(rows[1].SpotID, 5));
+            Assert.Equal(5, order.GetDailySchedulerOrderList(w.AdType.Style).Single(r => r.SpotID == rows[1].SpotID).Ord);
+
+            // Changing a spot's position in the grid reprices it: position 1 carries +50 %.
+            DailySchedulerOrderModel row = swapped.Single(r => r.SpotID == rows[0].SpotID);
+            row.Pos = '1';
+            row.BroadcastTime = "19:01:00";
+            row.ScheduleTime = "19:00:00";
+            Assert.True(order.UpdateSpot(row));
+            Assert.Equal(100m, row.Amount);
+            Assert.Equal(50m, row.PriorityAmount);
+        }
+
+        [Fact]
+        public void P1_LockingADateShowsItLockedAndUnlockingFreesIt()
+        {
+            var w = new World();
+            DateTime day = new DateTime(2027, 3, 5);
+            w.NewBook(day, day);
+            var order = new UIDailyScheduleOrderCtrl(day, w.Chanel.Code);
+            CallInternal(order, "LockThisDate", w.Chanel.Code, day);
+            Assert.True((bool)CallInternal(order, "IsThisDateLocked", w.Chanel.Code, day));
+            CallInternal(order, "UnLockThisDate", w.Chanel.Code, day);
+            Assert.False((bool)CallInternal(order, "IsThisDateLocked", w.Chanel.Code, day));
+        }
+
+        [Fact]
+        public void DailyScheduleRulesSavedFromTheConfigurationFormAreReadBackOnLoad()
+        {
+            World.Login();
+            Type t = typeof(UCManageInfoCtrl).Assembly.GetType("TVAMS.Configurations.DailyScheduleRules");
+            object settings = t.GetProperty("Settings").GetValue(null);
+            try
+            {
+                t.GetProperty("Allow2NearSpotsSameTape").SetValue(settings, true);
+                t.GetMethod("Save").Invoke(settings, null);
+                t.GetProperty("Allow2NearSpotsSameTape").SetValue(settings, false);
+                t.GetMethod("Load").Invoke(settings, null);
+                Assert.True((bool)t.GetProperty("Allow2NearSpotsSameTape").GetValue(settings));
+            }
+            finally
+            {
+                t.GetProperty("Allow2NearSpotsSameTape").SetValue(settings, false);
+                t.GetMethod("Save").Invoke(settings, null);
+            }
+        }
+
+        [Fact]
+        public void P2_PlaylistRowsAreSavedAndListed()
+        {
+            World.Login();
+            string file = "PL" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var ctrl = new UCImportPlaylistCtrlCaller();
+            Assert.True(ctrl.ImportAPlaylist(file, "19:00:00", "00:00:00", "00:00:20", "00:00:20", "ghi chú", new DateTime(2027, 3, 1)));
+            UCManageInfoCtrl list = World.UC("UCManagePlaylistCtrl");
+            PlaylistDTO row = list.GetDTOList().Cast<PlaylistDTO>().Single(x => x.FileName == file);
+            Assert.Equal("19:00:00", row.OnAir);
+            Assert.Equal(new DateTime(2027, 3, 1), row.DatePlayList);
+        }
+    }
+
+    /// <summary>UCImportPlaylistCtrl is internal; ImportAPlaylist is what both the Excel import and the list use per row.</summary>
+    internal sealed class UCImportPlaylistCtrlCaller
+    {
+        public static readonly Type T = typeof(UCManageInfoCtrl).Assembly.GetType("TVAMS.BusinessServices.UCController.UCImportPlaylistCtrl");
+        public readonly object Ctrl = Activator.CreateInstance(T, true);
+
+        public bool ImportAPlaylist(string fileName, string onAir, string sIn, string sOut, string duration, string note, DateTime date)
+        {
+            return (bool)T.GetMethod("ImportAPlaylist").Invoke(Ctrl, new object[] { fileName, onAir, sIn, sOut, duration, note, date });
+        }
+
+        public string Import(string path)
+        {
+            object[] args = { path, "" };
+            T.GetMethod("Import", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ctrl, args);
+            return (string)args[1];
+        }
+    }
+}

@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using TVAMS.BusinessServices.BusinessObjects;
+using TVAMS.Context;
+using TVAMS.DataTranslationServices.DataTranslationObjects;
+using TVAMS.PresentationServices.Forms;
+using TVAMS.PresentationServices.UIController;
+using TVAMS.PresentationServices.ViewObjects;
+using TVAMS.Security;
+using Xunit;
+
+namespace TVAMS.Tests
+{
+    /// <summary>
+    /// Login, users, groups, permissions, audit and password change (jobs S1–S7).
+    /// </summary>
+    [Collection("Database")]
+    public class SecurityTests
+    {
+        public SecurityTests()
+        {
+            Assert.True(Ui.Login("Administrator", "admin"));
+            Ui.EnsureResources();
+        }
+
+        /// <summary>
+        /// The log-out of MainFrm (LoginFrm.Logout → UILoginCtrl) drops the cached credential, so the
+        /// next login checks the password again.
+        /// </summary>
+        private static void Logout()
+        {
+            Ui.Call(Ui.Create("UILoginCtrl"), "Logout", TVAMSContext.GetCurrentUsername());
+        }
+
+        /// <summary>
+        /// A user as AppUserFrm saves it (the employee picker gives "[Code] Name").
+        /// </summary>
+        private static AppUserModel NewUser(string password, DateTime validTo, int kind = 0)
+        {
+            var employee = (UIDetailCtrl)Ui.Create("UIEmployeeCtrl");
+            EmployeeModel e = Ui.New<EmployeeModel>(employee);
+            e.Code = Ui.Unique("NV");
+            e.Name = "Nhân viên " + e.Code;
+            Ui.Save(employee, e);
+
+            var ctrl = (UIDetailCtrl)Ui.Create("UIAppUserCtrl");
+            AppUserModel user = Ui.New<AppUserModel>(ctrl);
+            user.UserName = Ui.Unique("u");
+            user.Password = password;
+            user.EmployeeCode = ObjectModel.ToCode(e.Code, e.Name);
+            user.Kind = AppUserModel.GetKindsDictionary()[kind];
+            user.ValidFromDate = new DateTime(2020, 1, 1);
+            user.ValidToDate = validTo;
+            Ui.Save(ctrl, user);
+            return user;
+        }
+
+        private static string Hash(string text)
+        {
+            return (string)typeof(SecurityManager).Assembly.GetType("TVAMS.Security.Encrypter")
+                .GetMethod("Hash", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(null, new object[] { text });
+        }
+
+        [Fact]
+        public void Login_S1_AdministratorWrongPasswordAndExpiredAccount()
+        {
+            AppUserDTO expired = new AppUserDTO
+            {
+                ID = Guid.NewGuid(), UserName = Ui.Unique("old"), Password = "cu123", Status = 1, Kind = 0,
+                ValidFromDate = new DateTime(2020, 1, 1), ValidToDate = DateTime.Today.AddDays(-1), EmployeeID = Guid.NewGuid(),
+            };
+            Assert.True(new AppUser(expired).Save());
+
+            Logout();
+            try
+            {
+                Assert.False(Ui.Login("Administrator", "sai"));
+                Assert.False(Ui.Login(expired.UserName, "cu123"));
+                Assert.True(Ui.Login("Administrator", "admin"));
+                Assert.Equal("Administrator", TVAMSContext.GetCurrentUsername());
+                Assert.True(SecurityManager.IsAdminAuthorizated());
+            }
+            finally
+            {
+                Ui.Login("Administrator", "admin");
+            }
+        }
+
+        [Fact]
+        public void Logout_S2_ForgetsTheCredential()
+        {
+            Logout();
+            try
+            {
+                // Once logged out, the cached credential no longer stands in for the password.
+                Assert.False(Ui.Login("Administrator", "sai"));
+            }
+            finally
+            {
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
+        }
+
+        [Fact]
+        public void ChangePassword_S3_NewPasswordLogsIn()
+        {
+            AppUserModel user = NewUser("cu123", new DateTime(2099, 1, 1));
+            Logout();
+            try
+            {
+                Assert.True(Ui.Login(user.UserName, "cu123"));
+                object ctrl = Ui.Create("UIChangePasswordCtrl");
+                Assert.False((bool)Ui.Call(ctrl, "ChangePass", "sai", "moi456"));
+                Assert.True((bool)Ui.Call(ctrl, "ChangePass", "cu123", "moi456"));
+                Logout();
+                Assert.False(Ui.Login(user.UserName, "cu123"));
+                Assert.True(Ui.Login(user.UserName, "moi456"));
+                Logout();
+            }
+            finally
+            {
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
+        }
+
+        [Fact]
+        public void Users_S4_AddedEditedAndListed()
+        {
+            AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
+            var list = (UIListCtrl)Ui.Create("UIAppUserListCtrl");
+            AppUserModel row = Ui.Row<AppUserModel>(list, user.ID);
+            Assert.Equal(Tuple.Create(user.UserName, user.EmployeeCode, user.Kind), Tuple.Create(row.UserName, row.EmployeeCode, row.Kind));
+            Assert.Equal(Hash("mk1"), row.Password);
+
+            // AppUserFrm shows the stored hash; saving it unchanged keeps the password.
+            var editor = (UIDetailCtrl)Ui.Create("UIAppUserCtrl");
+            AppUserModel loaded = Ui.Open<AppUserModel>(editor, user.ID);
+            loaded.Kind = AppUserModel.GetKindsDictionary()[2];
+            Ui.Save(editor, loaded);
+            row = Ui.Row<AppUserModel>(list, user.ID);
+            Assert.Equal(Tuple.Create(AppUserModel.GetKindsDictionary()[2], Hash("mk1")), Tuple.Create(row.Kind, row.Password));
+        }
+
+        [Fact]
+        public void Groups_S5_AddedWithAMember()
+        {
+            AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
+            var ctrl = (UIDetailCtrl)Ui.Create("UIGroupCtrl");
+            GroupModel group = Ui.New<GroupModel>(ctrl);
+            group.Code = Ui.Unique("NHOM");
+            group.Name = "Kinh doanh " + group.Code;
+            Guid id = Ui.Save(ctrl, group);
+
+            // GroupFrm.AddChildObj: the detail controller is on the saved group.
+            Ui.Open<GroupModel>(ctrl, id);
+            Assert.True((bool)Ui.Call(ctrl, "AddMember", user.ID));
+
+            GroupModel row = Ui.Row<GroupModel>((UIListCtrl)Ui.Create("UIGroupListCtrl"), id);
+            Assert.Equal(group.Name, row.Name);
+            Assert.Equal(new[] { user.UserName }, row.GetUsers().Cast<AppUserModel>().Select(u => u.UserName));
+        }
+
+        [Fact]
+        public void Permissions_S6_GrantedRightsOnlyOnTheirResource()
+        {
+            AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
+
+            // AuthorizationFrm: pick the resource, add the user, tick read and create, save.
+            object auth = Ui.Create("UIAuthorizationCtrl");
+            auth.GetType().GetProperty("BusinessObjectCode").SetValue(auth, "Chanel", null);
+            Assert.True((bool)Ui.Call(auth, "AddUser", user.ID));
+            var permission = (PermissionDTO)Ui.Call(auth, "GetPermission", user.ID);
+            permission.PermissionType = 1 | 4;
+            Assert.True((bool)Ui.Call(auth, "UpdatePermission", permission, true));
+            var grantees = (IList<AppUserModel>)Ui.Call(auth, "GetUsers");
+            Assert.Contains(grantees, u => u.ID == user.ID);
+
+            Logout();
+            try
+            {
+                Assert.True(Ui.Login(user.UserName, "mk1"));
+                Permission chanel = SecurityManager.GetPermission("Chanel");
+                Assert.Equal(new[] { true, false, true, false }, new[] { chanel.CanRead, chanel.CanUpdate, chanel.CanCreate, chanel.CanDelete });
+                Permission customer = SecurityManager.GetPermission("Customer");
+                Assert.Equal(new[] { false, false, false, false }, new[] { customer.CanRead, customer.CanUpdate, customer.CanCreate, customer.CanDelete });
+                Assert.False(SecurityManager.IsAdminAuthorizated());
+                Logout();
+            }
+            finally
+            {
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
+        }
+
+        [Fact]
+        public void Audit_S7_ListsWhoChangedWhat()
+        {
+            var ctrl = (UIDetailCtrl)Ui.Create("UIEmployeeCtrl");
+            EmployeeModel e = Ui.New<EmployeeModel>(ctrl);
+            e.Code = Ui.Unique("NV");
+            e.Name = "Trước";
+            Guid id = Ui.Save(ctrl, e);
+            e = Ui.Open<EmployeeModel>(ctrl, id);
+            e.Name = "Sau";
+            Ui.Save(ctrl, e);
+
+            var list = (UIListCtrl)Ui.Create("UIAuditListCtrl");
+            IList<AuditModel> rows = Ui.Rows<AuditModel>(list, new SearchFilter("ObjectID", "=", id.ToString(), ""));
+            Assert.Equal(new[] { "Create", "Update" }, rows.OrderBy(r => r.Time).ThenBy(r => r.Action).Select(r => r.Action));
+            Assert.All(rows, r => Assert.Equal(Tuple.Create("Employee", "Administrator"), Tuple.Create(r.Object, r.User)));
+            Assert.Contains("Trước -> Sau", rows.Single(r => r.Action == "Update").Description);
+        }
+    }
+}
