@@ -991,7 +991,7 @@ SELECT
     cs.[Value] AS CS_Value,
     cs.[ValidFrom] AS CS_ValidFrom,
     cs.[ValidTo] AS CS_ValidTo,
-    ct.[Code] AS CT_Code,
+    c.[Code] AS CT_Code,
     ct.[Name] AS CT_Name,
     cus.[ID] AS Cus_ID,
     cus.[Code] AS Cus_Code,

@@ -104,9 +104,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             dialog.Filter = "Excel files (*.xls)|*.xls";
             dialog.DefaultExt = "xls";
             
-            // Returns early when no comparison style is given or the file dialog is cancelled, so
-            // the locking and read-only setup below runs only after a comparison file has been
-            // loaded.
+            // A comparison style asks for a file and returns early when the dialog is cancelled;
+            // without one (None) the day opens for arranging.
             if (eventLogStyle != (int)UIDailyScheduleOrderCtrl.EventLogStyle.None && dialog.ShowDialog() == DialogResult.OK)
             {
                 if (eventLogStyle == (int)UIDailyScheduleOrderCtrl.EventLogStyle.TNSReport)
@@ -134,7 +133,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                 SaveSpotBroadcastStauts();
                 gridView1.RefreshData();
             }
-            else
+            else if (eventLogStyle != (int)UIDailyScheduleOrderCtrl.EventLogStyle.None)
                 return;
 
             barButtonItem1.Enabled = false;

@@ -445,6 +445,15 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             Hide();
             e.Cancel = true;
         }
+
+        // Mono gives back the forms a modal dialog disabled only when the dialog really closes
+        // (Form.OnFormClosed); this one is hidden instead, so it gives them back itself.
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            System.Collections.ArrayList disabled = Modal && !Visible ? typeof(Form).GetField("disabled_by_showdialog", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) as System.Collections.ArrayList : null;
+            if (disabled != null) { foreach (Control form in disabled) form.Enabled = true; disabled.Clear(); }
+        }
         
         private void DetailFrm_KeyDown(object sender, KeyEventArgs e)
         {

@@ -110,7 +110,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                                     Paramenterized("cs.Code", "=", ContractSection),
                                     Paramenterized("bk.BS_Code", "=", BookSchedule),
                                     Paramenterized("t.T_Code", "=", Tape),
-                                    Paramenterized("p.P_Code", "=", Product),
+                                    Paramenterized("t.P_Code", "=", Product),
                                     Paramenterized("bl.B_StartTime", ">=", FromBlockTime),
                                     Paramenterized("bl.B_EndTime", "<=", ToBlockTime),
                                     Paramenterized("c.SignDate", ">=", FromDate),

@@ -133,7 +133,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                         ";
 
                 string q = string.Format(query, GetCustomersPara(ChooseType.Customer, "cus.Code"),
-                    Paramenterized("c.Code", "=", Contract),
+                    Paramenterized("ct.Code", "=", Contract),
                     Paramenterized("cs.Code", "=", ContractSection),
                     Paramenterized("bs.Code", "=", BookSchedule),
                     Paramenterized("t.Code", "=", Tape),

@@ -108,6 +108,8 @@ namespace TVAMS.PresentationServices.Forms.UserControls
             {
                 _selectedID = "";
             }
+            // The lookup's own TextChanged is what detail forms watch to mark the field changed.
+            OnTextChanged(e);
         }
     }
 }
