@@ -19,7 +19,7 @@ namespace F1Configuration
 
         private void Form_AppConfigurationFrm_Load(object sender, EventArgs e)
         {
-            listBox_Configs.DataSource = _configs;
+            listBox_Configs.DataSource = new List<Config>(_configs).ToArray(); // Mono binds a list by its first item's type, an array by its element type
             listBox_Configs.DisplayMember = "Name";
         }
 
