@@ -89,7 +89,7 @@ namespace TVAMS.BusinessServices.UCController
         #region Search
         public override IList<ObjectDTO> Search(IList<TVAMS.PresentationServices.Forms.SearchFilter> filters)
         {
-            return TVAMS.BusinessServices.BusinessRuleServices.ContractSection.Search(filters);
+            return TVAMS.BusinessServices.BusinessRuleServices.ContractSection.Search(ParentID == Guid.Empty ? filters : new List<TVAMS.PresentationServices.Forms.SearchFilter>(filters) { new TVAMS.PresentationServices.Forms.SearchFilter("ContractID", "=", ParentID.ToString(), "") });
         }
         #endregion
         #region GetFullCode

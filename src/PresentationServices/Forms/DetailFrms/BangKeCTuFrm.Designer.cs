@@ -99,6 +99,10 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             ((System.ComponentModel.ISupportInitialize)(this.memoEdit_DienGiai.Properties)).BeginInit();
             this.SuspendLayout();
             // 
+            // detailInfrmUserCtrl2
+            // 
+            this.detailInfrmUserCtrl2.Size = new System.Drawing.Size(610, 50);
+            // 
             // panel1
             // 
             this.panel1.Location = new System.Drawing.Point(0, 428);
@@ -114,7 +118,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.textEdit_SoChungTuGhiSo.Location = new System.Drawing.Point(170, 65);
             this.textEdit_SoChungTuGhiSo.Name = "textEdit_SoChungTuGhiSo";
-            this.textEdit_SoChungTuGhiSo.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_SoChungTuGhiSo.Size = new System.Drawing.Size(150, 20);
             this.textEdit_SoChungTuGhiSo.TabIndex = 0;
             // 
             // labelControl2
@@ -128,7 +132,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.textEdit_MaCTu.Location = new System.Drawing.Point(170, 93);
             this.textEdit_MaCTu.Name = "textEdit_MaCTu";
-            this.textEdit_MaCTu.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_MaCTu.Size = new System.Drawing.Size(150, 20);
             this.textEdit_MaCTu.TabIndex = 1;
             // 
             // labelControl3
@@ -142,7 +146,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.textEdit_SoCTu.Location = new System.Drawing.Point(170, 121);
             this.textEdit_SoCTu.Name = "textEdit_SoCTu";
-            this.textEdit_SoCTu.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_SoCTu.Size = new System.Drawing.Size(150, 20);
             this.textEdit_SoCTu.TabIndex = 2;
             // 
             // labelControl4
@@ -171,7 +175,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.textEdit_MaDoiTuong.Location = new System.Drawing.Point(170, 177);
             this.textEdit_MaDoiTuong.Name = "textEdit_MaDoiTuong";
-            this.textEdit_MaDoiTuong.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_MaDoiTuong.Size = new System.Drawing.Size(150, 20);
             this.textEdit_MaDoiTuong.TabIndex = 4;
             // 
             // labelControl6
@@ -185,7 +189,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.textEdit_TenDoiTuong.Location = new System.Drawing.Point(170, 205);
             this.textEdit_TenDoiTuong.Name = "textEdit_TenDoiTuong";
-            this.textEdit_TenDoiTuong.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_TenDoiTuong.Size = new System.Drawing.Size(150, 20);
             this.textEdit_TenDoiTuong.TabIndex = 5;
             // 
             // labelControl7
@@ -199,7 +203,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.textEdit_MaDoiTuongBuTru.Location = new System.Drawing.Point(170, 233);
             this.textEdit_MaDoiTuongBuTru.Name = "textEdit_MaDoiTuongBuTru";
-            this.textEdit_MaDoiTuongBuTru.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_MaDoiTuongBuTru.Size = new System.Drawing.Size(150, 20);
             this.textEdit_MaDoiTuongBuTru.TabIndex = 6;
             // 
             // labelControl8
@@ -213,7 +217,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.textEdit_TenDoiTuongBuTru.Location = new System.Drawing.Point(170, 261);
             this.textEdit_TenDoiTuongBuTru.Name = "textEdit_TenDoiTuongBuTru";
-            this.textEdit_TenDoiTuongBuTru.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_TenDoiTuongBuTru.Size = new System.Drawing.Size(150, 20);
             this.textEdit_TenDoiTuongBuTru.TabIndex = 7;
             // 
             // labelControl9
@@ -227,7 +231,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.textEdit_TKNo.Location = new System.Drawing.Point(170, 289);
             this.textEdit_TKNo.Name = "textEdit_TKNo";
-            this.textEdit_TKNo.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_TKNo.Size = new System.Drawing.Size(150, 20);
             this.textEdit_TKNo.TabIndex = 8;
             // 
             // labelControl10
@@ -241,7 +245,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.textEdit_TKCo.Location = new System.Drawing.Point(170, 317);
             this.textEdit_TKCo.Name = "textEdit_TKCo";
-            this.textEdit_TKCo.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_TKCo.Size = new System.Drawing.Size(150, 20);
             this.textEdit_TKCo.TabIndex = 9;
             // 
             // labelControl11
@@ -274,35 +278,35 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             // labelControl13
             // 
-            this.labelControl13.Location = new System.Drawing.Point(520, 68);
+            this.labelControl13.Location = new System.Drawing.Point(335, 68);
             this.labelControl13.Name = "labelControl13";
             this.labelControl13.TabIndex = 113;
             this.labelControl13.Text = "Mã hợp đồng";
             // 
             // textEdit_MaHopDong
             // 
-            this.textEdit_MaHopDong.Location = new System.Drawing.Point(670, 65);
+            this.textEdit_MaHopDong.Location = new System.Drawing.Point(440, 65);
             this.textEdit_MaHopDong.Name = "textEdit_MaHopDong";
-            this.textEdit_MaHopDong.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_MaHopDong.Size = new System.Drawing.Size(150, 20);
             this.textEdit_MaHopDong.TabIndex = 12;
             // 
             // labelControl14
             // 
-            this.labelControl14.Location = new System.Drawing.Point(520, 96);
+            this.labelControl14.Location = new System.Drawing.Point(335, 96);
             this.labelControl14.Name = "labelControl14";
             this.labelControl14.TabIndex = 114;
             this.labelControl14.Text = "Tên hợp đồng";
             // 
             // textEdit_TenHopDong
             // 
-            this.textEdit_TenHopDong.Location = new System.Drawing.Point(670, 93);
+            this.textEdit_TenHopDong.Location = new System.Drawing.Point(440, 93);
             this.textEdit_TenHopDong.Name = "textEdit_TenHopDong";
-            this.textEdit_TenHopDong.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_TenHopDong.Size = new System.Drawing.Size(150, 20);
             this.textEdit_TenHopDong.TabIndex = 13;
             // 
             // labelControl15
             // 
-            this.labelControl15.Location = new System.Drawing.Point(520, 124);
+            this.labelControl15.Location = new System.Drawing.Point(335, 124);
             this.labelControl15.Name = "labelControl15";
             this.labelControl15.TabIndex = 115;
             this.labelControl15.Text = "Ngày ký";
@@ -310,14 +314,14 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // dateEdit_NgayKy
             // 
             this.dateEdit_NgayKy.EditValue = null;
-            this.dateEdit_NgayKy.Location = new System.Drawing.Point(670, 121);
+            this.dateEdit_NgayKy.Location = new System.Drawing.Point(440, 121);
             this.dateEdit_NgayKy.Name = "dateEdit_NgayKy";
             this.dateEdit_NgayKy.Size = new System.Drawing.Size(150, 20);
             this.dateEdit_NgayKy.TabIndex = 14;
             // 
             // labelControl16
             // 
-            this.labelControl16.Location = new System.Drawing.Point(520, 152);
+            this.labelControl16.Location = new System.Drawing.Point(335, 152);
             this.labelControl16.Name = "labelControl16";
             this.labelControl16.TabIndex = 116;
             this.labelControl16.Text = "Ngày kt HĐ";
@@ -325,84 +329,84 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // dateEdit_NgayKtHD
             // 
             this.dateEdit_NgayKtHD.EditValue = null;
-            this.dateEdit_NgayKtHD.Location = new System.Drawing.Point(670, 149);
+            this.dateEdit_NgayKtHD.Location = new System.Drawing.Point(440, 149);
             this.dateEdit_NgayKtHD.Name = "dateEdit_NgayKtHD";
             this.dateEdit_NgayKtHD.Size = new System.Drawing.Size(150, 20);
             this.dateEdit_NgayKtHD.TabIndex = 15;
             // 
             // labelControl17
             // 
-            this.labelControl17.Location = new System.Drawing.Point(520, 180);
+            this.labelControl17.Location = new System.Drawing.Point(335, 180);
             this.labelControl17.Name = "labelControl17";
             this.labelControl17.TabIndex = 117;
             this.labelControl17.Text = "Thuế suất";
             // 
             // spinEdit_ThueSuat
             // 
-            this.spinEdit_ThueSuat.Location = new System.Drawing.Point(670, 177);
+            this.spinEdit_ThueSuat.Location = new System.Drawing.Point(440, 177);
             this.spinEdit_ThueSuat.Name = "spinEdit_ThueSuat";
             this.spinEdit_ThueSuat.Size = new System.Drawing.Size(150, 20);
             this.spinEdit_ThueSuat.TabIndex = 16;
             // 
             // labelControl18
             // 
-            this.labelControl18.Location = new System.Drawing.Point(520, 208);
+            this.labelControl18.Location = new System.Drawing.Point(335, 208);
             this.labelControl18.Name = "labelControl18";
             this.labelControl18.TabIndex = 118;
             this.labelControl18.Text = "Mã thuế";
             // 
             // textEdit_MaThue
             // 
-            this.textEdit_MaThue.Location = new System.Drawing.Point(670, 205);
+            this.textEdit_MaThue.Location = new System.Drawing.Point(440, 205);
             this.textEdit_MaThue.Name = "textEdit_MaThue";
-            this.textEdit_MaThue.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_MaThue.Size = new System.Drawing.Size(150, 20);
             this.textEdit_MaThue.TabIndex = 17;
             // 
             // labelControl19
             // 
-            this.labelControl19.Location = new System.Drawing.Point(520, 236);
+            this.labelControl19.Location = new System.Drawing.Point(335, 236);
             this.labelControl19.Name = "labelControl19";
             this.labelControl19.TabIndex = 119;
             this.labelControl19.Text = "Mã số thuế";
             // 
             // textEdit_MaSoThue
             // 
-            this.textEdit_MaSoThue.Location = new System.Drawing.Point(670, 233);
+            this.textEdit_MaSoThue.Location = new System.Drawing.Point(440, 233);
             this.textEdit_MaSoThue.Name = "textEdit_MaSoThue";
-            this.textEdit_MaSoThue.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_MaSoThue.Size = new System.Drawing.Size(150, 20);
             this.textEdit_MaSoThue.TabIndex = 18;
             // 
             // labelControl20
             // 
-            this.labelControl20.Location = new System.Drawing.Point(520, 264);
+            this.labelControl20.Location = new System.Drawing.Point(335, 264);
             this.labelControl20.Name = "labelControl20";
             this.labelControl20.TabIndex = 120;
             this.labelControl20.Text = "Số seri VAT";
             // 
             // textEdit_SoSeriVAT
             // 
-            this.textEdit_SoSeriVAT.Location = new System.Drawing.Point(670, 261);
+            this.textEdit_SoSeriVAT.Location = new System.Drawing.Point(440, 261);
             this.textEdit_SoSeriVAT.Name = "textEdit_SoSeriVAT";
-            this.textEdit_SoSeriVAT.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_SoSeriVAT.Size = new System.Drawing.Size(150, 20);
             this.textEdit_SoSeriVAT.TabIndex = 19;
             // 
             // labelControl21
             // 
-            this.labelControl21.Location = new System.Drawing.Point(520, 292);
+            this.labelControl21.Location = new System.Drawing.Point(335, 292);
             this.labelControl21.Name = "labelControl21";
             this.labelControl21.TabIndex = 121;
             this.labelControl21.Text = "Số ctừ VAT";
             // 
             // textEdit_SoCtuVAT
             // 
-            this.textEdit_SoCtuVAT.Location = new System.Drawing.Point(670, 289);
+            this.textEdit_SoCtuVAT.Location = new System.Drawing.Point(440, 289);
             this.textEdit_SoCtuVAT.Name = "textEdit_SoCtuVAT";
-            this.textEdit_SoCtuVAT.Size = new System.Drawing.Size(330, 20);
+            this.textEdit_SoCtuVAT.Size = new System.Drawing.Size(150, 20);
             this.textEdit_SoCtuVAT.TabIndex = 20;
             // 
             // labelControl22
             // 
-            this.labelControl22.Location = new System.Drawing.Point(520, 320);
+            this.labelControl22.Location = new System.Drawing.Point(335, 320);
             this.labelControl22.Name = "labelControl22";
             this.labelControl22.TabIndex = 122;
             this.labelControl22.Text = "Ngày ctừ VAT";
@@ -410,30 +414,30 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // dateEdit_NgayCTuVAT
             // 
             this.dateEdit_NgayCTuVAT.EditValue = null;
-            this.dateEdit_NgayCTuVAT.Location = new System.Drawing.Point(670, 317);
+            this.dateEdit_NgayCTuVAT.Location = new System.Drawing.Point(440, 317);
             this.dateEdit_NgayCTuVAT.Name = "dateEdit_NgayCTuVAT";
             this.dateEdit_NgayCTuVAT.Size = new System.Drawing.Size(150, 20);
             this.dateEdit_NgayCTuVAT.TabIndex = 21;
             // 
             // labelControl23
             // 
-            this.labelControl23.Location = new System.Drawing.Point(520, 348);
+            this.labelControl23.Location = new System.Drawing.Point(335, 348);
             this.labelControl23.Name = "labelControl23";
             this.labelControl23.TabIndex = 123;
             this.labelControl23.Text = "Diễn giải";
             // 
             // memoEdit_DienGiai
             // 
-            this.memoEdit_DienGiai.Location = new System.Drawing.Point(670, 345);
+            this.memoEdit_DienGiai.Location = new System.Drawing.Point(440, 345);
             this.memoEdit_DienGiai.Name = "memoEdit_DienGiai";
-            this.memoEdit_DienGiai.Size = new System.Drawing.Size(330, 60);
+            this.memoEdit_DienGiai.Size = new System.Drawing.Size(150, 60);
             this.memoEdit_DienGiai.TabIndex = 22;
             // 
             // BangKeCTuFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1020, 478);
+            this.ClientSize = new System.Drawing.Size(610, 478);
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.textEdit_SoChungTuGhiSo);
             this.Controls.Add(this.labelControl2);

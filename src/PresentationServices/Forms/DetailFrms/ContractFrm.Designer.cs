@@ -53,6 +53,12 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.memoEdit_Content = new DevExpress.XtraEditors.MemoEdit();
             this.labelControl13 = new DevExpress.XtraEditors.LabelControl();
             this.memoEdit_Description = new DevExpress.XtraEditors.MemoEdit();
+            this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
+            this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
+            this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
+            this.xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
+            this.listObjectsUserCtrl_Sections = new TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl();
+            this.listObjectsUserCtrl_PaymentTerms = new TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Code.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Name.Properties)).BeginInit();
@@ -65,7 +71,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             // panel1
             // 
-            this.panel1.Location = new System.Drawing.Point(0, 532);
+            this.panel1.Location = new System.Drawing.Point(0, 590);
             // 
             // labelControl1
             // 
@@ -260,33 +266,68 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(520, 582);
-            this.Controls.Add(this.labelControl1);
-            this.Controls.Add(this.textEdit_Code);
-            this.Controls.Add(this.labelControl2);
-            this.Controls.Add(this.textEdit_Name);
-            this.Controls.Add(this.labelControl3);
-            this.Controls.Add(this.buttonEditUserCtrl_CustomerCode);
-            this.Controls.Add(this.labelControl4);
-            this.Controls.Add(this.buttonEditUserCtrl_EmployeeCode);
-            this.Controls.Add(this.labelControl5);
-            this.Controls.Add(this.buttonEditUserCtrl_BlockCode);
-            this.Controls.Add(this.labelControl6);
-            this.Controls.Add(this.buttonEditUserCtrl_ContractTypeCode);
-            this.Controls.Add(this.labelControl7);
-            this.Controls.Add(this.dateEdit_SignDate);
-            this.Controls.Add(this.labelControl8);
-            this.Controls.Add(this.dateEdit_ValidFrom);
-            this.Controls.Add(this.labelControl9);
-            this.Controls.Add(this.dateEdit_ValidTo);
-            this.Controls.Add(this.labelControl10);
-            this.Controls.Add(this.comboBox_SignSource);
-            this.Controls.Add(this.labelControl11);
-            this.Controls.Add(this.comboBox_Status);
-            this.Controls.Add(this.labelControl12);
-            this.Controls.Add(this.memoEdit_Content);
-            this.Controls.Add(this.labelControl13);
-            this.Controls.Add(this.memoEdit_Description);
+            this.ClientSize = new System.Drawing.Size(520, 640);
+            this.xtraTabPage1.Controls.Add(this.labelControl1);
+            this.xtraTabPage1.Controls.Add(this.textEdit_Code);
+            this.xtraTabPage1.Controls.Add(this.labelControl2);
+            this.xtraTabPage1.Controls.Add(this.textEdit_Name);
+            this.xtraTabPage1.Controls.Add(this.labelControl3);
+            this.xtraTabPage1.Controls.Add(this.buttonEditUserCtrl_CustomerCode);
+            this.xtraTabPage1.Controls.Add(this.labelControl4);
+            this.xtraTabPage1.Controls.Add(this.buttonEditUserCtrl_EmployeeCode);
+            this.xtraTabPage1.Controls.Add(this.labelControl5);
+            this.xtraTabPage1.Controls.Add(this.buttonEditUserCtrl_BlockCode);
+            this.xtraTabPage1.Controls.Add(this.labelControl6);
+            this.xtraTabPage1.Controls.Add(this.buttonEditUserCtrl_ContractTypeCode);
+            this.xtraTabPage1.Controls.Add(this.labelControl7);
+            this.xtraTabPage1.Controls.Add(this.dateEdit_SignDate);
+            this.xtraTabPage1.Controls.Add(this.labelControl8);
+            this.xtraTabPage1.Controls.Add(this.dateEdit_ValidFrom);
+            this.xtraTabPage1.Controls.Add(this.labelControl9);
+            this.xtraTabPage1.Controls.Add(this.dateEdit_ValidTo);
+            this.xtraTabPage1.Controls.Add(this.labelControl10);
+            this.xtraTabPage1.Controls.Add(this.comboBox_SignSource);
+            this.xtraTabPage1.Controls.Add(this.labelControl11);
+            this.xtraTabPage1.Controls.Add(this.comboBox_Status);
+            this.xtraTabPage1.Controls.Add(this.labelControl12);
+            this.xtraTabPage1.Controls.Add(this.memoEdit_Content);
+            this.xtraTabPage1.Controls.Add(this.labelControl13);
+            this.xtraTabPage1.Controls.Add(this.memoEdit_Description);
+            this.Controls.Add(this.xtraTabControl1);
+            // 
+            // xtraTabControl1
+            // 
+            this.xtraTabControl1.Location = new System.Drawing.Point(0, 50);
+            this.xtraTabControl1.Name = "xtraTabControl1";
+            this.xtraTabControl1.SelectedTabPage = this.xtraTabPage1;
+            this.xtraTabControl1.Size = new System.Drawing.Size(520, 540);
+            this.xtraTabControl1.TabIndex = 0;
+            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
+            this.xtraTabPage1,
+            this.xtraTabPage2,
+            this.xtraTabPage3});
+            this.xtraTabPage1.Name = "xtraTabPage1";
+            this.xtraTabPage1.Text = "Thông tin chung";
+            this.xtraTabPage2.Controls.Add(this.listObjectsUserCtrl_Sections);
+            this.xtraTabPage2.Name = "xtraTabPage2";
+            this.xtraTabPage2.Text = "Điều khoản";
+            this.xtraTabPage3.Controls.Add(this.listObjectsUserCtrl_PaymentTerms);
+            this.xtraTabPage3.Name = "xtraTabPage3";
+            this.xtraTabPage3.Text = "Thanh toán";
+            // 
+            // listObjectsUserCtrl_Sections
+            // 
+            this.listObjectsUserCtrl_Sections.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.listObjectsUserCtrl_Sections.Mode = TVAMS.PresentationServices.Forms.UserControls.RelationMode.OneToMany;
+            this.listObjectsUserCtrl_Sections.Name = "listObjectsUserCtrl_Sections";
+            this.listObjectsUserCtrl_Sections.ObjectListName = "điều khoản";
+            // 
+            // listObjectsUserCtrl_PaymentTerms
+            // 
+            this.listObjectsUserCtrl_PaymentTerms.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.listObjectsUserCtrl_PaymentTerms.Mode = TVAMS.PresentationServices.Forms.UserControls.RelationMode.OneToMany;
+            this.listObjectsUserCtrl_PaymentTerms.Name = "listObjectsUserCtrl_PaymentTerms";
+            this.listObjectsUserCtrl_PaymentTerms.ObjectListName = "đợt thanh toán";
             this.Name = "ContractFrm";
             this.Text = "Chi tiết hợp đồng";
             this.panel1.ResumeLayout(false);
@@ -330,5 +371,11 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         private DevExpress.XtraEditors.MemoEdit memoEdit_Content;
         private DevExpress.XtraEditors.LabelControl labelControl13;
         private DevExpress.XtraEditors.MemoEdit memoEdit_Description;
+        private DevExpress.XtraTab.XtraTabControl xtraTabControl1;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPage2;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPage3;
+        private TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl listObjectsUserCtrl_Sections;
+        private TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl listObjectsUserCtrl_PaymentTerms;
     }
 }

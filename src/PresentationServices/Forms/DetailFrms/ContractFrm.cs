@@ -22,9 +22,15 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             buttonEditUserCtrl_EmployeeCode.ListFrm = new EmployeeListFrm();
             buttonEditUserCtrl_BlockCode.ListFrm = new BlockListFrm();
             buttonEditUserCtrl_ContractTypeCode.ListFrm = new ContractTypeListFrm();
+            listObjectsUserCtrl_Sections.DetailForm = new ContractSectionFrm();
+            listObjectsUserCtrl_Sections.ModelType = typeof(ContractSectionModel);
+            listObjectsUserCtrl_Sections.UICtrl = new UIContractSectionListCtrl();
+            listObjectsUserCtrl_PaymentTerms.DetailForm = new PaymentTermFrm();
+            listObjectsUserCtrl_PaymentTerms.ModelType = typeof(PaymentTermModel);
+            listObjectsUserCtrl_PaymentTerms.UICtrl = new UIPaymentTermListCtrl();
 
-            // Only direct children of the form are hooked.
-            foreach (Control c in Controls)
+            // Only the editors on the first tab page are hooked.
+            foreach (Control c in xtraTabPage1.Controls)
             {
                 c.TextChanged += ChildControlsChanged;
                 c.Enter += ctrl_Enter;
@@ -50,6 +56,19 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             comboBox_Status.Text = model.Status;
             memoEdit_Content.Text = model.Content;
             memoEdit_Description.Text = model.Description;
+
+            // The sections and payment terms are child lists, as BlockFrm shows its sub-blocks;
+            // their detail forms get this contract as ParentID.
+            listObjectsUserCtrl_Sections.DataSource = model.GetContractSections();
+            listObjectsUserCtrl_Sections.Display(this);
+            listObjectsUserCtrl_Sections.DetailForm.ParentID = model.ID;
+            IList<PaymentTermModel> terms = new List<PaymentTermModel>();
+            listObjectsUserCtrl_PaymentTerms.UICtrl.ParentID = model.ID;
+            listObjectsUserCtrl_PaymentTerms.UICtrl.RefreshObjectModels();
+            DataMapper.Mapper.PaymentTermModelListCast(listObjectsUserCtrl_PaymentTerms.UICtrl.ObjModels, ref terms);
+            listObjectsUserCtrl_PaymentTerms.DataSource = terms;
+            listObjectsUserCtrl_PaymentTerms.Display(this);
+            listObjectsUserCtrl_PaymentTerms.DetailForm.ParentID = model.ID;
         }
 
         protected override void FormToData()

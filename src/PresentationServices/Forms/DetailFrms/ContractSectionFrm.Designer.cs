@@ -112,6 +112,10 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             ((System.ComponentModel.ISupportInitialize)(this.memoEdit_Description.Properties)).BeginInit();
             this.SuspendLayout();
             // 
+            // detailInfrmUserCtrl2
+            // 
+            this.detailInfrmUserCtrl2.Size = new System.Drawing.Size(1020, 50);
+            // 
             // panel1
             // 
             this.panel1.Location = new System.Drawing.Point(0, 540);

@@ -33,6 +33,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.textEdit_Name = new DevExpress.XtraEditors.TextEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.memoEdit_Description = new DevExpress.XtraEditors.MemoEdit();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.buttonEditUserCtrl_ContractSection = new TVAMS.PresentationServices.Forms.UserControls.ButtonEditUserCtrl();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Code.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Name.Properties)).BeginInit();
@@ -41,7 +43,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             // panel1
             // 
-            this.panel1.Location = new System.Drawing.Point(0, 204);
+            this.panel1.Location = new System.Drawing.Point(0, 232);
             // 
             // labelControl1
             // 
@@ -85,17 +87,33 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.memoEdit_Description.Size = new System.Drawing.Size(330, 60);
             this.memoEdit_Description.TabIndex = 2;
             // 
+            // labelControl4
+            // 
+            this.labelControl4.Location = new System.Drawing.Point(20, 192);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.TabIndex = 104;
+            this.labelControl4.Text = "Điều khoản mặc định";
+            // 
+            // buttonEditUserCtrl_ContractSection
+            // 
+            this.buttonEditUserCtrl_ContractSection.Location = new System.Drawing.Point(170, 189);
+            this.buttonEditUserCtrl_ContractSection.Name = "buttonEditUserCtrl_ContractSection";
+            this.buttonEditUserCtrl_ContractSection.Size = new System.Drawing.Size(330, 22);
+            this.buttonEditUserCtrl_ContractSection.TabIndex = 3;
+            // 
             // ContractTypeFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(520, 254);
+            this.ClientSize = new System.Drawing.Size(520, 282);
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.textEdit_Code);
             this.Controls.Add(this.labelControl2);
             this.Controls.Add(this.textEdit_Name);
             this.Controls.Add(this.labelControl3);
             this.Controls.Add(this.memoEdit_Description);
+            this.Controls.Add(this.labelControl4);
+            this.Controls.Add(this.buttonEditUserCtrl_ContractSection);
             this.Name = "ContractTypeFrm";
             this.Text = "Chi tiết loại hợp đồng";
             this.panel1.ResumeLayout(false);
@@ -115,5 +133,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         private DevExpress.XtraEditors.TextEdit textEdit_Name;
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraEditors.MemoEdit memoEdit_Description;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private TVAMS.PresentationServices.Forms.UserControls.ButtonEditUserCtrl buttonEditUserCtrl_ContractSection;
     }
 }

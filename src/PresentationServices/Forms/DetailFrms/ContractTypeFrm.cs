@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using TVAMS.BusinessServices.BusinessRuleServices;
+using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.UIController;
 using TVAMS.PresentationServices.ViewObjects;
 
@@ -17,6 +19,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             _uIDetailCtrl = new UIContractTypeCtrl();
             BusinessObject = "ContractType";
             Info = "loại hợp đồng";
+            buttonEditUserCtrl_ContractSection.ListFrm = new ContractSectionListFrm();
 
             // Only direct children of the form are hooked.
             foreach (Control c in Controls)
@@ -33,6 +36,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             textEdit_Code.Text = model.Code;
             textEdit_Name.Text = model.Name;
             memoEdit_Description.Text = model.Description;
+            var section = model.ContractSectionID == Guid.Empty ? null : ContractSection.GetContractSectionByID(model.ContractSectionID);
+            buttonEditUserCtrl_ContractSection.EditButtonText = section == null ? "" : ObjectModel.ToCode(section.Code, section.Name);
+            buttonEditUserCtrl_ContractSection.SelectedID = section == null ? "" : section.ID.ToString();
         }
 
         protected override void FormToData()
@@ -43,6 +49,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             model.Code = textEdit_Code.Text;
             model.Name = textEdit_Name.Text;
             model.Description = memoEdit_Description.Text;
+            model.ContractSectionID = string.IsNullOrEmpty(buttonEditUserCtrl_ContractSection.SelectedID) ? Guid.Empty : new Guid(buttonEditUserCtrl_ContractSection.SelectedID);
             _uIDetailCtrl.ObjModel = model;
         }
 
@@ -52,6 +59,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             controls.Add(new MyControl(textEdit_Code, "Mã", "Code"));
             controls.Add(new MyControl(textEdit_Name, "Tên", "Name"));
             controls.Add(new MyControl(memoEdit_Description, "Mô tả", "Description"));
+            controls.Add(new MyControl(buttonEditUserCtrl_ContractSection, "Điều khoản mặc định", "ContractSectionID"));
             return controls;
         }
     }

@@ -17,6 +17,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             _uIDetailCtrl = new UIPriceCtrl();
             BusinessObject = "Price";
             Info = "bảng giá";
+            listObjectsUserCtrl_Details.DetailForm = new PriceDetailFrm();
+            listObjectsUserCtrl_Details.ModelType = typeof(PriceDetailModel);
+            listObjectsUserCtrl_Details.UICtrl = new UIPriceDetailListCtrl();
 
             // Only direct children of the form are hooked.
             foreach (Control c in Controls)
@@ -35,6 +38,20 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             comboBox_Status.DataSource = PriceModel.GetStatusDictionary();
             comboBox_Status.Text = model.Status;
             memoEdit_Description.Text = model.Description;
+            // Price details hang under the price's TVC ad-type link (AdType_Price), which
+            // Price.GetDefaultAdType creates when the price has none; PriceDetailFrm stores its
+            // ParentID as the detail's AdType_PriceID.
+            Guid adTypePriceID = ISNew ? Guid.Empty : TVAMS.BusinessServices.BusinessRuleServices.Price.GetDefaultAdType(model.ID);
+            // A price whose links are all to other ad types shows its first link instead.
+            IList<ObjectModel> links = ISNew ? new List<ObjectModel>() : model.GetAdType_Prices();
+            if (adTypePriceID == Guid.Empty && links.Count > 0)
+                adTypePriceID = links[0].GetID();
+            IList<PriceDetailModel> details = new List<PriceDetailModel>();
+            foreach (var dto in TVAMS.BusinessServices.BusinessRuleServices.PriceDetail.GetPriceDetailsByAdType_PriceID(adTypePriceID))
+                details.Add(PriceDetailModel.FromDTO(dto));
+            listObjectsUserCtrl_Details.DataSource = details;
+            listObjectsUserCtrl_Details.Display(this);
+            listObjectsUserCtrl_Details.DetailForm.ParentID = adTypePriceID;
         }
 
         protected override void FormToData()

@@ -61,7 +61,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // detailInfrmUserCtrl2
             // 
             this.detailInfrmUserCtrl2.DetailName = "Slot";
-            this.detailInfrmUserCtrl2.Size = new System.Drawing.Size(482, 50);
+            this.detailInfrmUserCtrl2.Size = new System.Drawing.Size(520, 50);
             this.detailInfrmUserCtrl2.TabIndex = 8;
             // 
             // button_Add

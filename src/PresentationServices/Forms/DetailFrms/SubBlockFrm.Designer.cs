@@ -49,6 +49,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.buttonEditUserCtrl_PriorityPolicyCode = new TVAMS.PresentationServices.Forms.UserControls.ButtonEditUserCtrl();
             this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
             this.memoEdit_Description = new DevExpress.XtraEditors.MemoEdit();
+            this.listObjectsUserCtrl_Slots = new TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Name.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_PrintedName.Properties)).BeginInit();
@@ -60,9 +61,13 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             ((System.ComponentModel.ISupportInitialize)(this.memoEdit_Description.Properties)).BeginInit();
             this.SuspendLayout();
             // 
+            // detailInfrmUserCtrl2
+            // 
+            this.detailInfrmUserCtrl2.Size = new System.Drawing.Size(520, 50);
+            // 
             // panel1
             // 
-            this.panel1.Location = new System.Drawing.Point(0, 432);
+            this.panel1.Location = new System.Drawing.Point(0, 630);
             // 
             // labelControl1
             // 
@@ -222,11 +227,19 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.memoEdit_Description.Size = new System.Drawing.Size(330, 60);
             this.memoEdit_Description.TabIndex = 10;
             // 
+            // listObjectsUserCtrl_Slots
+            // 
+            this.listObjectsUserCtrl_Slots.Location = new System.Drawing.Point(10, 420);
+            this.listObjectsUserCtrl_Slots.Mode = TVAMS.PresentationServices.Forms.UserControls.RelationMode.OneToMany;
+            this.listObjectsUserCtrl_Slots.Name = "listObjectsUserCtrl_Slots";
+            this.listObjectsUserCtrl_Slots.ObjectListName = "slot";
+            this.listObjectsUserCtrl_Slots.Size = new System.Drawing.Size(500, 200);
+            // 
             // SubBlockFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(520, 482);
+            this.ClientSize = new System.Drawing.Size(520, 680);
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.textEdit_Name);
             this.Controls.Add(this.labelControl2);
@@ -249,6 +262,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.Controls.Add(this.buttonEditUserCtrl_PriorityPolicyCode);
             this.Controls.Add(this.labelControl11);
             this.Controls.Add(this.memoEdit_Description);
+            this.Controls.Add(this.listObjectsUserCtrl_Slots);
             this.Name = "SubBlockFrm";
             this.Text = "Chi tiết block con";
             this.panel1.ResumeLayout(false);
@@ -289,5 +303,6 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         private TVAMS.PresentationServices.Forms.UserControls.ButtonEditUserCtrl buttonEditUserCtrl_PriorityPolicyCode;
         private DevExpress.XtraEditors.LabelControl labelControl11;
         private DevExpress.XtraEditors.MemoEdit memoEdit_Description;
+        private TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl listObjectsUserCtrl_Slots;
     }
 }

@@ -26,6 +26,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             _objIdentify = "Name";
             buttonEditUserCtrl_PriceCode.ListFrm = new PriceListFrm();
             buttonEditUserCtrl_PriorityPolicyCode.ListFrm = new PriorityPolicyListFrm();
+            listObjectsUserCtrl_Slots.DetailForm = new SlotFrm();
+            listObjectsUserCtrl_Slots.ModelType = typeof(SlotModel);
+            listObjectsUserCtrl_Slots.UICtrl = new UISlotListCtrl();
 
             // Only direct children of the form are hooked.
             foreach (Control c in Controls)
@@ -59,6 +62,15 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                 dateEdit_StartDate.DateTime = Block.ValidFrom;
                 dateEdit_EndDate.DateTime = Block.ValidTo;
             }
+            // The slots are a child list, as BlockFrm shows its sub-blocks; a new slot starts from
+            // this sub-block's price, priority policy and validity.
+            listObjectsUserCtrl_Slots.DataSource = model.GetAllSlots();
+            listObjectsUserCtrl_Slots.Display(this);
+            listObjectsUserCtrl_Slots.DetailForm.ParentID = model.ID;
+            SubBlockModel.DfPrice = model.PriceCode;
+            SubBlockModel.DfPriority = model.PriorityPolicyCode;
+            SubBlockModel.DStartDate = model.StartDate;
+            SubBlockModel.DEndDate = model.EndDate;
         }
 
         protected override void FormToData()
