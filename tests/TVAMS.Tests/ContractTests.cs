@@ -35,6 +35,18 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void C1_SectionPickerUnderAContractListsOnlyThatContractsSections()
+        {
+            var w = new World();
+            var other = new World();
+            var ctrl = new TVAMS.PresentationServices.UIController.UIContractSectionListCtrl { ParentID = w.Contract.ID };
+            ctrl.Search(new List<TVAMS.PresentationServices.Forms.SearchFilter>());
+            var ids = ctrl.ObjModels.Select(m => m.GetID()).ToList();
+            Assert.Contains(w.Section.ID, ids);
+            Assert.DoesNotContain(other.Section.ID, ids);
+        }
+
+        [Fact]
         public void C2_JobCodeIsSavedOnceAndADuplicateCodeIsRefused()
         {
             World.Login();

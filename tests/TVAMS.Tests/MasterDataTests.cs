@@ -288,7 +288,7 @@ namespace TVAMS.Tests
         {
             string code = Ui.Unique("LHD");
             AddEditDelete<ContractTypeModel>("UIContractTypeCtrl", "UIContractTypeListCtrl",
-                m => { m.Code = code; m.Name = "Hợp đồng năm"; m.ContractSectionID = Guid.NewGuid(); }, // ContractTypeFrm has no field for it
+                m => { m.Code = code; m.Name = "Hợp đồng năm"; m.ContractSectionID = Guid.NewGuid(); }, // the form's default-section picker
                 m => { m.Name = "Hợp đồng quý"; },
                 m => Tuple.Create(m.Code, m.Name));
         }
