@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -30,7 +29,6 @@ namespace TVAMS.PresentationServices.Forms
         private object _fullDataSource;
         private string _quickSearchText = "";
         // Search fields read from the controller's search config file: name, operator, editor.
-        private readonly List<KeyValuePair<string[], TextBox>> _searchFields = new List<KeyValuePair<string[], TextBox>>();
 
         public ListObjectsFrm()
         {
@@ -168,20 +166,12 @@ namespace TVAMS.PresentationServices.Forms
         }
 
         /// <summary>
-        /// The filters entered in the search panel, one per filled field.
+        /// The search filters handed to the list controller: none, so every row is listed and the
+        /// keyword of the search panel filters the loaded rows.
         /// </summary>
         protected IList<SearchFilter> GetSearchString()
         {
-            IList<SearchFilter> filters = new List<SearchFilter>();
-            foreach (KeyValuePair<string[], TextBox> field in _searchFields)
-            {
-                string value = field.Value.Text.Trim();
-                if (value.Length > 0)
-                {
-                    filters.Add(new SearchFilter(field.Key[0], field.Key[1], value, ""));
-                }
-            }
-            return filters;
+            return new List<SearchFilter>();
         }
 
         private void LoadData()
@@ -486,39 +476,6 @@ namespace TVAMS.PresentationServices.Forms
             return false;
         }
 
-        /// <summary>
-        /// Adds one search field per &lt;field name="Column" operator=" like " caption="..."/&gt;
-        /// of the controller's search config file (StartupPath\SearchConfigs\X.xml), if it exists.
-        /// </summary>
-        private void BuildSearchFields()
-        {
-            if (_uICtrl == null || string.IsNullOrEmpty(_uICtrl.SearchConfigFile))
-            {
-                return;
-            }
-            string path = System.IO.Path.Combine(System.IO.Path.Combine(Global.Global.RefPath, "SearchConfigs"), _uICtrl.SearchConfigFile);
-            if (!System.IO.File.Exists(path))
-            {
-                return;
-            }
-            XmlDocument doc = new XmlDocument();
-            doc.XmlResolver = null;
-            doc.Load(path);
-            foreach (XmlElement field in doc.GetElementsByTagName("field"))
-            {
-                string name = field.GetAttribute("name");
-                string op = field.HasAttribute("operator") ? field.GetAttribute("operator") : " = ";
-                string caption = field.HasAttribute("caption") ? field.GetAttribute("caption") : name;
-                Label label = new Label { Text = caption, AutoSize = true, Margin = new Padding(3, 8, 3, 0) };
-                TextBox box = new TextBox { Width = 160 };
-                box.KeyDown += textBox_Search_KeyDown;
-                flowLayoutPanel_Search.Controls.Add(label);
-                flowLayoutPanel_Search.Controls.Add(box);
-                flowLayoutPanel_Search.SetFlowBreak(box, true);
-                _searchFields.Add(new KeyValuePair<string[], TextBox>(new[] { name, op }, box));
-            }
-        }
-
         private void button_Search_Click(object sender, EventArgs e)
         {
             _quickSearchText = textBox_Keyword.Text.Trim();
@@ -646,7 +603,6 @@ namespace TVAMS.PresentationServices.Forms
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            BuildSearchFields();
             SetupSecurity();
             if (!Permission.CanRead)
             {
