@@ -30,6 +30,11 @@ namespace TVAMS.DataTranslationServices.DT
         private const string GPRP = "[GPRP]";
         private const string CUTSPLITID = "[CUTSplitID]";
         private const string COLOR = "[Color]";
+        private static readonly string[] COLUMNS =
+        {
+            ID, BOOKSCHEUDLERID, SLOTID, BOOKDATE, POSITION, ORD, NOTE, AMOUNT, PRIORITYAMOUNT, ISBROADCAST,
+            STATUS, SCHEDULETIME, BROADCASTTIME, POLICTY, PRIORITY, PENDING, GPRP, CUTSPLITID, COLOR
+        };
 
         /// <summary>
         /// Status values of a booked (active) spot: normal, late, compensated.
@@ -134,31 +139,7 @@ namespace TVAMS.DataTranslationServices.DT
         /// </summary>
         public static bool UpdateByID(string iD, string[] data)
         {
-            string SQL = " UPDATE [Spot]"
-                       + " SET "
-                       + BOOKSCHEUDLERID + " = " + EcsField(BOOKSCHEUDLERID, data[1]) + " , "
-                       + SLOTID + " = " + EcsField(SLOTID, data[2]) + " , "
-                       + BOOKDATE + " = " + EcsField(BOOKDATE, data[3]) + " , "
-                       + POSITION + " = " + EcsField(POSITION, data[4]) + " , "
-                       + ORD + " = " + EcsField(ORD, data[5]) + " , "
-                       + NOTE + " = " + EcsField(NOTE, data[6]) + " , "
-                       + AMOUNT + " = " + EcsField(AMOUNT, data[7]) + " , "
-                       + PRIORITYAMOUNT + " = " + EcsField(PRIORITYAMOUNT, data[8]) + " , "
-                       + ISBROADCAST + " = " + EcsField(ISBROADCAST, data[9]) + " , "
-                       + STATUS + " = " + EcsField(STATUS, data[10]) + " , "
-                       + SCHEDULETIME + " = " + EcsField(SCHEDULETIME, data[11]) + " , "
-                       + BROADCASTTIME + " = " + EcsField(BROADCASTTIME, data[12]) + " , "
-                       + POLICTY + " = " + EcsField(POLICTY, data[13]) + " , "
-                       + PRIORITY + " = " + EcsField(PRIORITY, data[14]) + " , "
-                       + PENDING + " = " + EcsField(PENDING, data[15]) + " , "
-                       + GPRP + " = " + EcsField(GPRP, data[16]) + " , "
-                       + CUTSPLITID + " = " + EcsField(CUTSPLITID, data[17]) + " , "
-                       + COLOR + " = " + EcsField(COLOR, data[18])
-                       + " WHERE "
-                       + "[ID] = "
-                       + EcsField(ID, iD);
-
-            return _dBProvider.DAQuery(SQL);
+            return UpdateColumns(iD, data, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18);
         }
 
         /// <summary>
@@ -175,29 +156,7 @@ namespace TVAMS.DataTranslationServices.DT
         /// </summary>
         public static bool UpdateSpotInfo(string iD, string[] data)
         {
-            string SQL = " UPDATE [Spot]"
-                       + " SET "
-                       + SLOTID + " = " + EcsField(SLOTID, data[2]) + " , "
-                       + POSITION + " = " + EcsField(POSITION, data[4]) + " , "
-                       + ORD + " = " + EcsField(ORD, data[5]) + " , "
-                       + NOTE + " = " + EcsField(NOTE, data[6]) + " , "
-                       + AMOUNT + " = " + EcsField(AMOUNT, data[7]) + " , "
-                       + PRIORITYAMOUNT + " = " + EcsField(PRIORITYAMOUNT, data[8]) + " , "
-                       + ISBROADCAST + " = " + EcsField(ISBROADCAST, data[9]) + " , "
-                       + STATUS + " = " + EcsField(STATUS, data[10]) + " , "
-                       + SCHEDULETIME + " = " + EcsField(SCHEDULETIME, data[11]) + " , "
-                       + BROADCASTTIME + " = " + EcsField(BROADCASTTIME, data[12]) + " , "
-                       + POLICTY + " = " + EcsField(POLICTY, data[13]) + " , "
-                       + PRIORITY + " = " + EcsField(PRIORITY, data[14]) + " , "
-                       + PENDING + " = " + EcsField(PENDING, data[15]) + " , "
-                       + GPRP + " = " + EcsField(GPRP, data[16]) + " , "
-                       + CUTSPLITID + " = " + EcsField(CUTSPLITID, data[17]) + " , "
-                       + COLOR + " = " + EcsField(COLOR, data[18])
-                       + " WHERE "
-                       + "[ID] = "
-                       + EcsField(ID, iD);
-
-            return _dBProvider.DAQuery(SQL);
+            return UpdateColumns(iD, data, 2, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18);
         }
 
         /// <summary>
@@ -205,22 +164,22 @@ namespace TVAMS.DataTranslationServices.DT
         /// </summary>
         public static bool UpdatePolicy(string iD, string[] data)
         {
-            string SQL = " UPDATE [Spot]"
-                       + " SET "
-                       + AMOUNT + " = " + EcsField(AMOUNT, data[7]) + " , "
-                       + PRIORITYAMOUNT + " = " + EcsField(PRIORITYAMOUNT, data[8]) + " , "
-                       + NOTE + " = " + EcsField(NOTE, data[6]) + " , "
-                       + STATUS + " = " + EcsField(STATUS, data[10]) + " , "
-                       + SCHEDULETIME + " = " + EcsField(SCHEDULETIME, data[11]) + " , "
-                       + POLICTY + " = " + EcsField(POLICTY, data[13]) + " , "
-                       + PRIORITY + " = " + EcsField(PRIORITY, data[14]) + " , "
-                       + GPRP + " = " + EcsField(GPRP, data[16]) + " , "
-                       + CUTSPLITID + " = " + EcsField(CUTSPLITID, data[17]) + " , "
-                       + COLOR + " = " + EcsField(COLOR, data[18])
-                       + " WHERE "
-                       + "[ID] = "
-                       + EcsField(ID, iD);
+            return UpdateColumns(iD, data, 7, 8, 6, 10, 11, 13, 14, 16, 17, 18);
+        }
 
+        /// <summary>
+        /// Writes the columns at the given indexes of data (SpotColumns order) to the spot with
+        /// this ID, in the order given.
+        /// </summary>
+        private static bool UpdateColumns(string iD, string[] data, params int[] indexes)
+        {
+            string[] sets = new string[indexes.Length];
+            for (int i = 0; i < indexes.Length; i++)
+            {
+                string col = COLUMNS[indexes[i]];
+                sets[i] = col + " = " + EcsField(col, data[indexes[i]]);
+            }
+            string SQL = " UPDATE [Spot] SET " + string.Join(" , ", sets) + " WHERE [ID] = " + EcsField(ID, iD);
             return _dBProvider.DAQuery(SQL);
         }
 
