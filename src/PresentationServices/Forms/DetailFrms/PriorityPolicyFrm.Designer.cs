@@ -35,6 +35,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.comboBox_Status = new System.Windows.Forms.ComboBox();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
             this.memoEdit_Description = new DevExpress.XtraEditors.MemoEdit();
+            this.listObjectsUserCtrl_Details = new TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Code.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Name.Properties)).BeginInit();
@@ -43,7 +44,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             // panel1
             // 
-            this.panel1.Location = new System.Drawing.Point(0, 232);
+            this.panel1.Location = new System.Drawing.Point(0, 430);
             // 
             // labelControl1
             // 
@@ -103,11 +104,19 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.memoEdit_Description.Size = new System.Drawing.Size(330, 60);
             this.memoEdit_Description.TabIndex = 3;
             // 
+            // listObjectsUserCtrl_Details
+            // 
+            this.listObjectsUserCtrl_Details.Location = new System.Drawing.Point(10, 220);
+            this.listObjectsUserCtrl_Details.Mode = TVAMS.PresentationServices.Forms.UserControls.RelationMode.OneToMany;
+            this.listObjectsUserCtrl_Details.Name = "listObjectsUserCtrl_Details";
+            this.listObjectsUserCtrl_Details.ObjectListName = "chi tiết chính sách ưu tiên";
+            this.listObjectsUserCtrl_Details.Size = new System.Drawing.Size(500, 200);
+            // 
             // PriorityPolicyFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(520, 282);
+            this.ClientSize = new System.Drawing.Size(520, 480);
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.textEdit_Code);
             this.Controls.Add(this.labelControl2);
@@ -116,6 +125,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.Controls.Add(this.comboBox_Status);
             this.Controls.Add(this.labelControl4);
             this.Controls.Add(this.memoEdit_Description);
+            this.Controls.Add(this.listObjectsUserCtrl_Details);
             this.Name = "PriorityPolicyFrm";
             this.Text = "Chi tiết chính sách ưu tiên";
             this.panel1.ResumeLayout(false);
@@ -137,5 +147,6 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         private System.Windows.Forms.ComboBox comboBox_Status;
         private DevExpress.XtraEditors.LabelControl labelControl4;
         private DevExpress.XtraEditors.MemoEdit memoEdit_Description;
+        private TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl listObjectsUserCtrl_Details;
     }
 }

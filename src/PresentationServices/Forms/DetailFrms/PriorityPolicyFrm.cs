@@ -17,6 +17,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             _uIDetailCtrl = new UIPriorityPolicyCtrl();
             BusinessObject = "PriorityPolicy";
             Info = "chính sách ưu tiên";
+            listObjectsUserCtrl_Details.DetailForm = new PriorityPolicyDetailFrm();
+            listObjectsUserCtrl_Details.ModelType = typeof(PriorityPolicyDetailModel);
+            listObjectsUserCtrl_Details.UICtrl = new UIPriorityPolicyDetailListCtrl();
 
             // Only direct children of the form are hooked.
             foreach (Control c in Controls)
@@ -35,6 +38,11 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             comboBox_Status.DataSource = PriorityPolicyModel.GetStatusDictionary();
             comboBox_Status.Text = model.Status;
             memoEdit_Description.Text = model.Description;
+            // The policy's details; PriorityPolicyDetailFrm stores its ParentID as the detail's
+            // PriorityPolicyID.
+            listObjectsUserCtrl_Details.DataSource = model.GetDetails();
+            listObjectsUserCtrl_Details.Display(this);
+            listObjectsUserCtrl_Details.DetailForm.ParentID = model.ID;
         }
 
         protected override void FormToData()
