@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using TVAMS.PresentationServices.Forms.DetailFrms;
+using TVAMS.PresentationServices.Forms.Reports;
 using TVAMS.PresentationServices.UIController;
 using TVAMS.PresentationServices.ViewObjects;
 using TVAMS.Security;
@@ -344,9 +345,18 @@ namespace TVAMS.PresentationServices.Forms
             }
         }
 
+        /// <summary>
+        /// In: a preview of the listed rows (after the keyword filter) with the grid's columns.
+        /// </summary>
         public virtual void Print()
         {
-            XtraMessageBox.Show("Danh sách " + _info + " không có mẫu in.", "In", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (gridView1.RowCount == 0)
+            {
+                XtraMessageBox.Show("Danh sách " + _info + " không có dữ liệu để in.", "In", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            GridDataRpt rpt = new GridDataRpt();
+            rpt.Execute(this, gridControl1.DataSource, gridView1.Columns);
         }
 
         public virtual void Import()
