@@ -181,6 +181,32 @@ namespace TVAMS.Tests
                 m => Tuple.Create(m.Code, m.Name, m.Status, m.LockDaysBefore, m.Descripton));
         }
 
+        /// <summary>
+        /// T1: In on the channel list previews the listed rows under the list's title.
+        /// </summary>
+        [Fact]
+        public void ChanelListPrint_T1()
+        {
+            var ctrl = (UIDetailCtrl)Ui.Create("UIChanelCtrl");
+            ChanelModel chanel = Ui.New<ChanelModel>(ctrl);
+            chanel.Code = Ui.Unique("K");
+            chanel.Name = "Kênh in";
+            Ui.Save(ctrl, chanel);
+            using (var list = new TVAMS.PresentationServices.Forms.ListFrms.ChanelListFrm2())
+            {
+                list.Refresh();
+                var before = new HashSet<System.Windows.Forms.Form>(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>());
+                Assert.Empty(ModalDialogs.Run(list.Print));
+                System.Windows.Forms.Form preview = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Single(f => !before.Contains(f));
+                var grid = preview.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                var rows = ((System.Windows.Forms.BindingSource)grid.DataSource).List.Cast<ChanelModel>().ToList();
+                preview.Close();
+                Assert.Equal("Danh sách kênh phát sóng", preview.Text);
+                Assert.Contains(rows, r => r.Code == chanel.Code && r.Name == "Kênh in");
+            }
+            Assert.True(((UIListCtrl)Ui.Create("UIChanelListCtrl")).Delete(chanel.ID));
+        }
+
         [Fact]
         public void DaySession_M2()
         {
@@ -229,6 +255,46 @@ namespace TVAMS.Tests
                 m => { m.Code = code; m.Name = "Ưu tiên vị trí"; },
                 m => { m.Name = "Ưu tiên sửa"; },
                 m => Tuple.Create(m.Code, m.Name, m.Status));
+        }
+
+        /// <summary>
+        /// A policy's details, entered in PriorityPolicyDetailFrm from the policy form's detail
+        /// list: an empty one is refused, a filled one is saved under the policy and listed by it,
+        /// and deleted from that list.
+        /// </summary>
+        [Fact]
+        public void PriorityPolicyDetails_M9()
+        {
+            var policyCtrl = (UIDetailCtrl)Ui.Create("UIPriorityPolicyCtrl");
+            PriorityPolicyModel policy = Ui.New<PriorityPolicyModel>(policyCtrl);
+            policy.Code = Ui.Unique("UT");
+            policy.Name = "Ưu tiên theo vị trí";
+            Guid policyID = Ui.Save(policyCtrl, policy);
+
+            using (var form = new TVAMS.PresentationServices.Forms.DetailFrms.PriorityPolicyFrm())
+            {
+                Func<object, string, object> field = (o, name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+                form.Display(policyID);
+                var details = (TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl)field(form, "listObjectsUserCtrl_Details");
+                var detailForm = details.DetailForm;
+                detailForm.Display(Guid.Empty);
+                IList<string> refused = ModalDialogs.Run(() => Assert.False(detailForm.Save()));
+                Assert.StartsWith("Lỗi khi lưu", Assert.Single(refused));
+
+                ((DevExpress.XtraEditors.TextEdit)field(detailForm, "textEdit_Name")).Text = "B - đầu block";
+                ((DevExpress.XtraEditors.SpinEdit)field(detailForm, "spinEdit_Unit")).Value = 30;
+                ((DevExpress.XtraEditors.SpinEdit)field(detailForm, "spinEdit_AddedPercent")).Value = 15;
+                Assert.True(detailForm.Save());
+                form.InvalidateContent();
+                PriorityPolicyDetailModel row = Assert.Single((IList<PriorityPolicyDetailModel>)details.DataSource);
+                Assert.Equal(Tuple.Create(policyID, "B - đầu block", 'B', 30, 15m), Tuple.Create(row.PriorityPolicyID, row.Name, row.SpotPos, row.Unit, row.AddedPercent));
+
+                Assert.True(details.UICtrl.Delete(row.ID));
+                form.InvalidateContent();
+                Assert.Empty((IList<PriorityPolicyDetailModel>)details.DataSource);
+                detailForm.Dispose();
+            }
+            Assert.True(((UIListCtrl)Ui.Create("UIPriorityPolicyListCtrl")).Delete(policyID));
         }
 
         [Fact]
