@@ -10,6 +10,9 @@ namespace DevExpress.XtraEditors
     {
         // Like the DevExpress editor, a new DateEdit is empty and reports DateTime.MinValue.
         private bool _empty = true;
+        // The characters typed since the editor last showed a date (null when none): Mono's DateTimePicker takes
+        // no typed date (and, empty, no key at all), so they are gathered here and shown until they make a date.
+        private string _typed;
 
         public DateEdit()
         {
@@ -67,6 +70,34 @@ namespace DevExpress.XtraEditors
             base.OnCloseUp(eventargs);
         }
 
+        // A date typed in the editor's format is taken as soon as it is complete; Backspace takes back a character.
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            char c = e.KeyChar;
+            if (!(c == '\b' || char.IsDigit(c) || c == ' ' || (char.IsPunctuation(c) && c != '\'')))
+            {
+                base.OnKeyPress(e);
+                return;
+            }
+            e.Handled = true;
+            _typed = c != '\b' ? _typed + c : string.IsNullOrEmpty(_typed) ? "" : _typed.Substring(0, _typed.Length - 1);
+            DateTime typed;
+            if (DateTime.TryParseExact(_typed, EditFormat(), CultureInfo.CurrentCulture, DateTimeStyles.None, out typed))
+            {
+                _typed = null;
+                DateTime = typed;
+            }
+            ApplyFormat();
+        }
+
+        // Leaving the editor drops an unfinished date: it shows its date again.
+        protected override void OnLostFocus(EventArgs e)
+        {
+            _typed = null;
+            ApplyFormat();
+            base.OnLostFocus(e);
+        }
+
         // A date picked by the user fills an empty editor.
         private void ShowPicked()
         {
@@ -77,8 +108,15 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        // An empty editor shows a blank; otherwise the mask ("MM/yyyy", "yyyy", ...) or display format is used.
+        // An empty editor shows a blank, one being typed into the typed characters; otherwise its format.
         private void ApplyFormat()
+        {
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = _typed != null ? "'" + _typed + " '" : _empty ? " " : EditFormat();
+        }
+
+        // The mask ("MM/yyyy", "yyyy", ...) or display format, else the culture's short date.
+        private string EditFormat()
         {
             string format = null;
             if (Properties.Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(Properties.Mask.EditMask))
@@ -97,8 +135,7 @@ namespace DevExpress.XtraEditors
             {
                 format = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
             }
-            Format = DateTimePickerFormat.Custom;
-            CustomFormat = _empty ? " " : format;
+            return format;
         }
     }
 }

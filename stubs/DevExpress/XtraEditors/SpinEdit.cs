@@ -16,6 +16,14 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemSpinEdit Properties { get; private set; }
 
+        // The value is read from the text first: Mono's NumericUpDown can miss a typed number (after rewriting its
+        // text unchanged it takes the next edit for its own), and then keeps the old value unless Tab or an arrow is used.
+        public new decimal Value
+        {
+            get { ParseEditText(); return base.Value; }
+            set { base.Value = value; }
+        }
+
         public object EditValue
         {
             get { return Value; }
