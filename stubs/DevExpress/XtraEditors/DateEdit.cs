@@ -113,6 +113,8 @@ namespace DevExpress.XtraEditors
         {
             Format = DateTimePickerFormat.Custom;
             CustomFormat = _typed != null ? "'" + _typed + " '" : _empty ? " " : EditFormat();
+            // Mono's DateTimePicker does not redraw itself when its CustomFormat changes.
+            Invalidate();
         }
 
         // The mask ("MM/yyyy", "yyyy", ...) or display format, else the culture's short date.
