@@ -62,6 +62,8 @@ namespace DevExpress.XtraEditors
         {
             ShowPicked();
             base.OnValueChanged(eventargs);
+            // Mono's DateTimePicker raises no TextChanged for a new date, as Windows' does; the detail forms watch it to enable Save.
+            OnTextChanged(eventargs);
         }
 
         protected override void OnCloseUp(EventArgs eventargs)
