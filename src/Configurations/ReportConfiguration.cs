@@ -109,6 +109,10 @@ namespace TVAMS.Configurations
             BusinessRuleServices.Configuration.Save(BOOKSIGNERPOS, "", ReportConfiguration._BookSignerPos.ToString());
             BusinessRuleServices.Configuration.Save(BOOKSIGNERNAME, "", ReportConfiguration._BookSignerName.ToString());
             BusinessRuleServices.Configuration.Save(BOOKCOMPANY, "", ReportConfiguration._BookCompany.ToString());
+            BusinessRuleServices.Configuration.Save(DAILYSCHLEFTDEPART, "", ReportConfiguration._DailySchLeftDepart.ToString());
+            BusinessRuleServices.Configuration.Save(DAILYSCHLEFTSIGN, "", ReportConfiguration._DailySchLeftSign.ToString());
+            BusinessRuleServices.Configuration.Save(DAILYSCHRIGHTDEPART, "", ReportConfiguration._DailySchRightDepart.ToString());
+            BusinessRuleServices.Configuration.Save(DAILYSCHRIGHTSIGN, "", ReportConfiguration._DailySchRightSign.ToString());
         }
 
         [Category("CNPS")]

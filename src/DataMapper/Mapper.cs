@@ -622,6 +622,10 @@ namespace TVAMS.DataMapper
             {
                 return new CUTCopyModel();
             }
+            else if (dtoType == typeof(PlaylistDTO))
+            {
+                return new PlaylistModel();
+            }
             else if (dtoType == typeof(RuleDTO))
             {
                 return new RuleModel();

@@ -36,6 +36,17 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void G1_AnEmptyGRPIsRefusedAndNotSaved()
+        {
+            World.Login();
+            var ctrl = (TVAMS.PresentationServices.UIController.UIDetailCtrl)Ui.Create("UIGRPCtrl");
+            var model = Ui.New<TVAMS.PresentationServices.ViewObjects.GRPModel>(ctrl);
+            Assert.False(ctrl.Save());
+            Assert.Equal("Băng hình không được để trống.\r\n", ctrl.ErrorsMsg);
+            Assert.Null(GRP.GetGRPByID(model.ID));
+        }
+
+        [Fact]
         public void G4_ForecastGRPIsSavedWithItsProgramTargetAndMarketNames()
         {
             var w = new World();

@@ -96,6 +96,38 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void ReportSettingsOfTheDailyScheduleAreSavedAndReadBackOnLoad()
+        {
+            World.Login();
+            Type t = typeof(UCManageInfoCtrl).Assembly.GetType("TVAMS.Configurations.ReportConfiguration");
+            object settings = t.GetProperty("Settings").GetValue(null);
+            string[] names = { "DailySchLeftDepart", "DailySchLeftSign", "DailySchRightDepart", "DailySchRightSign" };
+            t.GetMethod("Load").Invoke(settings, null);
+            foreach (string name in names)
+                t.GetProperty(name).SetValue(settings, name + " đã lưu");
+            t.GetMethod("Save").Invoke(settings, null);
+            foreach (string name in names)
+                t.GetProperty(name).SetValue(settings, "");
+            t.GetMethod("Load").Invoke(settings, null);
+            foreach (string name in names)
+                Assert.Equal(name + " đã lưu", t.GetProperty(name).GetValue(settings));
+        }
+
+        [Fact]
+        public void P2_AddOnThePlaylistListGivesANewPlaylistThatIsSavedAndListed()
+        {
+            World.Login();
+            var ctrl = (UIDetailCtrl)Ui.Create("UIPlaylistCtrl");
+            PlaylistModel model = Ui.New<PlaylistModel>(ctrl);
+            Assert.NotNull(model);
+            model.FileName = "PL" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            model.OnAir = "19:00:00";
+            Guid id = Ui.Save(ctrl, model);
+            PlaylistDTO row = World.UC("UCManagePlaylistCtrl").GetDTOList().Cast<PlaylistDTO>().Single(x => x.ID == id);
+            Assert.Equal(model.FileName, row.FileName);
+        }
+
+        [Fact]
         public void P2_PlaylistRowsAreSavedAndListed()
         {
             World.Login();

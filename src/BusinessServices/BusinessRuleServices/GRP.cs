@@ -18,6 +18,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         {
             _obj = (GRPDTO)dto;
             _dtoObj = dto;
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("TapeID", "Băng hình"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("ContractSectionID", "Điều khoản của hợp đồng"));
         }
 
         #region private members

@@ -39,7 +39,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             buttonEditUserCtrl_TapeCode.EditButtonText = model.TapeCode;
             buttonEditUserCtrl_ContractSectionCode.EditButtonText = model.ContractSectionCode;
             buttonEditUserCtrl_Target.EditButtonText = model.Target;
+            buttonEditUserCtrl_Target.SelectedID = model.TargetID == Guid.Empty ? "" : model.TargetID.ToString();
             buttonEditUserCtrl_Market.EditButtonText = model.Market;
+            buttonEditUserCtrl_Market.SelectedID = model.MarketID == Guid.Empty ? "" : model.MarketID.ToString();
             dateEdit_FromDate.DateTime = model.FromDate;
             dateEdit_ToDate.DateTime = model.ToDate;
             spinEdit_RequestGRP.Value = model.RequestGRP;
@@ -58,7 +60,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             GRPModel model = (GRPModel)_uIDetailCtrl.ObjModel;
             model.TapeCode = buttonEditUserCtrl_TapeCode.EditButtonText;
             model.ContractSectionCode = buttonEditUserCtrl_ContractSectionCode.EditButtonText;
+            model.TargetID = string.IsNullOrEmpty(buttonEditUserCtrl_Target.SelectedID) ? Guid.Empty : new Guid(buttonEditUserCtrl_Target.SelectedID);
             model.Target = buttonEditUserCtrl_Target.EditButtonText;
+            model.MarketID = string.IsNullOrEmpty(buttonEditUserCtrl_Market.SelectedID) ? Guid.Empty : new Guid(buttonEditUserCtrl_Market.SelectedID);
             model.Market = buttonEditUserCtrl_Market.EditButtonText;
             if (dateEdit_FromDate.EditValue != null) model.FromDate = dateEdit_FromDate.DateTime;
             if (dateEdit_ToDate.EditValue != null) model.ToDate = dateEdit_ToDate.DateTime;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.UIController;
 using TVAMS.PresentationServices.ViewObjects;
@@ -45,7 +47,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             textEdit_Name.Text = model.Name;
             textEdit_PrintedName.Text = model.PrintedName;
             spinEdit_Order.Value = (decimal)model.Order;
-            textEdit_BroadcastTime.Text = model.BroadcastTime;
+            // As the day-session form does, a new time starts as "00:00 - 00:00", the layout typed.
+            textEdit_BroadcastTime.Text = model.BroadcastTime.Length == 0 ? "00:00 - 00:00" : model.BroadcastTime;
             spinEdit_MaxDuration.Value = (decimal)model.MaxDuration;
             dateEdit_StartDate.DateTime = model.StartDate;
             dateEdit_EndDate.DateTime = model.EndDate;
@@ -94,6 +97,20 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             else if (Block != null)
                 model.BlockID = Block.ID;
             _uIDetailCtrl.ObjModel = model;
+        }
+
+        /// <summary>
+        /// SubBlockModel.ToDTO cuts the time at fixed places, so only a well-formed
+        /// "hh:mm - hh:mm" is handed to the model; anything else is refused here.
+        /// </summary>
+        public override bool Save()
+        {
+            if (!Regex.IsMatch(textEdit_BroadcastTime.Text, @"^([01][0-9]|2[0-3]):[0-5][0-9] - ([01][0-9]|2[0-3]):[0-5][0-9]$"))
+            {
+                XtraMessageBox.Show("Giờ phát phải có dạng hh:mm - hh:mm (ví dụ 19:00 - 19:30).", "Lỗi khi lưu " + Info, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            return base.Save();
         }
 
         public override IList<MyControl> GetControlFields()
