@@ -115,18 +115,19 @@ namespace TVAMS.PresentationServices.Forms
         }
 
         /// <summary>
-        /// The focused row as "[Code] Name" (ObjectModel.ToCode), or "" when no row is focused.
+        /// The focused row as "[Code] Name" (ObjectModel.ToCode), its Name in a list without codes
+        /// (Target, Market), or "" when no row is focused.
         /// </summary>
         public string SelectedCode
         {
             get
             {
                 object code = GetFocusedValue("Code");
+                object name = GetFocusedValue("Name");
                 if (code == null)
                 {
-                    return "";
+                    return name == null ? "" : name.ToString();
                 }
-                object name = GetFocusedValue("Name");
                 return ObjectModel.ToCode(code.ToString(), name == null ? "" : name.ToString());
             }
         }
