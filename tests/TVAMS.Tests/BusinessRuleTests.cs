@@ -15,7 +15,6 @@ namespace TVAMS.Tests
         public BusinessRuleTests()
         {
             Assert.True(Ui.Login("Administrator", "admin"));
-            Ui.EnsureResources();
         }
 
         private static UIDetailCtrl Promotion(Action<PromotionModel> fill, out PromotionModel model)

@@ -92,34 +92,6 @@ namespace TVAMS.Tests
         }
 
         /// <summary>
-        /// schema.sql seeds no [Resource] rows, and every audited Save rolls back without one, so
-        /// each business object is registered once through the resource controllers (S6).
-        /// </summary>
-        public static void EnsureResources()
-        {
-            var list = (UIListCtrl)Create("UIResourceListCtrl");
-            var known = new HashSet<string>(Rows<ResourceModel>(list).Select(r => r.Code));
-            foreach (string code in AuditedObjects)
-            {
-                if (known.Contains(code))
-                    continue;
-                var ctrl = (UIDetailCtrl)Create("UIResourceCtrl");
-                ResourceModel model = New<ResourceModel>(ctrl);
-                model.Code = code;
-                model.Name = code;
-                Save(ctrl, model);
-            }
-        }
-
-        private static readonly string[] AuditedObjects =
-        {
-            "AdType", "AppUser", "AppUser_Group", "Block", "BlockGroup", "BlockNames", "CUTCopy", "Chanel",
-            "ContractType", "Customer", "CustomerGroup", "DaySession", "Employee", "Group", "Market", "Price",
-            "PriceDetail", "PriorityPolicy", "PriorityPolicyDetail", "Product", "ProductCategory", "Program",
-            "Promotion", "Rule", "Slot", "SubBlock", "Tape", "Tape_Customer", "Target",
-        };
-
-        /// <summary>
         /// Logs in through UILoginCtrl as LoginFrm does.
         /// </summary>
         public static bool Login(string user, string password)

@@ -21,7 +21,6 @@ namespace TVAMS.Tests
         public SecurityTests()
         {
             Assert.True(Ui.Login("Administrator", "admin"));
-            Ui.EnsureResources();
         }
 
         /// <summary>
