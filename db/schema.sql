@@ -806,7 +806,7 @@ CREATE TABLE dbo.[StdDuration]
     [ID] uniqueidentifier NOT NULL PRIMARY KEY,
     [MinDur] int NULL,
     [MaxDur] int NULL,
-    [Ratio] numeric(18, 2) NULL
+    [Ratio] int NULL
 )
 GO
 
@@ -1146,4 +1146,30 @@ INSERT INTO dbo.[Resource] ([ID], [Code], [Name], [Description], [Type]) VALUES
     ('a0ccec71-d00a-5897-ab55-ec28c5945871', N'Tape_Customer', N'Tape_Customer', NULL, 0),
     ('0ce029db-3653-57be-a69a-5a31b7c4c8bd', N'Target', N'Target', NULL, 0),
     ('9981e155-22be-5906-89ae-bbc0cbc39d1e', N'TargetDT', N'TargetDT', NULL, 0)
+GO
+
+-- The 30 s spot ratios that vwTape and the advertising statement (ReportFilterFrm.3, "Số spot 30s")
+-- count: a tape of MinDur < Duration <= MaxDur seconds is Ratio spots of 30 s, rounded up, so a
+-- 20 s tape is 1 and a 45 s tape 2. The bands cover every duration a tape may have (1 to 3000 s).
+INSERT INTO dbo.[StdDuration] ([ID], [MinDur], [MaxDur], [Ratio]) VALUES
+    (NEWID(), 0, 30, 1), (NEWID(), 30, 60, 2), (NEWID(), 60, 90, 3), (NEWID(), 90, 120, 4), (NEWID(), 120, 150, 5),
+    (NEWID(), 150, 180, 6), (NEWID(), 180, 210, 7), (NEWID(), 210, 240, 8), (NEWID(), 240, 270, 9), (NEWID(), 270, 300, 10),
+    (NEWID(), 300, 330, 11), (NEWID(), 330, 360, 12), (NEWID(), 360, 390, 13), (NEWID(), 390, 420, 14), (NEWID(), 420, 450, 15),
+    (NEWID(), 450, 480, 16), (NEWID(), 480, 510, 17), (NEWID(), 510, 540, 18), (NEWID(), 540, 570, 19), (NEWID(), 570, 600, 20),
+    (NEWID(), 600, 630, 21), (NEWID(), 630, 660, 22), (NEWID(), 660, 690, 23), (NEWID(), 690, 720, 24), (NEWID(), 720, 750, 25),
+    (NEWID(), 750, 780, 26), (NEWID(), 780, 810, 27), (NEWID(), 810, 840, 28), (NEWID(), 840, 870, 29), (NEWID(), 870, 900, 30),
+    (NEWID(), 900, 930, 31), (NEWID(), 930, 960, 32), (NEWID(), 960, 990, 33), (NEWID(), 990, 1020, 34), (NEWID(), 1020, 1050, 35),
+    (NEWID(), 1050, 1080, 36), (NEWID(), 1080, 1110, 37), (NEWID(), 1110, 1140, 38), (NEWID(), 1140, 1170, 39), (NEWID(), 1170, 1200, 40),
+    (NEWID(), 1200, 1230, 41), (NEWID(), 1230, 1260, 42), (NEWID(), 1260, 1290, 43), (NEWID(), 1290, 1320, 44), (NEWID(), 1320, 1350, 45),
+    (NEWID(), 1350, 1380, 46), (NEWID(), 1380, 1410, 47), (NEWID(), 1410, 1440, 48), (NEWID(), 1440, 1470, 49), (NEWID(), 1470, 1500, 50),
+    (NEWID(), 1500, 1530, 51), (NEWID(), 1530, 1560, 52), (NEWID(), 1560, 1590, 53), (NEWID(), 1590, 1620, 54), (NEWID(), 1620, 1650, 55),
+    (NEWID(), 1650, 1680, 56), (NEWID(), 1680, 1710, 57), (NEWID(), 1710, 1740, 58), (NEWID(), 1740, 1770, 59), (NEWID(), 1770, 1800, 60),
+    (NEWID(), 1800, 1830, 61), (NEWID(), 1830, 1860, 62), (NEWID(), 1860, 1890, 63), (NEWID(), 1890, 1920, 64), (NEWID(), 1920, 1950, 65),
+    (NEWID(), 1950, 1980, 66), (NEWID(), 1980, 2010, 67), (NEWID(), 2010, 2040, 68), (NEWID(), 2040, 2070, 69), (NEWID(), 2070, 2100, 70),
+    (NEWID(), 2100, 2130, 71), (NEWID(), 2130, 2160, 72), (NEWID(), 2160, 2190, 73), (NEWID(), 2190, 2220, 74), (NEWID(), 2220, 2250, 75),
+    (NEWID(), 2250, 2280, 76), (NEWID(), 2280, 2310, 77), (NEWID(), 2310, 2340, 78), (NEWID(), 2340, 2370, 79), (NEWID(), 2370, 2400, 80),
+    (NEWID(), 2400, 2430, 81), (NEWID(), 2430, 2460, 82), (NEWID(), 2460, 2490, 83), (NEWID(), 2490, 2520, 84), (NEWID(), 2520, 2550, 85),
+    (NEWID(), 2550, 2580, 86), (NEWID(), 2580, 2610, 87), (NEWID(), 2610, 2640, 88), (NEWID(), 2640, 2670, 89), (NEWID(), 2670, 2700, 90),
+    (NEWID(), 2700, 2730, 91), (NEWID(), 2730, 2760, 92), (NEWID(), 2760, 2790, 93), (NEWID(), 2790, 2820, 94), (NEWID(), 2820, 2850, 95),
+    (NEWID(), 2850, 2880, 96), (NEWID(), 2880, 2910, 97), (NEWID(), 2910, 2940, 98), (NEWID(), 2940, 2970, 99), (NEWID(), 2970, 3000, 100)
 GO
