@@ -2074,6 +2074,15 @@ bk.SP_BookDate as SpotDate,cn.Code as ChanelCode,
                 }
                 i = ii - 1;
             }
+            // Printing the certificate issues its number, yyyyMM and the next 5-digit serial (the
+            // part the registration form shows), to each section and tape it certifies in a month.
+            CNPSNO cnpsNo = new CNPSNO();
+            int serial = cnpsNo.GetCNPSNOList().Select(n => int.Parse(n.CNPS.Substring(6, 5))).DefaultIfEmpty().Max() + 1;
+            foreach (DataRow row in dt.Rows)
+            {
+                DateTime month = new DateTime(Convert.ToInt32(row["Year"]), Convert.ToInt32(row["Month"]), 1);
+                cnpsNo.Update(month, row["Section"].ToString(), row["TapeCode"].ToString(), string.Format("{0:yyyyMM}{1:00000}", month, serial));
+            }
             rpt.DataSource = dt;
             Execute(rpt);
         }
