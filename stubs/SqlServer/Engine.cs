@@ -325,7 +325,7 @@ namespace SqlServerStandIn
                     res.HasCount = s.Kind == StmtKind.Insert || s.Kind == StmtKind.Update || s.Kind == StmtKind.Delete;
                     if (s.Error != null)
                     {
-                        res.Error = new SqlError { Number = 50000, Class = 16, Message = s.Error };
+                        res.Error = new SqlError { Number = s.ErrorNumber, Class = 16, Message = s.Error };
                     }
                     else
                     {

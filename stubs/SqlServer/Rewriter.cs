@@ -34,6 +34,18 @@ namespace SqlServerStandIn
         public StmtKind Kind;
         public List<ResultCol> Columns;
         public string Error;
+        public int ErrorNumber = 50000;
+    }
+
+    // An error SQL Server raises with its own number, found while rewriting a statement.
+    class TSqlError : Exception
+    {
+        public readonly int Number;
+
+        public TSqlError(int number, string message) : base(message)
+        {
+            Number = number;
+        }
     }
 
     class FunctionDef
@@ -119,6 +131,8 @@ namespace SqlServerStandIn
                     catch (Exception ex)
                     {
                         r.Error = ex.Message;
+                        if (ex is TSqlError te)
+                            r.ErrorNumber = te.Number;
                     }
                     yield return r;
                 }
@@ -445,7 +459,7 @@ namespace SqlServerStandIn
                 {
                     if (sc.Column.MultiPartIdentifier.Count > 1)
                         AddEdit(sc.Column, () => Q(sc.Column.MultiPartIdentifier.Identifiers.Last().Value));
-                    DateContext(sc.Column, sc.NewValue);
+                    DateContext(sc.Column, sc.NewValue, true);
                     RoundToScale(ResolveColumn(sc.Column, scope), sc.NewValue);
                 }
             }
@@ -505,7 +519,7 @@ namespace SqlServerStandIn
                     for (int i = 0; i < row.ColumnValues.Count && i < cols.Count; i++)
                     {
                         if (IsDate(cols[i].Type))
-                            ConvertLiteral(row.ColumnValues[i]);
+                            ConvertLiteral(row.ColumnValues[i], cols[i].Type);
                         RoundToScale(cols[i].Type, row.ColumnValues[i]);
                     }
                 }
@@ -515,7 +529,7 @@ namespace SqlServerStandIn
                 for (int i = 0; i < q.SelectElements.Count && i < cols.Count; i++)
                 {
                     if (IsDate(cols[i].Type) && q.SelectElements[i] is SelectScalarExpression se)
-                        ConvertLiteral(se.Expression);
+                        ConvertLiteral(se.Expression, cols[i].Type);
                 }
             }
             scope = saved;
@@ -933,7 +947,9 @@ namespace SqlServerStandIn
                 ConvertLiteral(node);
         }
 
-        void ConvertLiteral(ScalarExpression e)
+        // written: the type of the column the literal is stored in. SQL Server refuses a datetime
+        // before 1753-01-01, or a smalldatetime outside 1900-01-01..2079-06-06, with error 242.
+        void ConvertLiteral(ScalarExpression e, string written = null)
         {
             while (e is ParenthesisExpression p)
                 e = p.Expression;
@@ -941,7 +957,13 @@ namespace SqlServerStandIn
             {
                 DateTime d;
                 if (Functions.TryParseDate(sl.Value, null, out d))
+                {
+                    string b = written == null ? null : Base(written);
+                    if (b == "datetime" && d.Year < 1753 || b == "smalldatetime" && (d.Year < 1900 || d >= new DateTime(2079, 6, 7)))
+                        throw new TSqlError(242, "The conversion of a " + (sl.IsNational ? "nvarchar" : "varchar") + " data type to a " + b
+                            + " data type resulted in an out-of-range value.");
                     literalValues[sl] = Functions.FormatDate(d);
+                }
             }
         }
 
@@ -959,10 +981,11 @@ namespace SqlServerStandIn
                 AddEdit(value, () => "round(" + Render(value) + ", " + scale + ")");
         }
 
-        void DateContext(ScalarExpression typed, ScalarExpression other)
+        void DateContext(ScalarExpression typed, ScalarExpression other, bool written = false)
         {
-            if (IsDate(TypeOf(typed, scope)))
-                ConvertLiteral(other);
+            string t = TypeOf(typed, scope);
+            if (IsDate(t))
+                ConvertLiteral(other, written ? t : null);
         }
 
         public override void Visit(BooleanComparisonExpression node)

@@ -106,7 +106,6 @@ namespace TVAMS.Tests
         public MasterDataTests()
         {
             Assert.True(Ui.Login("Administrator", "admin"));
-            Ui.EnsureResources();
         }
 
         /// <summary>
@@ -446,6 +445,39 @@ namespace TVAMS.Tests
                 m => { m.Code = code; m.Name = "TVC sữa 30s"; m.Duration = 30; m.ProductCode = product; m.AdTypeCode = adType; m.ValidFrom = new DateTime(2026, 1, 1); m.ValidTo = DateTime.MaxValue; },
                 m => { m.Duration = 15; m.Campaign = "Tết"; m.ValidTo = DateTime.MaxValue; },
                 m => Tuple.Create(m.Code, m.Name, m.Duration, m.ProductCode, m.AdTypeCode, m.Campaign));
+        }
+
+        /// <summary>
+        /// An approval date left empty on the tape form is DateTime.MinValue, which SQL Server's
+        /// datetime refuses (error 242): that save fails alone and the tape list still reads.
+        /// </summary>
+        [Fact]
+        public void Tape_M14_EmptyApprovalDateIsRefusedAndTheListStillReads()
+        {
+            string product = NewCoded<ProductModel>("UIProductCtrl", "SP", m => ((ProductModel)m).ProductCategoryCode = NewProductCategory());
+            string adType = NewCoded<AdTypeModel>("UIAdTypeCtrl", "LQC");
+            var ctrl = (UIDetailCtrl)Ui.Create("UITapeCtrl");
+            TapeModel tape = Ui.New<TapeModel>(ctrl);
+            tape.Code = Ui.Unique("BH");
+            tape.Name = "TVC chưa duyệt";
+            tape.Duration = 20;
+            tape.ProductCode = product;
+            tape.AdTypeCode = adType;
+            tape.ValidFrom = new DateTime(2026, 1, 1);
+            tape.ValidTo = new DateTime(2026, 12, 31);
+            Guid id = Ui.Save(ctrl, tape);
+            DateTime approved = Ui.Row<TapeModel>((UIListCtrl)Ui.Create("UITapeListCtrl"), id).ApprovedDate;
+
+            var editor = (UIDetailCtrl)Ui.Create("UITapeCtrl");
+            TapeModel loaded = Ui.Open<TapeModel>(editor, id);
+            loaded.ApprovedDate = DateTime.MinValue;
+            editor.ObjModel = loaded;
+            bool saved = true;
+            IList<string> dialogs = ModalDialogs.Run(() => saved = editor.Save());
+
+            Assert.False(saved);
+            Assert.Equal(new[] { "Lỗi khi thực hiện câu truy vấn sql: OK" }, dialogs);
+            Assert.Equal(approved, Ui.Row<TapeModel>((UIListCtrl)Ui.Create("UITapeListCtrl"), id).ApprovedDate);
         }
     
         /// <summary>
