@@ -92,34 +92,6 @@ namespace TVAMS.Tests
         }
 
         /// <summary>
-        /// schema.sql seeds no [Resource] rows, and every audited Save rolls back without one, so
-        /// each business object is registered once through the resource controllers (S6).
-        /// </summary>
-        public static void EnsureResources()
-        {
-            var list = (UIListCtrl)Create("UIResourceListCtrl");
-            var known = new HashSet<string>(Rows<ResourceModel>(list).Select(r => r.Code));
-            foreach (string code in AuditedObjects)
-            {
-                if (known.Contains(code))
-                    continue;
-                var ctrl = (UIDetailCtrl)Create("UIResourceCtrl");
-                ResourceModel model = New<ResourceModel>(ctrl);
-                model.Code = code;
-                model.Name = code;
-                Save(ctrl, model);
-            }
-        }
-
-        private static readonly string[] AuditedObjects =
-        {
-            "AdType", "AppUser", "AppUser_Group", "Block", "BlockGroup", "BlockNames", "CUTCopy", "Chanel",
-            "ContractType", "Customer", "CustomerGroup", "DaySession", "Employee", "Group", "Market", "Price",
-            "PriceDetail", "PriorityPolicy", "PriorityPolicyDetail", "Product", "ProductCategory", "Program",
-            "Promotion", "Rule", "Slot", "SubBlock", "Tape", "Tape_Customer", "Target",
-        };
-
-        /// <summary>
         /// Logs in through UILoginCtrl as LoginFrm does.
         /// </summary>
         public static bool Login(string user, string password)
@@ -134,7 +106,6 @@ namespace TVAMS.Tests
         public MasterDataTests()
         {
             Assert.True(Ui.Login("Administrator", "admin"));
-            Ui.EnsureResources();
         }
 
         /// <summary>
@@ -540,6 +511,39 @@ namespace TVAMS.Tests
                 m => { m.Code = code; m.Name = "TVC sữa 30s"; m.Duration = 30; m.ProductCode = product; m.AdTypeCode = adType; m.ValidFrom = new DateTime(2026, 1, 1); m.ValidTo = DateTime.MaxValue; },
                 m => { m.Duration = 15; m.Campaign = "Tết"; m.ValidTo = DateTime.MaxValue; },
                 m => Tuple.Create(m.Code, m.Name, m.Duration, m.ProductCode, m.AdTypeCode, m.Campaign));
+        }
+
+        /// <summary>
+        /// An approval date left empty on the tape form is DateTime.MinValue, which SQL Server's
+        /// datetime refuses (error 242): that save fails alone and the tape list still reads.
+        /// </summary>
+        [Fact]
+        public void Tape_M14_EmptyApprovalDateIsRefusedAndTheListStillReads()
+        {
+            string product = NewCoded<ProductModel>("UIProductCtrl", "SP", m => ((ProductModel)m).ProductCategoryCode = NewProductCategory());
+            string adType = NewCoded<AdTypeModel>("UIAdTypeCtrl", "LQC");
+            var ctrl = (UIDetailCtrl)Ui.Create("UITapeCtrl");
+            TapeModel tape = Ui.New<TapeModel>(ctrl);
+            tape.Code = Ui.Unique("BH");
+            tape.Name = "TVC chưa duyệt";
+            tape.Duration = 20;
+            tape.ProductCode = product;
+            tape.AdTypeCode = adType;
+            tape.ValidFrom = new DateTime(2026, 1, 1);
+            tape.ValidTo = new DateTime(2026, 12, 31);
+            Guid id = Ui.Save(ctrl, tape);
+            DateTime approved = Ui.Row<TapeModel>((UIListCtrl)Ui.Create("UITapeListCtrl"), id).ApprovedDate;
+
+            var editor = (UIDetailCtrl)Ui.Create("UITapeCtrl");
+            TapeModel loaded = Ui.Open<TapeModel>(editor, id);
+            loaded.ApprovedDate = DateTime.MinValue;
+            editor.ObjModel = loaded;
+            bool saved = true;
+            IList<string> dialogs = ModalDialogs.Run(() => saved = editor.Save());
+
+            Assert.False(saved);
+            Assert.Equal(new[] { "Lỗi khi thực hiện câu truy vấn sql: OK" }, dialogs);
+            Assert.Equal(approved, Ui.Row<TapeModel>((UIListCtrl)Ui.Create("UITapeListCtrl"), id).ApprovedDate);
         }
     
         /// <summary>
