@@ -1173,3 +1173,21 @@ INSERT INTO dbo.[StdDuration] ([ID], [MinDur], [MaxDur], [Ratio]) VALUES
     (NEWID(), 2700, 2730, 91), (NEWID(), 2730, 2760, 92), (NEWID(), 2760, 2790, 93), (NEWID(), 2790, 2820, 94), (NEWID(), 2820, 2850, 95),
     (NEWID(), 2850, 2880, 96), (NEWID(), 2880, 2910, 97), (NEWID(), 2910, 2940, 98), (NEWID(), 2940, 2970, 99), (NEWID(), 2970, 3000, 100)
 GO
+
+-- A contract type needs a default section ("Điều khoản mặc định") and a section needs a contract
+-- type, so a fresh database starts with one type and its default section (of no contract); the
+-- first contracts are made under it, and further types may take it as their default.
+INSERT INTO dbo.[ContractType] ([ID], [Code], [Name], [ContractSectionID], [Description]) VALUES
+    ('6f1c2a4e-3b7d-4c59-9e21-0a8d5b3c7f10', N'HD', N'Hợp đồng quảng cáo', '0b9e4d72-5a16-4f3c-8d47-2c6e1f9a3b85', N'')
+GO
+INSERT INTO dbo.[ContractSection] ([ID], [Code], [Name], [ContractID], [Status], [Discount], [Currency], [Value],
+    [ExcludeValue], [ValidFrom], [ValidTo], [Type], [BookPolicy], [IncomePolicy], [InvoicePolicy], [PriorityPolicy],
+    [InvoiceDay], [PaymentDay], [MaxBookSpot], [MaxBookValue], [MaxBookPriority], [MaxPriorityValue],
+    [MaxPriorityPercent], [MaxGoldenValue], [MaxGoldenPercent], [Description], [ContractTypeID], [MaxPrioritySpot],
+    [MaxGoldenSpot], [CType], [RequestRating], [CPRP], [MaxGRP], [MaxPercent], [BonusDiscount], [PriorityDiscount]) VALUES
+    ('0b9e4d72-5a16-4f3c-8d47-2c6e1f9a3b85', N'DK', N'Điều khoản mặc định', NULL, 0, 0, 0, 0,
+    0, '2000-01-01', '2099-12-31', 0, 0, 0, 0, 0,
+    0, 0, 0, 0, 0, 0,
+    0, 0, 0, N'', '6f1c2a4e-3b7d-4c59-9e21-0a8d5b3c7f10', 0,
+    0, 0, 0, 0, 0, 0, 0, 0)
+GO
