@@ -25,14 +25,19 @@ namespace DevExpress.LookAndFeel
         }
     }
 
+    // Every DefaultLookAndFeel sets the one look and feel of the whole application.
     public class DefaultLookAndFeel : Component
     {
+        private static readonly UserLookAndFeel Default = new UserLookAndFeel();
+
         public DefaultLookAndFeel(IContainer container)
         {
             container.Add(this);
-            LookAndFeel = new UserLookAndFeel();
         }
 
-        public UserLookAndFeel LookAndFeel { get; private set; }
+        public UserLookAndFeel LookAndFeel
+        {
+            get { return Default; }
+        }
     }
 }

@@ -29,8 +29,22 @@ namespace DevExpress.XtraGrid
             Footer.Dock = DockStyle.Bottom;
             Footer.Height = 22;
             Footer.Visible = false;
+            FilterRow = new Panel();
+            FilterRow.Dock = DockStyle.Top;
+            FilterRow.Height = 22;
+            FilterRow.Visible = false;
+            GroupPanel = new Label();
+            GroupPanel.Dock = DockStyle.Top;
+            GroupPanel.Height = 28;
+            GroupPanel.Padding = new Padding(6, 0, 0, 0);
+            GroupPanel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            GroupPanel.BackColor = System.Drawing.SystemColors.ControlDark;
+            GroupPanel.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            GroupPanel.Visible = false;
             Controls.Add(Grid);
             Controls.Add(Footer);
+            Controls.Add(FilterRow);
+            Controls.Add(GroupPanel);
             ViewCollection = new ViewRepositoryCollection();
             RepositoryItems = new RepositoryItemCollection();
         }
@@ -39,6 +53,12 @@ namespace DevExpress.XtraGrid
 
         // Shows the column summaries when the view's OptionsView.ShowFooter is set.
         internal Panel Footer { get; private set; }
+
+        // Above the grid: the boxes of the auto filter row (OptionsView.ShowAutoFilterRow), and over them the
+        // group panel (OptionsView.ShowGroupPanel) that a column header is dragged onto to group the rows.
+        internal Panel FilterRow { get; private set; }
+
+        internal Label GroupPanel { get; private set; }
 
         // A list, a DataTable or DataView, or a BindingSource.
         public object DataSource

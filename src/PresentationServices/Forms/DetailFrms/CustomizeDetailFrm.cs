@@ -12,6 +12,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         public CustomizeDetailFrm()
         {
             InitializeComponent();
+            comboBoxEdit_Skin.Text = defaultLookAndFeel1.LookAndFeel.SkinName;
         }
 
         private void simpleButton_OK_Click(object sender, EventArgs e)

@@ -726,6 +726,15 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             detailInfrmUserCtrl2.Controls.Add(simpleButton_Save);
             detailInfrmUserCtrl2.Controls.Add(simpleButton_Del);
             detailInfrmUserCtrl2.Controls.Add(simpleButton_Close);
+            // The header spans the form's width, whatever its design width, with the buttons lined up
+            // at its right end, so a form narrower or wider than the header's design shows them all.
+            detailInfrmUserCtrl2.Width = ClientSize.Width;
+            int left = detailInfrmUserCtrl2.Width;
+            foreach (Control button in new Control[] { simpleButton_Close, simpleButton_Del, simpleButton_Save, simpleButton_Add })
+            {
+                left -= button.Width + 4;
+                button.Left = left;
+            }
 
             button_Add.Visible = false;
             button_Close.Visible = false;

@@ -3,10 +3,13 @@ using DevExpress.XtraGrid.Localization;
 namespace TVAMS.PresentationServices.Forms.MyControl
 {
     /// <summary>
-    /// Vietnamese texts for the grids. The grid in use shows no built-in texts of its own
-    /// (GridLocalizer has nothing to override), so this only selects the localizer.
+    /// Vietnamese texts for the grids.
     /// </summary>
     public class VietnameseGridLocalizer : GridLocalizer
     {
+        public override string GetLocalizedString(GridStringId id)
+        {
+            return id == GridStringId.GridGroupPanelText ? "Kéo tiêu đề cột vào đây để nhóm theo cột đó" : base.GetLocalizedString(id);
+        }
     }
 }

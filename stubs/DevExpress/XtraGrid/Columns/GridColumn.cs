@@ -29,6 +29,7 @@ namespace DevExpress.XtraGrid.Columns
             DgvColumn.Tag = this;
             DgvColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
             DgvColumn.Visible = false;
+            GivenWidth = DgvColumn.Width;
             OptionsColumn = new OptionsColumn();
             AppearanceCell = new AppearanceObjectEx();
             AppearanceHeader = new AppearanceObjectEx();
@@ -73,10 +74,14 @@ namespace DevExpress.XtraGrid.Columns
             {
                 if (value > 0)
                 {
+                    GivenWidth = value;
                     DgvColumn.Width = value;
                 }
             }
         }
+
+        // The width set on the column, which it shows when the view does not stretch the columns over the grid.
+        internal int GivenWidth { get; private set; }
 
         // -1 when the column is hidden.
         public int VisibleIndex

@@ -1,5 +1,6 @@
 // Stands in for DevExpress.XtraGrid.Views.Grid.GridView: drives the GridControl's DataGridView in virtual mode.
 // Row handles are indexes of the rows as shown, after the filter and the sort; GetDataSourceRowIndex maps them to list indexes.
+// Grouped by a column, the DataGridView shows a caption row before each group, so its row indexes differ from row handles.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,6 +15,7 @@ using System.Xml.Linq;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -35,6 +37,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool _updating;
         private int _initCount;
         private int _columnPanelRowHeight;
+        // The column the rows are grouped by; when grouped, each DataGridView row's row handle, or -1 - k for the
+        // caption row of group k, which starts at row handle _groupStarts[k].
+        private GridColumn _groupColumn;
+        private List<int> _gridRows;
+        private List<int> _groupStarts = new List<int>();
+        private GridColumn _draggedColumn;
+        private readonly Dictionary<GridColumn, TextBox> _filterBoxes = new Dictionary<GridColumn, TextBox>();
+        private Font _groupFont;
 
         public GridView()
         {
@@ -219,6 +229,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int oldCount = _rows.Count;
             int oldFocused = _focusedRow;
             _rows = ComputeRows();
+            GroupRows();
             if (_rows.Count == 0)
             {
                 _focusedRow = InvalidRowHandle;
@@ -244,9 +255,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void InvalidateRow(int rowHandle)
         {
-            if (_grid != null && rowHandle >= 0 && rowHandle < _grid.RowCount)
+            int gridRow = ToGridRow(rowHandle);
+            if (_grid != null && gridRow >= 0 && gridRow < _grid.RowCount)
             {
-                _grid.InvalidateRow(rowHandle);
+                _grid.InvalidateRow(gridRow);
                 _gridControl.Footer.Invalidate();
             }
         }
@@ -266,7 +278,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 foreach (DataGridViewCell cell in _grid.SelectedCells)
                 {
-                    cells.Add(new GridCell(cell.RowIndex, ColumnAt(cell.ColumnIndex)));
+                    if (IsValidRow(ToRowHandle(cell.RowIndex)))
+                    {
+                        cells.Add(new GridCell(ToRowHandle(cell.RowIndex), ColumnAt(cell.ColumnIndex)));
+                    }
                 }
             }
             return cells.OrderBy(c => c.RowHandle).ThenBy(c => c.Column.DgvColumn.DisplayIndex).ToArray();
@@ -278,7 +293,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 foreach (DataGridViewCell cell in _grid.SelectedCells)
                 {
-                    if (cell.RowIndex == rowHandle)
+                    if (ToRowHandle(cell.RowIndex) == rowHandle)
                     {
                         return true;
                     }
@@ -287,7 +302,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return false;
         }
 
-        // Rows are not grouped here, so there are no group rows.
+        // A group's caption row is never focused here, so the focused row is never a group row.
         public bool IsGroupRow(int rowHandle)
         {
             return false;
@@ -329,7 +344,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (int row in cells.Select(c => c.RowHandle).Distinct())
             {
                 text.Append(string.Join("\t", columns.Select(c => cells.Any(cell => cell.RowHandle == row && cell.Column == c)
-                    ? Convert.ToString(_grid[c.DgvColumn.Index, row].FormattedValue) : ""))).Append("\r\n");
+                    ? Convert.ToString(_grid[c.DgvColumn.Index, ToGridRow(row)].FormattedValue) : ""))).Append("\r\n");
             }
             Clipboard.SetText(text.ToString());
         }
@@ -395,6 +410,30 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid.CellMouseClick += delegate(object sender, DataGridViewCellMouseEventArgs e) { OnCellClick(e, 1); };
             _grid.CellMouseDoubleClick += delegate(object sender, DataGridViewCellMouseEventArgs e) { OnCellClick(e, 2); };
             _grid.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
+            _grid.RowPostPaint += OnRowPostPaint;
+            _grid.MouseDown += delegate(object sender, MouseEventArgs e)
+            {
+                DataGridView.HitTestInfo hit = _grid.HitTest(e.X, e.Y);
+                _draggedColumn = hit.Type == DataGridViewHitTestType.ColumnHeader && e.Button == MouseButtons.Left ? ColumnAt(hit.ColumnIndex) : null;
+            };
+            _grid.MouseUp += delegate
+            {
+                if (_draggedColumn != null && IsOverGroupPanel() && CanGroup(_draggedColumn))
+                {
+                    GroupBy(_draggedColumn);
+                }
+                _draggedColumn = null;
+            };
+            _gridControl.GroupPanel.MouseUp += delegate
+            {
+                if (_groupColumn != null && !IsOverGroupPanel())
+                {
+                    GroupBy(null);
+                }
+            };
+            _grid.ColumnDisplayIndexChanged += delegate { LayoutFilterRow(); };
+            _grid.ColumnStateChanged += delegate { LayoutFilterRow(); };
+            _grid.Resize += delegate { LayoutFilterRow(); };
             _grid.KeyDown += delegate(object sender, KeyEventArgs e)
             {
                 if (KeyDown != null)
@@ -409,8 +448,20 @@ namespace DevExpress.XtraGrid.Views.Grid
                     KeyUp(this, e);
                 }
             };
-            _grid.Scroll += delegate { _gridControl.Footer.Invalidate(); };
-            _grid.ColumnWidthChanged += delegate { _gridControl.Footer.Invalidate(); };
+            _grid.Scroll += delegate
+            {
+                _gridControl.Footer.Invalidate();
+                LayoutFilterRow();
+            };
+            _grid.ColumnWidthChanged += delegate(object sender, DataGridViewColumnEventArgs e)
+            {
+                if (_grid.AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill && e.Column.Tag is GridColumn)
+                {
+                    ((GridColumn)e.Column.Tag).Width = e.Column.Width;
+                }
+                _gridControl.Footer.Invalidate();
+                LayoutFilterRow();
+            };
             _gridControl.Footer.Paint += OnFooterPaint;
             foreach (GridColumn column in Columns)
             {
@@ -463,6 +514,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 _sortColumn = null;
             }
+            if (_groupColumn == column)
+            {
+                _groupColumn = null;
+            }
             if (_grid != null && column.DgvColumn.DataGridView == _grid)
             {
                 _grid.Columns.Remove(column.DgvColumn);
@@ -508,13 +563,39 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 return;
             }
+            bool wasFilled = _grid.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill;
             _grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            if (wasFilled && !OptionsView.ColumnAutoWidth)
+            {
+                // No longer stretched over the grid, the columns take their own widths again.
+                foreach (GridColumn column in Columns)
+                {
+                    column.DgvColumn.Width = column.GivenWidth;
+                }
+            }
+            else if (!wasFilled && OptionsView.ColumnAutoWidth)
+            {
+                // Mono's DataGridView fills its columns to the width only when it lays itself out.
+                _grid.PerformLayout();
+            }
             _grid.MultiSelect = OptionsSelection.MultiSelect;
             _grid.SelectionMode = OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect
                 ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             _grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
             _grid.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             _gridControl.Footer.Visible = OptionsView.ShowFooter;
+            _gridControl.GroupPanel.Visible = OptionsView.ShowGroupPanel;
+            _gridControl.GroupPanel.Text = _groupColumn != null ? _groupColumn.Caption.Replace("\n", " ")
+                : (GridLocalizer.Active ?? new GridLocalizer()).GetLocalizedString(GridStringId.GridGroupPanelText);
+            _gridControl.FilterRow.Visible = OptionsView.ShowAutoFilterRow;
+            if (!OptionsView.ShowAutoFilterRow)
+            {
+                foreach (TextBox box in _filterBoxes.Values)
+                {
+                    box.Text = "";
+                }
+            }
+            LayoutFilterRow();
             if (_columnPanelRowHeight > 0)
             {
                 _grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
@@ -573,20 +654,118 @@ namespace DevExpress.XtraGrid.Views.Grid
                     CustomRowFilter(this, new RowFilterEventArgs());
                 }
                 int index = i;
-                if (filter == null || filter(field => GetListValue(index, field)))
+                if ((filter == null || filter(field => GetListValue(index, field))) && MatchesFilterRow(index))
                 {
                     rows.Add(i);
                 }
             }
+            IComparer<object> comparer = Comparer<object>.Create(CompareValues);
             if (_sortColumn != null)
             {
                 string field = _sortColumn.FieldName;
-                IComparer<object> comparer = Comparer<object>.Create(CompareValues);
                 rows = (_sortDescending
                     ? rows.OrderByDescending(i => GetListValue(i, field), comparer)
                     : rows.OrderBy(i => GetListValue(i, field), comparer)).ToList();
             }
+            if (_groupColumn != null)
+            {
+                // A stable order, so the rows of a group keep the sort.
+                rows = rows.OrderBy(i => GetListValue(i, _groupColumn.FieldName), comparer).ToList();
+            }
             return rows;
+        }
+
+        // A row passes the auto filter row when its cell in each column contains the text typed over that column.
+        private bool MatchesFilterRow(int listIndex)
+        {
+            foreach (KeyValuePair<GridColumn, TextBox> box in _filterBoxes)
+            {
+                if (box.Value.Text.Length > 0 && Convert.ToString(GetListValue(listIndex, box.Key.FieldName))
+                    .IndexOf(box.Value.Text, StringComparison.CurrentCultureIgnoreCase) < 0)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        // Places a box of the auto filter row over each shown bound column.
+        private void LayoutFilterRow()
+        {
+            if (_grid == null || !_gridControl.FilterRow.Visible)
+            {
+                return;
+            }
+            foreach (GridColumn column in Columns.Where(c => c.UnboundType == UnboundColumnType.Bound))
+            {
+                TextBox box;
+                if (!_filterBoxes.TryGetValue(column, out box))
+                {
+                    box = new TextBox();
+                    box.TextChanged += delegate { RefreshData(); };
+                    _filterBoxes.Add(column, box);
+                    _gridControl.FilterRow.Controls.Add(box);
+                }
+                Rectangle bounds = column.DgvColumn.DataGridView == _grid ? _grid.GetColumnDisplayRectangle(column.DgvColumn.Index, false) : Rectangle.Empty;
+                box.Visible = bounds.Width > 0;
+                box.SetBounds(bounds.X, 0, bounds.Width, _gridControl.FilterRow.Height);
+            }
+        }
+
+        // When grouped, lists the DataGridView rows: a caption row before each run of rows with the same group value.
+        private void GroupRows()
+        {
+            _groupStarts.Clear();
+            _gridRows = _groupColumn == null ? null : new List<int>();
+            for (int row = 0; _gridRows != null && row < _rows.Count; row++)
+            {
+                if (row == 0 || CompareValues(GetListValue(_rows[row], _groupColumn.FieldName), GetListValue(_rows[row - 1], _groupColumn.FieldName)) != 0)
+                {
+                    _gridRows.Add(-1 - _groupStarts.Count);
+                    _groupStarts.Add(row);
+                }
+                _gridRows.Add(row);
+            }
+        }
+
+        private int ToGridRow(int rowHandle)
+        {
+            return _gridRows == null ? rowHandle : _gridRows.IndexOf(rowHandle);
+        }
+
+        // The row handle of a DataGridView row; negative for a group's caption row.
+        private int ToRowHandle(int gridRow)
+        {
+            if (_gridRows == null || gridRow < 0)
+            {
+                return gridRow;
+            }
+            return gridRow < _gridRows.Count ? _gridRows[gridRow] : InvalidRowHandle;
+        }
+
+        private bool IsOverGroupPanel()
+        {
+            Label panel = _gridControl.GroupPanel;
+            return panel.Visible && panel.RectangleToScreen(panel.ClientRectangle).Contains(Control.MousePosition);
+        }
+
+        private bool CanGroup(GridColumn column)
+        {
+            return OptionsCustomization.AllowGroup && column.OptionsColumn.AllowGroup != DefaultBoolean.False && column.UnboundType == UnboundColumnType.Bound;
+        }
+
+        // A column header let go over the group panel groups the rows by that column; the grouped column let go off
+        // the panel (null) ungroups them.
+        private void GroupBy(GridColumn column)
+        {
+            int listIndex = GetDataSourceRowIndex(_focusedRow);
+            _groupColumn = column;
+            ApplyOptions();
+            RefreshData();
+            if (listIndex >= 0)
+            {
+                FocusedRowHandle = _rows.IndexOf(listIndex);
+            }
         }
 
         private static int CompareValues(object a, object b)
@@ -663,9 +842,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             bool was = _updating;
             _updating = true;
-            if (_grid.RowCount != _rows.Count)
+            int count = _gridRows == null ? _rows.Count : _gridRows.Count;
+            if (_grid.RowCount != count)
             {
-                _grid.RowCount = _rows.Count;
+                _grid.RowCount = count;
             }
             _updating = was;
             SyncCurrentCell();
@@ -676,12 +856,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         // Moves the DataGridView's current cell to the focused row, keeping its column.
         private void SyncCurrentCell()
         {
-            if (_grid == null || !IsValidRow(_focusedRow) || _focusedRow >= _grid.RowCount)
+            int gridRow = ToGridRow(_focusedRow);
+            if (_grid == null || !IsValidRow(_focusedRow) || gridRow >= _grid.RowCount)
             {
                 return;
             }
             DataGridViewCell current = _grid.CurrentCell;
-            if (current != null && current.RowIndex == _focusedRow)
+            if (current != null && current.RowIndex == gridRow)
             {
                 return;
             }
@@ -692,7 +873,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             bool was = _updating;
             _updating = true;
-            _grid.CurrentCell = _grid[column.Index, _focusedRow];
+            _grid.CurrentCell = _grid[column.Index, gridRow];
             _updating = was;
         }
 
@@ -718,16 +899,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             GridColumn column = ColumnAt(e.ColumnIndex);
-            if (column != null && IsValidRow(e.RowIndex))
+            int row = ToRowHandle(e.RowIndex);
+            if (column != null && IsValidRow(row))
             {
-                e.Value = GetCellValue(column, e.RowIndex);
+                e.Value = GetCellValue(column, row);
             }
         }
 
         private void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             GridColumn column = ColumnAt(e.ColumnIndex);
-            if (column == null || !IsValidRow(e.RowIndex) || !CanEdit(column))
+            int row = ToRowHandle(e.RowIndex);
+            if (column == null || !IsValidRow(row) || !CanEdit(column))
             {
                 return;
             }
@@ -739,11 +922,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             bool was = _updating;
             _updating = true;
-            property.SetValue(_list[_rows[e.RowIndex]], value);
+            property.SetValue(_list[_rows[row]], value);
             _updating = was;
             if (RowUpdated != null)
             {
-                RowUpdated(this, new RowObjectEventArgs(e.RowIndex));
+                RowUpdated(this, new RowObjectEventArgs(row));
             }
         }
 
@@ -779,7 +962,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 return;
             }
-            int row = _grid.CurrentCell.RowIndex;
+            int row = ToRowHandle(_grid.CurrentCell.RowIndex);
             if (row != _focusedRow && IsValidRow(row))
             {
                 _focusedRow = row;
@@ -790,14 +973,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             GridColumn column = ColumnAt(e.ColumnIndex);
-            e.Cancel = column == null || !CanEdit(column);
+            e.Cancel = column == null || !IsValidRow(ToRowHandle(e.RowIndex)) || !CanEdit(column);
         }
 
         private void OnCellClick(DataGridViewCellMouseEventArgs e, int clicks)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && RowCellClick != null)
+            if (e.RowIndex >= 0 && IsValidRow(ToRowHandle(e.RowIndex)) && e.ColumnIndex >= 0 && RowCellClick != null)
             {
-                RowCellClick(this, new RowCellClickEventArgs(e.Button, clicks, e.X, e.Y, e.RowIndex, ColumnAt(e.ColumnIndex)));
+                RowCellClick(this, new RowCellClickEventArgs(e.Button, clicks, e.X, e.Y, ToRowHandle(e.RowIndex), ColumnAt(e.ColumnIndex)));
             }
         }
 
@@ -827,7 +1010,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             GridColumn column = ColumnAt(e.ColumnIndex);
-            if (column == null || e.RowIndex < 0)
+            if (column == null || e.RowIndex < 0 || !IsValidRow(ToRowHandle(e.RowIndex)))
             {
                 return;
             }
@@ -844,7 +1027,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (RowStyle != null)
             {
-                RowStyleEventArgs args = new RowStyleEventArgs(e.RowIndex);
+                RowStyleEventArgs args = new RowStyleEventArgs(ToRowHandle(e.RowIndex));
                 RowStyle(this, args);
                 if (!args.Appearance.BackColor.IsEmpty)
                 {
@@ -872,13 +1055,21 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
                 return;
             }
+            int row = ToRowHandle(e.RowIndex);
+            if (!IsValidRow(row))
+            {
+                // A group's caption row: its background here, the caption across the row in OnRowPostPaint.
+                e.Graphics.FillRectangle(SystemBrushes.Control, e.CellBounds);
+                e.Handled = true;
+                return;
+            }
             if (CustomDrawCell != null)
             {
                 AppearanceObject appearance = new AppearanceObject();
                 appearance.Font = e.CellStyle.Font;
                 appearance.BackColor = e.CellStyle.BackColor;
                 appearance.ForeColor = e.CellStyle.ForeColor;
-                RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, column, e.RowIndex,
+                RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, column, row,
                     Convert.ToString(e.FormattedValue), appearance);
                 CustomDrawCell(this, args);
                 if (args.Handled)
@@ -895,6 +1086,20 @@ namespace DevExpress.XtraGrid.Views.Grid
                 ControlPaint.DrawCheckBox(e.Graphics, box, (bool)e.Value ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
                 e.Handled = true;
             }
+        }
+
+        // Writes a group's caption, "column: value", across its caption row.
+        private void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            int row = ToRowHandle(e.RowIndex);
+            if (_gridRows == null || row >= 0 || row == InvalidRowHandle)
+            {
+                return;
+            }
+            object value = GetListValue(_rows[_groupStarts[-1 - row]], _groupColumn.FieldName);
+            Rectangle bounds = new Rectangle(e.RowBounds.X + _grid.RowHeadersWidth + 4, e.RowBounds.Y, _grid.DisplayRectangle.Width, e.RowBounds.Height);
+            TextRenderer.DrawText(e.Graphics, _groupColumn.Caption.Replace("\n", " ") + ": " + Convert.ToString(value), _groupFont = _groupFont ?? new Font(_grid.Font, FontStyle.Bold),
+                bounds, _grid.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
 
         // Draws each column's summary (a count of filled cells or a sum) under the column.

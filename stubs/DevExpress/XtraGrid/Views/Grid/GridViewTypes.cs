@@ -129,11 +129,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         private readonly Action _changed;
         private bool _columnAutoWidth = true;
         private bool _showFooter;
+        private bool _showAutoFilterRow;
+        private bool _showGroupPanel = true;
 
         internal GridOptionsView(Action changed)
         {
             _changed = changed;
-            ShowGroupPanel = true;
         }
 
         // True stretches the columns over the grid's width.
@@ -157,10 +158,27 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        // No auto-filter row or group panel is drawn here; these are kept only.
-        public bool ShowAutoFilterRow { get; set; }
+        // A row of boxes above the grid; typing in one shows only the rows whose cell in that column contains the text.
+        public bool ShowAutoFilterRow
+        {
+            get { return _showAutoFilterRow; }
+            set
+            {
+                _showAutoFilterRow = value;
+                _changed();
+            }
+        }
 
-        public bool ShowGroupPanel { get; set; }
+        // A strip above the grid; a column header dragged onto it groups the rows by that column.
+        public bool ShowGroupPanel
+        {
+            get { return _showGroupPanel; }
+            set
+            {
+                _showGroupPanel = value;
+                _changed();
+            }
+        }
     }
 
     public class RowCellClickEventArgs : MouseEventArgs
