@@ -48,6 +48,14 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             _uIDetailCtrl.ObjModel = model;
         }
 
+        /// <summary>
+        /// DaySessionModel.ToDTO cuts the time at fixed places: only "hh:mm - hh:mm" reaches it.
+        /// </summary>
+        public override bool Save()
+        {
+            return IsTimeSpan(textEdit_DayTime.Text, "Thời gian") && base.Save();
+        }
+
         public override IList<MyControl> GetControlFields()
         {
             IList<MyControl> controls = new List<MyControl>();

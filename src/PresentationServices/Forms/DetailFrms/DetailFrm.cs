@@ -363,6 +363,18 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                 return _uIDetailCtrl.ObjID;
             }
         }
+        /// <summary>
+        /// A time span typed as "hh:mm - hh:mm", the layout the session and sub-block models cut at
+        /// fixed places; anything else is refused with a message naming the field.
+        /// </summary>
+        protected bool IsTimeSpan(string text, string field)
+        {
+            if (System.Text.RegularExpressions.Regex.IsMatch(text, @"^([01][0-9]|2[0-3]):[0-5][0-9] - ([01][0-9]|2[0-3]):[0-5][0-9]$"))
+                return true;
+            XtraMessageBox.Show(field + " phải có dạng hh:mm - hh:mm (ví dụ 19:00 - 19:30).", "Lỗi khi lưu " + Info, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
+        }
+
         public virtual bool Save()
         {
             return SaveThisDetail();

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.UIController;
 using TVAMS.PresentationServices.ViewObjects;
@@ -105,12 +103,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         /// </summary>
         public override bool Save()
         {
-            if (!Regex.IsMatch(textEdit_BroadcastTime.Text, @"^([01][0-9]|2[0-3]):[0-5][0-9] - ([01][0-9]|2[0-3]):[0-5][0-9]$"))
-            {
-                XtraMessageBox.Show("Giờ phát phải có dạng hh:mm - hh:mm (ví dụ 19:00 - 19:30).", "Lỗi khi lưu " + Info, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            }
-            return base.Save();
+            return IsTimeSpan(textEdit_BroadcastTime.Text, "Giờ phát") && base.Save();
         }
 
         public override IList<MyControl> GetControlFields()
