@@ -80,6 +80,8 @@ namespace TVAMS
                     _listFrm.MdiParent = this;
                     _listFrm.WindowState = FormWindowState.Maximized;
                     _listFrm.ParentFrm = this;
+                    // Mono raises no MdiChildActivate when a list window is clicked, only the list's Activated.
+                    _listFrm.Activated += MainFrm_MdiChildActivate;
                     _listFrm.Show();
                 }
             }

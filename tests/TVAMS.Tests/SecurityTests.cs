@@ -103,6 +103,26 @@ namespace TVAMS.Tests
             }
         }
 
+        /// <summary>
+        /// The log-out closes every detail form the lists opened; one whose record was saved asks
+        /// nothing, also after its window was disabled and enabled again (Mono does that to every
+        /// open window around a modal dialog).
+        /// </summary>
+        [Fact]
+        public void Logout_S2_SavedDetailFormAsksNothing()
+        {
+            var form = new TVAMS.PresentationServices.Forms.DetailFrms.MarketFrm();
+            _ = form.Handle;  // Close raises FormClosing only on a created window
+            form.Display(Guid.Empty);
+            var name = (DevExpress.XtraEditors.TextEdit)typeof(TVAMS.PresentationServices.Forms.DetailFrms.MarketFrm)
+                .GetField("textEdit_Name", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+            name.Text = Ui.Unique("TT");
+            Assert.True(form.Save());
+            form.Enabled = false;
+            form.Enabled = true;
+            Assert.Empty(ModalDialogs.Run(form.Close));
+        }
+
         [Fact]
         public void ChangePassword_S3_NewPasswordLogsIn()
         {

@@ -408,6 +408,10 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // and switches to edit mode.
             PopulateContent(_uIDetailCtrl.ObjModel.GetID());
             simpleButton_Save.Enabled = false;
+            // The hidden plain button too: its EnabledChanged (raised whenever the window is
+            // disabled and enabled again, as Mono does around every modal dialog) copies its state
+            // back onto simpleButton_Save, which would mark the saved form changed again.
+            button_Save.Enabled = false;
             _updated = true;
             RefreshListFrm();
             return true;
@@ -442,6 +446,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                         break;
                 }
             }
+            // Closed with the main window: the answer above stands (Cancel keeps the program open).
+            if (e.CloseReason == CloseReason.MdiFormClosing)
+                return;
             Hide();
             e.Cancel = true;
         }
