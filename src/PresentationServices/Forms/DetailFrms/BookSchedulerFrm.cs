@@ -544,6 +544,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             if (ISNew)
             {
                 gridControl_Booking.Visible = false;
+                EnableGroupBoxEditSpot(false);
                 return;
             }
             gridControl_Booking.Visible = true;

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -748,11 +748,14 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // The header spans the form's width, whatever its design width, with the buttons lined up
             // at its right end, so a form narrower or wider than the header's design shows them all.
             detailInfrmUserCtrl2.Width = ClientSize.Width;
+            // It keeps spanning it when the form is resized (an MDI child shown maximized), so the buttons stay in sight.
+            detailInfrmUserCtrl2.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             int left = detailInfrmUserCtrl2.Width;
             foreach (Control button in new Control[] { simpleButton_Close, simpleButton_Del, simpleButton_Save, simpleButton_Add })
             {
                 left -= button.Width + 4;
                 button.Left = left;
+                button.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             }
 
             button_Add.Visible = false;
