@@ -104,6 +104,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             dialog.Filter = "Excel files (*.xls)|*.xls";
             dialog.DefaultExt = "xls";
             
+            // The right-hand log/report panel shows only for a comparison, so arranging (None) is not taken for one.
+            splitContainer2.Panel2Collapsed = eventLogStyle == (int)UIDailyScheduleOrderCtrl.EventLogStyle.None;
             // A comparison style asks for a file and returns early when the dialog is cancelled;
             // without one (None) the day opens for arranging.
             if (eventLogStyle != (int)UIDailyScheduleOrderCtrl.EventLogStyle.None && dialog.ShowDialog() == DialogResult.OK)
