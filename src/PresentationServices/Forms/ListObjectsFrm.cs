@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -182,6 +183,7 @@ namespace TVAMS.PresentationServices.Forms
             try
             {
                 BindData();
+                SetCaptions();
                 _fullDataSource = gridControl1.DataSource;
                 ApplyQuickSearch();
             }
@@ -192,6 +194,27 @@ namespace TVAMS.PresentationServices.Forms
             if (ParentFrm != null)
             {
                 ParentFrm.UpdateRowCount(gridView1.RowCount);
+            }
+        }
+
+        /// <summary>
+        /// Captions come from each model property's DescriptionAttribute, as in
+        /// DailySchedulerOrderFrm.CreateColumns; the ID column is hidden and kept out of the
+        /// customization form.
+        /// </summary>
+        private void SetCaptions()
+        {
+            PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(gridControl1.DataSource);
+            foreach (GridColumn column in gridView1.Columns)
+            {
+                PropertyDescriptor property = properties[column.FieldName];
+                if (property != null && !string.IsNullOrEmpty(property.Description))
+                    column.Caption = property.Description;
+            }
+            if (gridView1.Columns["ID"] != null)
+            {
+                gridView1.Columns["ID"].Visible = false;
+                gridView1.Columns["ID"].OptionsColumn.ShowInCustomizationForm = false;
             }
         }
 
