@@ -66,6 +66,17 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void G4_ForecastGRPWithoutAProgramIsRefusedInsteadOfSavedOutOfSight()
+        {
+            World.Login();
+            var forecast = new ForecastGRPDTO { ID = Guid.NewGuid(), FromDate = World.From, ToDate = World.To, Note = "", GRP = 1m, UserID = TVAMS.Context.TVAMSContext.User.ID };
+            UCManageInfoCtrl ctrl = World.UC("UCManageForecastGRPCtrl");
+            Assert.False(ctrl.Add(forecast));
+            Assert.Equal("Chương trình không được để trống.", Assert.Single(ctrl.ValidationErrors));
+            Assert.Null(ctrl.GetByID(forecast.ID));
+        }
+
+        [Fact]
         public void G5_PricePerMinuteRowIsSavedAndListed()
         {
             World.Login();

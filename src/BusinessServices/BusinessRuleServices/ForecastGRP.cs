@@ -19,6 +19,10 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         {
             _obj = (ForecastGRPDTO)dto;
             _dtoObj = dto;
+            // ForecastGRPDT reads forecasts back through inner joins on these three.
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("ProgramID", "Chương trình"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("MarketID", "Market"));
+            AddRule(new global::BusinessObjects.BusinessRules.ValidateRequired("TargetID", "Target"));
         }
 
         #region private members

@@ -24,6 +24,17 @@ namespace DevExpress.XtraEditors
             set { base.Value = value; }
         }
 
+        // DevExpress's SpinEdit keeps a typed fraction; NumericUpDown shows the value rounded to DecimalPlaces (0), which Value above would read back.
+        protected override void UpdateEditText()
+        {
+            base.UpdateEditText();
+            if (!Hexadecimal && DecimalPlaces == 0 && base.Value != decimal.Truncate(base.Value))
+            {
+                ChangingText = true;
+                Text = base.Value.ToString(ThousandsSeparator ? "#,0.##########" : "0.##########", System.Globalization.CultureInfo.CurrentCulture);
+            }
+        }
+
         public object EditValue
         {
             get { return Value; }
