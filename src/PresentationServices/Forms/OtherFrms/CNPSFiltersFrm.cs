@@ -1041,9 +1041,8 @@ ORDER BY sp.BookDate, bn.StartTime, [time], t.Code	, sp.Ord
 --	AND sb.Status = 2 /* SubBlock c in l?ch */
 --	and sp.IsStatus in (0,1,4)
 --	and t.isPopup = 1	";
-            // Book is matched against the block code b.Code, not the booking code.
             sql = String.Format(sql,
-                Paramenterized("b.Code", " = ", Book), Paramenterized("t.Code", " = ", Tape),
+                Paramenterized("book.Code", " = ", Book), Paramenterized("t.Code", " = ", Tape),
                 Paramenterized("sp.BookDate", " >= ", DateTimeUtil.GetFirstDateOfMonth(BookMonth)),
                 Paramenterized("sp.BookDate", " <= ", DateTimeUtil.GetLastDateOfMonth(BookMonth)),
                 Paramenterized("sp.BookDate", " >= ", dateEdit_StartDate.DateTime),
@@ -1106,7 +1105,7 @@ ORDER BY sp.BookDate, bn.StartTime,[time], bn.Name, t.Code	, sp.Ord
 --	and sp.IsStatus in (0,1,4)
 --	and t.isPopup = 1	";
             sql = String.Format(sql,
-                Paramenterized("b.Code", " = ", Book), Paramenterized("t.Code", " = ", Tape),
+                Paramenterized("book.Code", " = ", Book), Paramenterized("t.Code", " = ", Tape),
                 Paramenterized("sp.BookDate", " >= ", date),
                 Paramenterized("sp.BookDate", " <= ", date));
             DBAccess dBProvider = DBAccess.CreateInstance();
