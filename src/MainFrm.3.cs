@@ -165,6 +165,11 @@ namespace TVAMS
         public MainFrm()
         {
             InitializeComponent();
+            // For Mono: it opens a side-menu drop-down below its item (Windows: to the right), over the item near the bottom, where the click's release closes it.
+            foreach (MenuStrip strip in new MenuStrip[] { menuStripDanhMuc, menuStripQuangCao, menuStripKeToan, menuStripQuanTri })
+                foreach (ToolStripItem item in strip.Items)
+                    if (item is ToolStripMenuItem)
+                        ((ToolStripMenuItem)item).DropDownDirection = ToolStripDropDownDirection.Right;
             _loginFrm = new PresentationServices.Forms.DetailFrms.LoginFrm();
             SecurityManager.LoadLicense();
             _validLicense = true;
