@@ -319,6 +319,7 @@ namespace TVAMS
             // 
             this.đổiMậtKhẩuToolStripMenuItem.Name = "đổiMậtKhẩuToolStripMenuItem";
             resources.ApplyResources(this.đổiMậtKhẩuToolStripMenuItem, "đổiMậtKhẩuToolStripMenuItem");
+            this.đổiMậtKhẩuToolStripMenuItem.Click += new System.EventHandler(this.đổiMậtKhẩuToolStripMenuItem1_Click);
             // 
             // nhậtKýSửDụngToolStripMenuItem
             // 
@@ -1590,6 +1591,7 @@ namespace TVAMS
             // 
             this.phụLụcHDToolStripMenuItem.Name = "phụLụcHDToolStripMenuItem";
             resources.ApplyResources(this.phụLụcHDToolStripMenuItem, "phụLụcHDToolStripMenuItem");
+            this.phụLụcHDToolStripMenuItem.Click += new System.EventHandler(this.phụLụcHDToolStripMenuItem_Click);
             // 
             // thờiLượngQCKiêmNhậnNợToolStripMenuItem
             // 
