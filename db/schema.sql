@@ -1074,10 +1074,14 @@ GO
 
 -- The first account. Password = Security/Encrypter.Hash("admin") = Base64(MD5(UTF-8 "admin")).
 -- SecurityManager gives the user named "Administrator" every right; Kind 2 is "Quản trị viên",
--- Status 1 is "Kích hoạt". No employee is linked.
+-- Status 1 is "Kích hoạt". AppUser requires an employee to save a change (its own password too),
+-- so it is linked to one.
+INSERT INTO dbo.[Employee] ([ID], [Code], [Name], [Address], [Phone], [Description])
+VALUES ('5d0e8a4c-2b1f-4c3a-9e7d-6f1a2b3c4d5e', N'ADMIN', N'Quản trị hệ thống', N'', N'', N'')
+GO
 INSERT INTO dbo.[AppUser] ([ID], [UserName], [Password], [ValidFromDate], [ValidToDate], [Status], [Kind], [EmployeeID])
 VALUES ('0130ed11-aa3a-4168-a410-caf5f1053777', N'Administrator', N'ISMvKXpXpadDiUoOSoAfww==',
-    '2026-01-01 00:00:00', '2036-12-31 00:00:00', 1, 2, NULL)
+    '2026-01-01 00:00:00', '2036-12-31 00:00:00', 1, 2, '5d0e8a4c-2b1f-4c3a-9e7d-6f1a2b3c4d5e')
 GO
 
 -- The resources (business objects, menu Tags and report groups) that permissions and the audit

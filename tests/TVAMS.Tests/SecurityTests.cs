@@ -144,6 +144,17 @@ namespace TVAMS.Tests
             }
         }
 
+        /// <summary>
+        /// The one account db/schema.sql ships can change its own password, and back.
+        /// </summary>
+        [Fact]
+        public void ChangePassword_S3_AdministratorAsShipped()
+        {
+            object ctrl = Ui.Create("UIChangePasswordCtrl");
+            Assert.True((bool)Ui.Call(ctrl, "ChangePass", "admin", "admin2"));
+            Assert.True((bool)Ui.Call(ctrl, "ChangePass", "admin2", "admin"));
+        }
+
         [Fact]
         public void Users_S4_AddedEditedAndListed()
         {
