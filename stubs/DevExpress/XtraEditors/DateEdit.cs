@@ -92,6 +92,13 @@ namespace DevExpress.XtraEditors
             ApplyFormat();
         }
 
+        // Mono's DateTimePicker does not take the focus when clicked, so the keys typed next went to the control focused before.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
+
         // Leaving the editor drops an unfinished date: it shows its date again.
         protected override void OnLostFocus(EventArgs e)
         {
