@@ -218,6 +218,9 @@ namespace TVAMS
             _detailFrm.MdiParent = (Form)TVAMSContext.MainFrm;
             _detailFrm.WindowState = FormWindowState.Maximized;
             _detailFrm.Show();
+            // For Mono: a hidden detail form shown again counts as in front but its window stays under the list, so it is restacked.
+            _detailFrm.SendToBack();
+            _detailFrm.BringToFront();
         }
 
         private void mruEdit1_Enter(object sender, EventArgs e)

@@ -462,6 +462,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             if (e.CloseReason == CloseReason.MdiFormClosing)
                 return;
             Hide();
+            // For Mono: it un-maximizes the other MDI children while this one is in front and does not maximize the one left in front when it is hidden.
+            Form front = MdiParent != null ? MdiParent.ActiveMdiChild : null;
+            if (front != null) front.WindowState = FormWindowState.Maximized;
             e.Cancel = true;
         }
 
