@@ -71,7 +71,7 @@ namespace TVAMS.Tests
                 ("T2", "03/2027"), ("L5", "IMP" + w.Tag), ("AF5", w.Chanel.Code), ("Z4", w.Section.Code), ("X7", w.Tape.Code),
                 ("D12", w.Sub.Name), ("J12", "A"), ("L12", "A"));
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             string msg;
             try { msg = CallImport("UCImportBookCtrl", path); }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
@@ -82,7 +82,7 @@ namespace TVAMS.Tests
             Assert.Equal(new DateTime(2027, 3, 1), book.ValidFrom);
 
             // The same sheet again is refused: the schedule code already exists.
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             try { msg = CallImport("UCImportBookCtrl", path); }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
             Assert.Equal(string.Format("Lịch book [{0}] đã tồn tại trong hệ thống, để book lại bạn vui lòng xóa lịch đang có hiện tại trong hệ thống ra", book.Code), msg);

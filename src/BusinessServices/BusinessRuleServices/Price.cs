@@ -310,12 +310,12 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                                         // The amount is charged per Unit of tape duration. With
                                         // Amount 100, Duration 30 and Unit 15, the result is 100 *
                                         // 2 = 200.
-                                        amount = (retval1[j].Amount) * (decimal)(tape.Duration / retval1[j].Unit);
+                                        amount = (retval1[j].Amount) * ((decimal)tape.Duration / retval1[j].Unit);
                                         break;
                                     case (int)PriceTypes.PERUNITUP://Lay nguyen don vi
                                         // Same as PERUNIT, but rounded to one decimal place with
                                         // midpoints going away from zero, so 12.25 becomes 12.3.
-                                        amount = decimal.Round((retval1[j].Amount * (decimal)(tape.Duration / retval1[j].Unit)), 1, MidpointRounding.AwayFromZero);
+                                        amount = decimal.Round((retval1[j].Amount * ((decimal)tape.Duration / retval1[j].Unit)), 1, MidpointRounding.AwayFromZero);
                                         break;
 
                                 }

@@ -93,7 +93,7 @@ namespace TVAMS.BusinessServices.UCController
                         DateTime.Parse(monthYear.ToString(), System.Globalization.CultureInfo.CurrentCulture);
                         strMonthYear = strSchedule;
                         strFirstDay = "01/" + strMonthYear;
-                        DateTime firstDay = DateTime.Parse(strFirstDay, System.Globalization.CultureInfo.CurrentCulture);
+                        DateTime firstDay = monthYear;
                         strFirstDay = string.Format("{0:dd/MM/yyyy}", firstDay);
 
                         // E.g. 08/2011 gives 31, so 31 day columns are read per row.

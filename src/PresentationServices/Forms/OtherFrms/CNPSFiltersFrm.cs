@@ -2356,7 +2356,7 @@ bk.SP_BookDate as SpotDate,cn.Code as ChanelCode,
                 }
                 dt.Rows[aRow]["STT"] = j;
                 int ii;
-                for (ii = i + 1; ii < ori.Rows.Count &&
+                for (ii = i; ii < ori.Rows.Count &&
                     ori.Rows[ii]["C_Code"].ToString() == dt.Rows[aRow]["C_Code"].ToString() &&
                     ori.Rows[ii]["Product"].ToString() == dt.Rows[aRow]["Product"].ToString() &&
                     ori.Rows[ii]["TapeCode"].ToString() == dt.Rows[aRow]["TapeCode"].ToString()
@@ -2364,11 +2364,11 @@ bk.SP_BookDate as SpotDate,cn.Code as ChanelCode,
                 {
                     for (int k = 1; k <= 31; k++)
                     {
-                        dt.Rows[aRow]["date" + k] = string.Format("{0}{1}", dt.Rows[aRow]["date" + k], ori.Rows[ii]["date" + k]);
+                        if (ii > i)
+                            dt.Rows[aRow]["date" + k] = string.Format("{0}{1}", dt.Rows[aRow]["date" + k], ori.Rows[ii]["date" + k]);
                         string data = ori.Rows[ii]["date" + k].ToString();
-                        // Any character other than 'A' is a priority spot. Only rows merged after
-                        // the first add to SpotNum and PriorityNum, so the first row's own spots
-                        // are left out of both counts.
+                        // Any character other than 'A' is a priority spot. The first row and the
+                        // rows merged after it all add to SpotNum and PriorityNum.
                         int priority = 0;
                         foreach (char ch in data)
                         {
