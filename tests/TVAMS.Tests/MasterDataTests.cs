@@ -669,5 +669,57 @@ namespace TVAMS.Tests
             });
             Assert.Equal(expected, details());
         }
+
+        /// <summary>
+        /// On the promotion form two programmes are picked from the programme list and a section
+        /// through its customer and contract; reopened, the promotion shows them, and a programme
+        /// removed is gone after the next save.
+        /// </summary>
+        [Fact]
+        public void PromotionProgramsAndSections_M19()
+        {
+            var w = new World();
+            BlockModel block = NewBlock();
+            var programs = new List<string>();
+            foreach (string name in new[] { "Thể thao", "Thời sự" })
+            {
+                var ctrl = (UIDetailCtrl)Ui.Create("UIProgramCtrl");
+                ProgramModel program = Ui.New<ProgramModel>(ctrl);
+                program.Code = Ui.Unique("CT");
+                program.Name = name;
+                program.BlockCode = ObjectModel.ToCode(block.Code, block.Name);
+                program = Ui.Open<ProgramModel>((UIDetailCtrl)Ui.Create("UIProgramCtrl"), Ui.Save(ctrl, program));
+                programs.Add(ObjectModel.ToCode(program.Code, program.Name));
+            }
+            using (var form = new TVAMS.PresentationServices.Forms.DetailFrms.PromotionFrm())
+            {
+                Func<object, string, object> field = (o, name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+                form.Display(Guid.Empty);
+                ((DevExpress.XtraEditors.TextEdit)field(form, "textEdit_Code")).Text = Ui.Unique("KM");
+                ((DevExpress.XtraEditors.TextEdit)field(form, "textEdit_Name")).Text = "Khuyến mãi chương trình";
+                var chosen = (TVAMS.PresentationServices.Forms.UserControls.ListChooseObjCtrl)field(form, "listChooseObjCtrl_Programs");
+                var shown = (System.Windows.Forms.ListBox)field(chosen, "listBox_Objs");
+                foreach (string program in programs)
+                {
+                    chosen.buttonEditUserCtrl1.EditButtonText = program;
+                    Ui.Call(chosen, "button_Add_Click", null, EventArgs.Empty);
+                }
+                ((TVAMS.PresentationServices.Forms.UserControls.ButtonEditUserCtrl)field(form, "buttonEditUserCtrl_CustomerCode")).EditButtonText = ObjectModel.ToCode(w.Customer.Code, w.Customer.Name);
+                Ui.Call(form, "button_AddSection_Click", null, EventArgs.Empty);
+                Assert.True(form.Save());
+
+                Guid id = form.ObjID;
+                form.Display(id);
+                Assert.Equal(programs, shown.Items.Cast<string>());
+                var sections = (System.Windows.Forms.ListBox)field(form, "listBox_Sections");
+                Assert.Equal(w.Section.ID, ((TVAMS.DataTranslationServices.DataTranslationObjects.ContractSectionDTO)Assert.Single(sections.Items.Cast<object>())).ID);
+
+                shown.SelectedIndex = 0;
+                Ui.Call(chosen, "button_Remove_Click", null, EventArgs.Empty);
+                Assert.True(form.Save());
+                form.Display(id);
+                Assert.Equal(programs[1], Assert.Single(shown.Items.Cast<string>()));
+            }
+        }
     }
 }

@@ -45,6 +45,17 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.spinEdit_Value = new DevExpress.XtraEditors.SpinEdit();
             this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
             this.memoEdit_Content = new DevExpress.XtraEditors.MemoEdit();
+            this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
+            this.listChooseObjCtrl_Programs = new TVAMS.PresentationServices.Forms.UserControls.ListChooseObjCtrl();
+            this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
+            this.buttonEditUserCtrl_CustomerCode = new TVAMS.PresentationServices.Forms.UserControls.ButtonEditUserCtrl();
+            this.labelControl12 = new DevExpress.XtraEditors.LabelControl();
+            this.comboBox_Contract = new System.Windows.Forms.ComboBox();
+            this.labelControl13 = new DevExpress.XtraEditors.LabelControl();
+            this.comboBox_Section = new System.Windows.Forms.ComboBox();
+            this.button_AddSection = new System.Windows.Forms.Button();
+            this.button_RemoveSection = new System.Windows.Forms.Button();
+            this.listBox_Sections = new System.Windows.Forms.ListBox();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Code.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Name.Properties)).BeginInit();
@@ -58,7 +69,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             // panel1
             // 
-            this.panel1.Location = new System.Drawing.Point(0, 372);
+            this.panel1.Location = new System.Drawing.Point(0, 640);
             // 
             // labelControl1
             // 
@@ -190,11 +201,97 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.memoEdit_Content.Size = new System.Drawing.Size(330, 60);
             this.memoEdit_Content.TabIndex = 8;
             // 
+            // labelControl10
+            // 
+            this.labelControl10.Location = new System.Drawing.Point(20, 360);
+            this.labelControl10.Name = "labelControl10";
+            this.labelControl10.TabIndex = 110;
+            this.labelControl10.Text = "Chương trình";
+            // 
+            // listChooseObjCtrl_Programs
+            // 
+            this.listChooseObjCtrl_Programs.Location = new System.Drawing.Point(170, 357);
+            this.listChooseObjCtrl_Programs.Name = "listChooseObjCtrl_Programs";
+            this.listChooseObjCtrl_Programs.Size = new System.Drawing.Size(330, 100);
+            this.listChooseObjCtrl_Programs.TabIndex = 9;
+            // 
+            // labelControl11
+            // 
+            this.labelControl11.Location = new System.Drawing.Point(20, 468);
+            this.labelControl11.Name = "labelControl11";
+            this.labelControl11.TabIndex = 111;
+            this.labelControl11.Text = "Khách hàng";
+            // 
+            // buttonEditUserCtrl_CustomerCode
+            // 
+            this.buttonEditUserCtrl_CustomerCode.Location = new System.Drawing.Point(170, 465);
+            this.buttonEditUserCtrl_CustomerCode.Name = "buttonEditUserCtrl_CustomerCode";
+            this.buttonEditUserCtrl_CustomerCode.Size = new System.Drawing.Size(330, 22);
+            this.buttonEditUserCtrl_CustomerCode.TabIndex = 10;
+            // 
+            // labelControl12
+            // 
+            this.labelControl12.Location = new System.Drawing.Point(20, 496);
+            this.labelControl12.Name = "labelControl12";
+            this.labelControl12.TabIndex = 112;
+            this.labelControl12.Text = "Hợp đồng";
+            // 
+            // comboBox_Contract
+            // 
+            this.comboBox_Contract.DisplayMember = "Code";
+            this.comboBox_Contract.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_Contract.Location = new System.Drawing.Point(170, 493);
+            this.comboBox_Contract.Name = "comboBox_Contract";
+            this.comboBox_Contract.Size = new System.Drawing.Size(330, 20);
+            this.comboBox_Contract.TabIndex = 11;
+            // 
+            // labelControl13
+            // 
+            this.labelControl13.Location = new System.Drawing.Point(20, 524);
+            this.labelControl13.Name = "labelControl13";
+            this.labelControl13.TabIndex = 113;
+            this.labelControl13.Text = "Điều khoản hợp đồng";
+            // 
+            // comboBox_Section
+            // 
+            this.comboBox_Section.DisplayMember = "Code";
+            this.comboBox_Section.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_Section.Location = new System.Drawing.Point(170, 521);
+            this.comboBox_Section.Name = "comboBox_Section";
+            this.comboBox_Section.Size = new System.Drawing.Size(220, 20);
+            this.comboBox_Section.TabIndex = 12;
+            // 
+            // button_AddSection
+            // 
+            this.button_AddSection.Location = new System.Drawing.Point(395, 520);
+            this.button_AddSection.Name = "button_AddSection";
+            this.button_AddSection.Size = new System.Drawing.Size(50, 22);
+            this.button_AddSection.TabIndex = 13;
+            this.button_AddSection.Text = "Thêm";
+            this.button_AddSection.Click += new System.EventHandler(this.button_AddSection_Click);
+            // 
+            // button_RemoveSection
+            // 
+            this.button_RemoveSection.Location = new System.Drawing.Point(450, 520);
+            this.button_RemoveSection.Name = "button_RemoveSection";
+            this.button_RemoveSection.Size = new System.Drawing.Size(50, 22);
+            this.button_RemoveSection.TabIndex = 14;
+            this.button_RemoveSection.Text = "Xóa";
+            this.button_RemoveSection.Click += new System.EventHandler(this.button_RemoveSection_Click);
+            // 
+            // listBox_Sections
+            // 
+            this.listBox_Sections.DisplayMember = "Code";
+            this.listBox_Sections.Location = new System.Drawing.Point(170, 549);
+            this.listBox_Sections.Name = "listBox_Sections";
+            this.listBox_Sections.Size = new System.Drawing.Size(330, 80);
+            this.listBox_Sections.TabIndex = 15;
+            // 
             // PromotionFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(520, 422);
+            this.ClientSize = new System.Drawing.Size(520, 690);
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.textEdit_Code);
             this.Controls.Add(this.labelControl2);
@@ -213,6 +310,17 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.Controls.Add(this.spinEdit_Value);
             this.Controls.Add(this.labelControl9);
             this.Controls.Add(this.memoEdit_Content);
+            this.Controls.Add(this.labelControl10);
+            this.Controls.Add(this.listChooseObjCtrl_Programs);
+            this.Controls.Add(this.labelControl11);
+            this.Controls.Add(this.buttonEditUserCtrl_CustomerCode);
+            this.Controls.Add(this.labelControl12);
+            this.Controls.Add(this.comboBox_Contract);
+            this.Controls.Add(this.labelControl13);
+            this.Controls.Add(this.comboBox_Section);
+            this.Controls.Add(this.button_AddSection);
+            this.Controls.Add(this.button_RemoveSection);
+            this.Controls.Add(this.listBox_Sections);
             this.Name = "PromotionFrm";
             this.Text = "Chi tiết khuyến mãi";
             this.panel1.ResumeLayout(false);
@@ -249,5 +357,16 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         private DevExpress.XtraEditors.SpinEdit spinEdit_Value;
         private DevExpress.XtraEditors.LabelControl labelControl9;
         private DevExpress.XtraEditors.MemoEdit memoEdit_Content;
+        private DevExpress.XtraEditors.LabelControl labelControl10;
+        private TVAMS.PresentationServices.Forms.UserControls.ListChooseObjCtrl listChooseObjCtrl_Programs;
+        private DevExpress.XtraEditors.LabelControl labelControl11;
+        private TVAMS.PresentationServices.Forms.UserControls.ButtonEditUserCtrl buttonEditUserCtrl_CustomerCode;
+        private DevExpress.XtraEditors.LabelControl labelControl12;
+        private System.Windows.Forms.ComboBox comboBox_Contract;
+        private DevExpress.XtraEditors.LabelControl labelControl13;
+        private System.Windows.Forms.ComboBox comboBox_Section;
+        private System.Windows.Forms.Button button_AddSection;
+        private System.Windows.Forms.Button button_RemoveSection;
+        private System.Windows.Forms.ListBox listBox_Sections;
     }
 }

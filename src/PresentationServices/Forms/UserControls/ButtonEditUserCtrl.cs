@@ -46,10 +46,11 @@ namespace TVAMS.PresentationServices.Forms.UserControls
             }
             set
             {
+                // Forgotten before the text is set, so a TextChanged handler looks the new code up.
+                _selectedID = "";
                 _settingText = true;
                 buttonEdit1.Text = value ?? "";
                 _settingText = false;
-                _selectedID = "";
             }
         }
 

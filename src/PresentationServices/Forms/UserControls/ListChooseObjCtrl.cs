@@ -7,7 +7,7 @@ namespace TVAMS.PresentationServices.Forms.UserControls
 {
     /// <summary>
     /// A list of chosen objects: pick one with buttonEditUserCtrl1, "Thêm" adds it to Objs,
-    /// "Xóa" removes the selected entries.
+    /// "Xóa" removes the selected entries; both raise TextChanged, which detail forms watch.
     /// </summary>
     public class ListChooseObjCtrl : UserControl
     {
@@ -60,10 +60,24 @@ namespace TVAMS.PresentationServices.Forms.UserControls
                     return;
                 }
             }
-            ChoosenObj added = new ChoosenObj { Code = code, Name = ObjectModel.GetNameFrom(buttonEditUserCtrl1.EditButtonText) };
-            _objs.Add(added);
-            listBox_Objs.Items.Add(ObjectModel.ToCode(added.Code, added.Name));
+            Add(code, ObjectModel.GetNameFrom(buttonEditUserCtrl1.EditButtonText));
             buttonEditUserCtrl1.EditButtonText = "";
+            OnTextChanged(e);
+        }
+
+        /// <summary>
+        /// Adds an entry to Objs and to the list shown; Clear empties both.
+        /// </summary>
+        internal void Add(string code, string name)
+        {
+            _objs.Add(new ChoosenObj { Code = code, Name = name });
+            listBox_Objs.Items.Add(ObjectModel.ToCode(code, name));
+        }
+
+        internal void Clear()
+        {
+            _objs.Clear();
+            listBox_Objs.Items.Clear();
         }
 
         private void button_Remove_Click(object sender, EventArgs e)
@@ -74,6 +88,7 @@ namespace TVAMS.PresentationServices.Forms.UserControls
                 _objs.RemoveAt(index);
                 listBox_Objs.Items.RemoveAt(index);
             }
+            OnTextChanged(e);
         }
     }
 }
