@@ -1,13 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.BusinessServices.UCController;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
+using TVAMS.PresentationServices.Forms.DetailFrms;
+using TVAMS.PresentationServices.Forms.UserControls;
+using TVAMS.PresentationServices.ViewObjects;
 using Xunit;
 
 namespace TVAMS.Tests
@@ -32,6 +37,51 @@ namespace TVAMS.Tests
 
             Assert.False(ctrl.Add(new ReceiptDTO { ID = Guid.NewGuid(), ContractID = w.Contract.ID, Code = receipt.Code, SubCode = "", Date = receipt.Date, Description = "" }));
             Assert.Equal("Mã đã tồn tại", Assert.Single(ctrl.ValidationErrors));
+        }
+
+        /// <summary>
+        /// The receipt form lists its details and payments, entered in ReceiptDetailFrm (against
+        /// a payment term of the receipt's contract) and PaidForReceiptFrm: two details and a
+        /// payment are added, one detail and the payment edited, the other detail deleted, and
+        /// the rest listed again when the receipt is reopened.
+        /// </summary>
+        [Fact]
+        public void F1_ReceiptDetailsAndPaymentsAreEnteredFromTheReceiptForm()
+        {
+            var w = new World();
+            var terms = new[] { 15, 30 }.Select(d => new PaymentTermDTO { ID = Guid.NewGuid(), SectionID = w.Section.ID, PaymentDate = new DateTime(2027, 3, d), Amount = 500, Currency = 0 }).ToList();
+            terms.ForEach(t => World.Add(World.UC("UCManagePaymentTermCtrl"), t));
+            var receipt = new ReceiptDTO { ID = Guid.NewGuid(), ContractID = w.Contract.ID, Code = "HDC" + w.Tag, SubCode = "", Date = new DateTime(2027, 3, 16), Amount = 1000, Description = "" };
+            World.Add(World.UC("UCManageReceiptCtrl"), receipt);
+
+            Func<object, string, object> field = (o, name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+            using (var form = new ReceiptFrm())
+            {
+                form.Display(receipt.ID);
+                var details = (ListObjectsUserCtrl)field(form, "listObjectsUserCtrl_Details");
+                var paids = (ListObjectsUserCtrl)field(form, "listObjectsUserCtrl_Paids");
+                Func<DetailFrm, Guid, Action<DetailFrm>, Guid> save = (f, id, fill) =>
+                {
+                    f.Display(id);
+                    fill(f);
+                    Assert.True(f.Save());
+                    return f.ObjID;
+                };
+                Guid first = save(details.DetailForm, Guid.Empty, f => { ((ComboBox)field(f, "comboBox_Term")).SelectedValue = terms[0].ID; ((SpinEdit)field(f, "spinEdit_Amount")).Value = 400; });
+                Guid second = save(details.DetailForm, Guid.Empty, f => { ((ComboBox)field(f, "comboBox_Term")).SelectedValue = terms[1].ID; ((SpinEdit)field(f, "spinEdit_Amount")).Value = 600; });
+                save(details.DetailForm, first, f => ((SpinEdit)field(f, "spinEdit_Amount")).Value = 450);
+                Guid paid = save(paids.DetailForm, Guid.Empty, f => { ((SpinEdit)field(f, "spinEdit_Paid")).Value = 700; ((DateEdit)field(f, "dateEdit_PaidDate")).DateTime = new DateTime(2027, 3, 20); });
+                save(paids.DetailForm, paid, f => ((MemoEdit)field(f, "memoEdit_Note")).Text = "Chuyển khoản đợt 1");
+                Assert.True(details.UICtrl.Delete(second));
+
+                form.Display(receipt.ID);
+                ReceiptDetailModel row = Assert.Single((IList<ReceiptDetailModel>)details.DataSource);
+                Assert.Equal(Tuple.Create(first, receipt.ID, terms[0].ID, 450m), Tuple.Create(row.ID, row.ReceiptID, row.TermID, row.Amount));
+                PaidForReceiptModel pay = Assert.Single((IList<PaidForReceiptModel>)paids.DataSource);
+                Assert.Equal(Tuple.Create(receipt.ID, 700m, new DateTime(2027, 3, 20), "Chuyển khoản đợt 1"), Tuple.Create(pay.ReceiptID, pay.Paid, pay.PaidDate, pay.Note));
+                details.DetailForm.Dispose();
+                paids.DetailForm.Dispose();
+            }
         }
 
         [Fact]

@@ -45,6 +45,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.comboBox_PaymentType = new System.Windows.Forms.ComboBox();
             this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
             this.memoEdit_Description = new DevExpress.XtraEditors.MemoEdit();
+            this.listObjectsUserCtrl_Details = new TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl();
+            this.listObjectsUserCtrl_Paids = new TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Code.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_SubCode.Properties)).BeginInit();
@@ -57,7 +59,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             // panel1
             // 
-            this.panel1.Location = new System.Drawing.Point(0, 374);
+            this.panel1.Location = new System.Drawing.Point(0, 694);
             // 
             // labelControl1
             // 
@@ -188,11 +190,27 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.memoEdit_Description.Size = new System.Drawing.Size(330, 60);
             this.memoEdit_Description.TabIndex = 8;
             // 
+            // listObjectsUserCtrl_Details
+            // 
+            this.listObjectsUserCtrl_Details.Location = new System.Drawing.Point(10, 364);
+            this.listObjectsUserCtrl_Details.Mode = TVAMS.PresentationServices.Forms.UserControls.RelationMode.OneToMany;
+            this.listObjectsUserCtrl_Details.Name = "listObjectsUserCtrl_Details";
+            this.listObjectsUserCtrl_Details.ObjectListName = "chi tiết hóa đơn";
+            this.listObjectsUserCtrl_Details.Size = new System.Drawing.Size(500, 160);
+            // 
+            // listObjectsUserCtrl_Paids
+            // 
+            this.listObjectsUserCtrl_Paids.Location = new System.Drawing.Point(10, 529);
+            this.listObjectsUserCtrl_Paids.Mode = TVAMS.PresentationServices.Forms.UserControls.RelationMode.OneToMany;
+            this.listObjectsUserCtrl_Paids.Name = "listObjectsUserCtrl_Paids";
+            this.listObjectsUserCtrl_Paids.ObjectListName = "lần trả tiền";
+            this.listObjectsUserCtrl_Paids.Size = new System.Drawing.Size(500, 160);
+            // 
             // ReceiptFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(520, 424);
+            this.ClientSize = new System.Drawing.Size(520, 744);
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.buttonEditUserCtrl_ContractCode);
             this.Controls.Add(this.labelControl2);
@@ -211,6 +229,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.Controls.Add(this.comboBox_PaymentType);
             this.Controls.Add(this.labelControl9);
             this.Controls.Add(this.memoEdit_Description);
+            this.Controls.Add(this.listObjectsUserCtrl_Details);
+            this.Controls.Add(this.listObjectsUserCtrl_Paids);
             this.Name = "ReceiptFrm";
             this.Text = "Chi tiết hóa đơn thu tiền";
             this.panel1.ResumeLayout(false);
@@ -246,5 +266,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         private System.Windows.Forms.ComboBox comboBox_PaymentType;
         private DevExpress.XtraEditors.LabelControl labelControl9;
         private DevExpress.XtraEditors.MemoEdit memoEdit_Description;
+        private TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl listObjectsUserCtrl_Details;
+        private TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl listObjectsUserCtrl_Paids;
     }
 }

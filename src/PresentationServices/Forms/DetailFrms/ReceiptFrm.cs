@@ -19,6 +19,12 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             BusinessObject = "Receipt";
             Info = "hóa đơn thu tiền";
             buttonEditUserCtrl_ContractCode.ListFrm = new ContractListFrm();
+            listObjectsUserCtrl_Details.DetailForm = new ReceiptDetailFrm();
+            listObjectsUserCtrl_Details.ModelType = typeof(ReceiptDetailModel);
+            listObjectsUserCtrl_Details.UICtrl = new UIReceiptDetailListCtrl();
+            listObjectsUserCtrl_Paids.DetailForm = new PaidForReceiptFrm();
+            listObjectsUserCtrl_Paids.ModelType = typeof(PaidForReceiptModel);
+            listObjectsUserCtrl_Paids.UICtrl = new UIPaidForReceiptListCtrl();
 
             // Only direct children of the form are hooked.
             foreach (Control c in Controls)
@@ -42,6 +48,14 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             comboBox_PaymentType.DataSource = ReceiptModel.GetPaymentTypeDic();
             comboBox_PaymentType.Text = model.PaymentType;
             memoEdit_Description.Text = model.Description;
+            // The receipt's details (per payment term) and payments; their detail forms store
+            // ParentID as the row's ReceiptID.
+            listObjectsUserCtrl_Details.DataSource = model.GetDetails();
+            listObjectsUserCtrl_Details.Display(this);
+            listObjectsUserCtrl_Details.DetailForm.ParentID = model.ID;
+            listObjectsUserCtrl_Paids.DataSource = model.GetPaids();
+            listObjectsUserCtrl_Paids.Display(this);
+            listObjectsUserCtrl_Paids.DetailForm.ParentID = model.ID;
         }
 
         protected override void FormToData()
