@@ -208,6 +208,73 @@ namespace TVAMS.Tests
                 m => Tuple.Create(m.Code, m.Name, m.Status));
         }
 
+        /// <summary>
+        /// PriceFrm: two ad types picked for the price, each with its own detail shown again on
+        /// reopening; a link with details is refused deletion, an empty one is deleted, and the
+        /// price with no links left is deleted from the list.
+        /// </summary>
+        [Fact]
+        public void PriceAdTypes_M7()
+        {
+            var priceCtrl = (UIDetailCtrl)Ui.Create("UIPriceCtrl");
+            PriceModel price = Ui.New<PriceModel>(priceCtrl);
+            price.Code = Ui.Unique("BG");
+            price.Name = "Bảng giá hai loại";
+            price.Description = "";
+            Guid priceID = Ui.Save(priceCtrl, price);
+            Guid[] picked = new[] { NewCoded<AdTypeModel>("UIAdTypeCtrl", "LQC"), NewCoded<AdTypeModel>("UIAdTypeCtrl", "LQC") }
+                .Select(c => Ui.Rows<AdTypeModel>((UIListCtrl)Ui.Create("UIAdTypeListCtrl")).Single(a => ObjectModel.ToCode(a.Code, a.Name) == c).ID).ToArray();
+
+            Func<object, string, object> field = (o, name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+            Func<TVAMS.PresentationServices.Forms.DetailFrms.PriceFrm, int, IList<PriceDetailModel>> detailsOf = (form, row) =>
+            {
+                // A click on the link's row shows its details.
+                ((DevExpress.XtraGrid.Views.Grid.GridView)field(field(form, "listObjectsUserCtrl_AdTypes"), "gridView1")).FocusedRowHandle = row;
+                return (IList<PriceDetailModel>)((TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl)field(form, "listObjectsUserCtrl_Details")).DataSource;
+            };
+            using (var form = new TVAMS.PresentationServices.Forms.DetailFrms.PriceFrm())
+            {
+                form.Display(priceID);
+                var details = (TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl)field(form, "listObjectsUserCtrl_Details");
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.Call(form, "AddChildObj", picked[i]);
+                    form.InvalidateContent();
+                    detailsOf(form, i);
+                    details.DetailForm.Display(Guid.Empty);
+                    ((DevExpress.XtraEditors.SpinEdit)field(details.DetailForm, "spinEdit_Unit")).Value = 15;
+                    ((DevExpress.XtraEditors.SpinEdit)field(details.DetailForm, "spinEdit_MaxDur")).Value = 15;
+                    ((DevExpress.XtraEditors.SpinEdit)field(details.DetailForm, "spinEdit_Amount")).Value = 1000 * (i + 1);
+                    Assert.True(details.DetailForm.Save());
+                    form.InvalidateContent();
+                }
+                details.DetailForm.Dispose();
+            }
+            using (var form = new TVAMS.PresentationServices.Forms.DetailFrms.PriceFrm())
+            {
+                form.Display(priceID);
+                var adTypeList = (TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl)field(form, "listObjectsUserCtrl_AdTypes");
+                var details = (TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl)field(form, "listObjectsUserCtrl_Details");
+                var links = (IList<AdType_PriceModel>)adTypeList.DataSource;
+                Assert.Equal(picked.OrderBy(g => g), links.Select(l => l.AdTypeID).OrderBy(g => g));
+                Assert.Equal(new[] { 1000m, 2000m }, new[] { 0, 1 }.Select(i => Assert.Single(detailsOf(form, i)).Amount));
+
+                var priceList = (UIListCtrl)Ui.Create("UIPriceListCtrl");
+                Assert.False(priceList.Delete(priceID));
+                Assert.False(adTypeList.UICtrl.Delete(links[1].ID));
+                Assert.Equal(new[] { "Bạn phải xóa các chi tiết giá trước" }, adTypeList.UICtrl.ValidationErrors);
+                Assert.True(details.UICtrl.Delete(detailsOf(form, 1).Single().ID));
+                Assert.True(details.UICtrl.Delete(detailsOf(form, 0).Single().ID));
+                Assert.True(adTypeList.UICtrl.Delete(links[0].ID));
+                Assert.True(adTypeList.UICtrl.Delete(links[1].ID));
+                form.InvalidateContent();
+                Assert.Empty((IList<AdType_PriceModel>)adTypeList.DataSource);
+                Assert.True(priceList.Delete(priceID), string.Join("; ", priceList.ValidationErrors));
+                Assert.Null(Ui.Row<PriceModel>(priceList, priceID));
+                details.DetailForm.Dispose();
+            }
+        }
+
         [Fact]
         public void Rule_M8()
         {

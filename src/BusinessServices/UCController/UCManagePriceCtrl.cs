@@ -90,5 +90,22 @@ namespace TVAMS.BusinessServices.UCController
             return "";
         }
         #endregion
+        #region AddMember
+        /// <summary>
+        /// Links the ad type p to the price ObjID (AdType_Price), under the ad type's code and name.
+        /// </summary>
+        internal override bool AddMember(Guid p, Guid ObjID)
+        {
+            AdTypeDTO adType = AdType.GetAdTypeByID(p);
+            AdType_PriceDTO link = new AdType_PriceDTO();
+            link.ID = Guid.NewGuid();
+            link.Code = adType.Code;
+            link.Name = adType.Name;
+            link.AdTypeID = p;
+            link.PriceID = ObjID;
+            link.Description = "";
+            return new AdType_Price(link).Save();
+        }
+        #endregion
     }
 }

@@ -35,6 +35,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.comboBox_Status = new System.Windows.Forms.ComboBox();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
             this.memoEdit_Description = new DevExpress.XtraEditors.MemoEdit();
+            this.listObjectsUserCtrl_AdTypes = new TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl();
             this.listObjectsUserCtrl_Details = new TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Code.Properties)).BeginInit();
@@ -44,7 +45,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             // panel1
             // 
-            this.panel1.Location = new System.Drawing.Point(0, 430);
+            this.panel1.Location = new System.Drawing.Point(0, 590);
             // 
             // labelControl1
             // 
@@ -104,9 +105,17 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.memoEdit_Description.Size = new System.Drawing.Size(330, 60);
             this.memoEdit_Description.TabIndex = 3;
             // 
+            // listObjectsUserCtrl_AdTypes
+            // 
+            this.listObjectsUserCtrl_AdTypes.Location = new System.Drawing.Point(10, 220);
+            this.listObjectsUserCtrl_AdTypes.Mode = TVAMS.PresentationServices.Forms.UserControls.RelationMode.ManyToMany;
+            this.listObjectsUserCtrl_AdTypes.Name = "listObjectsUserCtrl_AdTypes";
+            this.listObjectsUserCtrl_AdTypes.ObjectListName = "loại quảng cáo";
+            this.listObjectsUserCtrl_AdTypes.Size = new System.Drawing.Size(500, 150);
+            // 
             // listObjectsUserCtrl_Details
             // 
-            this.listObjectsUserCtrl_Details.Location = new System.Drawing.Point(10, 220);
+            this.listObjectsUserCtrl_Details.Location = new System.Drawing.Point(10, 380);
             this.listObjectsUserCtrl_Details.Mode = TVAMS.PresentationServices.Forms.UserControls.RelationMode.OneToMany;
             this.listObjectsUserCtrl_Details.Name = "listObjectsUserCtrl_Details";
             this.listObjectsUserCtrl_Details.ObjectListName = "chi tiết giá";
@@ -115,7 +124,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(520, 480);
+            this.ClientSize = new System.Drawing.Size(520, 640);
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.textEdit_Code);
             this.Controls.Add(this.labelControl2);
@@ -124,6 +133,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             this.Controls.Add(this.comboBox_Status);
             this.Controls.Add(this.labelControl4);
             this.Controls.Add(this.memoEdit_Description);
+            this.Controls.Add(this.listObjectsUserCtrl_AdTypes);
             this.Controls.Add(this.listObjectsUserCtrl_Details);
             this.Name = "PriceFrm";
             this.Text = "Chi tiết bảng giá";
@@ -146,6 +156,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         private System.Windows.Forms.ComboBox comboBox_Status;
         private DevExpress.XtraEditors.LabelControl labelControl4;
         private DevExpress.XtraEditors.MemoEdit memoEdit_Description;
+        private TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl listObjectsUserCtrl_AdTypes;
         private TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl listObjectsUserCtrl_Details;
     }
 }

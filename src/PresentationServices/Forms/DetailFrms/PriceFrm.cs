@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.UIController;
 using TVAMS.PresentationServices.ViewObjects;
 
@@ -17,6 +18,12 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             _uIDetailCtrl = new UIPriceCtrl();
             BusinessObject = "Price";
             Info = "bảng giá";
+            // Ad types are picked from the ad type list and linked to the price (AdType_Price)
+            // through AddChildObj; Xóa deletes the link.
+            listObjectsUserCtrl_AdTypes.ListForm = new AdTypeListFrm();
+            listObjectsUserCtrl_AdTypes.ModelType = typeof(AdType_PriceModel);
+            listObjectsUserCtrl_AdTypes.UICtrl = new UIAdType_PriceListCtrl();
+            listObjectsUserCtrl_AdTypes.SelectedChanged += delegate { ShowDetails(); };
             listObjectsUserCtrl_Details.DetailForm = new PriceDetailFrm();
             listObjectsUserCtrl_Details.ModelType = typeof(PriceDetailModel);
             listObjectsUserCtrl_Details.UICtrl = new UIPriceDetailListCtrl();
@@ -38,14 +45,29 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             comboBox_Status.DataSource = PriceModel.GetStatusDictionary();
             comboBox_Status.Text = model.Status;
             memoEdit_Description.Text = model.Description;
-            // Price details hang under the price's TVC ad-type link (AdType_Price), which
-            // Price.GetDefaultAdType creates when the price has none; PriceDetailFrm stores its
-            // ParentID as the detail's AdType_PriceID.
-            Guid adTypePriceID = ISNew ? Guid.Empty : TVAMS.BusinessServices.BusinessRuleServices.Price.GetDefaultAdType(model.ID);
-            // A price whose links are all to other ad types shows its first link instead.
-            IList<ObjectModel> links = ISNew ? new List<ObjectModel>() : model.GetAdType_Prices();
-            if (adTypePriceID == Guid.Empty && links.Count > 0)
-                adTypePriceID = links[0].GetID();
+            IList<AdType_PriceModel> links = new List<AdType_PriceModel>();
+            if (!ISNew)
+                TVAMS.DataMapper.Mapper.AdTypePriceModelListCast(model.GetAdType_Prices(), ref links);
+            listObjectsUserCtrl_AdTypes.DataSource = links;
+            listObjectsUserCtrl_AdTypes.Display(this);
+            ShowDetails();
+        }
+
+        /// <summary>
+        /// Links the ad type picked in the ad type list to this price.
+        /// </summary>
+        internal override void AddChildObj(Guid SelectedID)
+        {
+            _uIDetailCtrl.AddMember(SelectedID);
+        }
+
+        /// <summary>
+        /// Shows the price details of the ad-type link chosen above; PriceDetailFrm stores its
+        /// ParentID as the detail's AdType_PriceID.
+        /// </summary>
+        private void ShowDetails()
+        {
+            Guid adTypePriceID = listObjectsUserCtrl_AdTypes.SelectedID;
             IList<PriceDetailModel> details = new List<PriceDetailModel>();
             foreach (var dto in TVAMS.BusinessServices.BusinessRuleServices.PriceDetail.GetPriceDetailsByAdType_PriceID(adTypePriceID))
                 details.Add(PriceDetailModel.FromDTO(dto));

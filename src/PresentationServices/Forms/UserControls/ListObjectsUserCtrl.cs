@@ -34,6 +34,13 @@ namespace TVAMS.PresentationServices.Forms.UserControls
                     EditRow();
                 }
             };
+            gridView1.FocusedRowChanged += delegate
+            {
+                if (SelectedChanged != null)
+                {
+                    SelectedChanged(this, EventArgs.Empty);
+                }
+            };
             gridView1.GridControl = gridControl1;
             gridView1.OptionsBehavior.Editable = false;
             gridView1.OptionsView.ShowGroupPanel = false;
@@ -57,6 +64,11 @@ namespace TVAMS.PresentationServices.Forms.UserControls
         }
 
         public DetailFrm DetailForm { get; set; }
+
+        /// <summary>
+        /// Raised when another row is focused (the owner shows that row's own children).
+        /// </summary>
+        public event EventHandler SelectedChanged;
 
         public ListObjectsFrm ListForm { get; set; }
 
@@ -96,7 +108,7 @@ namespace TVAMS.PresentationServices.Forms.UserControls
             gridView1.RefreshData();
         }
 
-        private Guid SelectedID
+        public Guid SelectedID
         {
             get
             {
