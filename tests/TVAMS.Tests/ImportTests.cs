@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -105,6 +106,34 @@ namespace TVAMS.Tests
             GRPDTO grp = Assert.Single(GRP.GetGRPByCSID(w.Section.ID));
             Assert.Equal(10m, grp.RequestGRP);
             Assert.Equal(new DateTime(2027, 3, 31), grp.ToDate);
+        }
+
+        [Fact]
+        public void F2_VoucherRowsAreInsertedOrUpdatedBySoCTuAndABadRowIsCounted()
+        {
+            World.Login();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            Func<string, string> book = note => Workbook("BK",
+                ("A7", "Số CT ghi sổ"), ("H7", "Tiền NT"), ("P7", "Số CT"),
+                ("A8", "GS1"), ("D8", note), ("H8", 100.0), ("O8", "2027-03-01"), ("P8", "A" + tag), ("R8", "2027-03-01"), ("U8", "2027-03-01"), ("V8", "2027-03-01"),
+                ("A9", "GS2"), ("D9", "thu"), ("H9", 200.0), ("O9", "2027-03-02"), ("P9", "B" + tag), ("R9", "2027-03-02"), ("U9", "2027-03-02"), ("V9", "2027-03-02"),
+                ("A10", "GS3"), ("H10", 300.0), ("O10", "0207-03-01"), ("P10", "C" + tag), ("R10", "2027-03-03"), ("U10", "2027-03-03"), ("V10", "2027-03-03"));
+            // GS3's year 0207 is refused by the database (a datetime starts in 1753).
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            string msg = null;
+            IList<string> refused;
+            try
+            {
+                refused = ModalDialogs.Run(() => msg = CallImport("UCImportBangKeCTuCtrl", book("lần 1")));
+                // The toolbar's Nhập on the voucher list, on the same rows with one note changed.
+                Assert.Equal(new[] { "Lỗi khi thực hiện câu truy vấn sql", "Nhập dữ liệu" }, ToolTests.WithFile(book("lần 2"), new TVAMS.PresentationServices.Forms.ListFrms.BangKeCTuListFrm().Import));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+
+            Assert.Equal(new[] { "Lỗi khi thực hiện câu truy vấn sql: OK" }, refused);
+            Assert.Contains("--- Sheet[BK]: nhập được 2 thành công, bị lỗi 1", msg);
+            var rows = World.UC("UCManageBangKeChungTuCtrl").GetDTOList().Cast<BangKeChungTuDTO>().Where(r => r.SoCTu.EndsWith(tag)).OrderBy(r => r.SoCTu).ToList();
+            Assert.Equal(new[] { "A" + tag + " lần 2 100", "B" + tag + " thu 200" }, rows.Select(r => r.SoCTu + " " + r.DienGiai + " " + r.TienNTe.ToString("0")));
         }
     }
 }

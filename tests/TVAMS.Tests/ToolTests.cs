@@ -46,7 +46,7 @@ namespace TVAMS.Tests
         /// Runs action, answering its open-file dialog with path (Mono's dialog: the file name box
         /// and the Open button) and closing any other modal form, whose caption is returned.
         /// </summary>
-        private static IList<string> WithFile(string path, Action action)
+        internal static IList<string> WithFile(string path, Action action)
         {
             var shown = new List<string>();
             var timer = new Timer { Interval = 200 };

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using TVAMS.BusinessServices.UCController;
 using TVAMS.DataMapper;
 using TVAMS.PresentationServices.Forms.DetailFrms;
 using TVAMS.PresentationServices.UIController;
@@ -62,6 +64,30 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
         private void BangKeCTuListFrm_Load(object sender, EventArgs e)
         {
             this.LoadDetailFrm();
+        }
+
+        /// <summary>
+        /// Toolbar Import: runs UCImportBangKeCTuCtrl on an Excel file the user picks and shows
+        /// its message (a line per imported voucher and the counts of each sheet).
+        /// </summary>
+        public override void Import()
+        {
+            if (!Permission.CanCreate)
+            {
+                XtraMessageBox.Show("Bạn không có quyền thêm " + Info, "Nhập dữ liệu", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "Excel files (*.xls, *.xlsx)|*.xls;*.xlsx";
+            dialog.Title = "Chọn file " + Info;
+            if (dialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            string msg = "";
+            new UCImportBangKeCTuCtrl().Import(dialog.FileName, ref msg);
+            XtraMessageBox.Show(msg, "Nhập dữ liệu", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Refresh();
         }
         #endregion
 
