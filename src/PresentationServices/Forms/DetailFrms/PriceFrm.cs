@@ -74,6 +74,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             listObjectsUserCtrl_Details.DataSource = details;
             listObjectsUserCtrl_Details.Display(this);
             listObjectsUserCtrl_Details.DetailForm.ParentID = adTypePriceID;
+            // Details are added under a chosen ad type only.
+            listObjectsUserCtrl_Details.Enabled = adTypePriceID != Guid.Empty;
         }
 
         protected override void FormToData()
