@@ -82,6 +82,8 @@ namespace TVAMS
                     _listFrm.ParentFrm = this;
                     // Mono raises no MdiChildActivate when a list window is clicked, only the list's Activated.
                     _listFrm.Activated += MainFrm_MdiChildActivate;
+                    // Under Mono a closing list raises no MdiChildActivate either (Windows raises it, and again when a detail form closing with it hides), so the toolbar follows its FormClosed too, once the closing is done.
+                    _listFrm.FormClosed += delegate { BeginInvoke(new EventHandler(MainFrm_MdiChildActivate), this, EventArgs.Empty); };
                     _listFrm.Show();
                 }
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace TVAMS.Tests
@@ -9,7 +10,10 @@ namespace TVAMS.Tests
     /// </summary>
     public static class ModalDialogs
     {
-        public static IList<string> Run(Action action)
+        /// <summary>
+        /// With an answer ("Yes", "OK"), the box's button of that text is pressed instead.
+        /// </summary>
+        public static IList<string> Run(Action action, string answer = null)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 200 };
@@ -18,7 +22,8 @@ namespace TVAMS.Tests
                 foreach (Form form in new List<Form>(OpenForms()))
                 {
                     texts.Add(form.Text + ":" + AllText(form));
-                    form.Close();
+                    Button button = answer == null ? null : form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
+                    if (button != null) button.PerformClick(); else form.Close();
                 }
             };
             timer.Start();

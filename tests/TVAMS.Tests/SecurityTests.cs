@@ -122,6 +122,39 @@ namespace TVAMS.Tests
             Assert.Empty(ModalDialogs.Run(form.Close));
         }
 
+        /// <summary>
+        /// The log-out closes the lists (here with a detail form opened by Thêm in front); the
+        /// toolbar of MainFrm then acts on none of them.
+        /// </summary>
+        [Fact]
+        public void Logout_S2_ToolbarLeavesTheClosedLists()
+        {
+            MainFrm main = null;
+            ModalDialogs.Run(() => main = new MainFrm());  // its login dialog, closed unanswered
+            Func<string, System.Windows.Forms.ToolStripButton> button = name => (System.Windows.Forms.ToolStripButton)typeof(MainFrm)
+                .GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+            try
+            {
+                main.Show();
+                var list = new TVAMS.PresentationServices.Forms.ListFrms.CustomerListFrm();
+                typeof(MainFrm).GetProperty("ListFrm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, list, null);
+                System.Windows.Forms.Application.DoEvents();
+                Assert.True(button("toolStripButton_Add").Enabled);
+                list.Add();
+
+                Assert.Single(ModalDialogs.Run(() => typeof(MainFrm).GetMethod("Logout", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, null), "OK"));
+                System.Windows.Forms.Application.DoEvents();
+                Assert.All(new[] { "toolStripButton_Add", "toolStripButton_Edit", "toolStripButton_Delete", "toolStripButton_Print" },
+                    name => Assert.False(button(name).Enabled, name));
+            }
+            finally
+            {
+                main.Dispose();
+                TVAMSContext.MainFrm = null;
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
+        }
+
         [Fact]
         public void ChangePassword_S3_NewPasswordLogsIn()
         {
