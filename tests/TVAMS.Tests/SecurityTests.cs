@@ -225,6 +225,44 @@ namespace TVAMS.Tests
             Assert.Equal(new[] { user.UserName }, row.GetUsers().Cast<AppUserModel>().Select(u => u.UserName));
         }
 
+        /// <summary>
+        /// GroupFrm's member list: Xóa, confirmed, takes the user out of the group and leaves the
+        /// account, which still logs in.
+        /// </summary>
+        [Fact]
+        public void Groups_S5_MemberRemoved()
+        {
+            AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
+            var ctrl = (UIDetailCtrl)Ui.Create("UIGroupCtrl");
+            GroupModel group = Ui.New<GroupModel>(ctrl);
+            group.Code = Ui.Unique("NHOM");
+            group.Name = "Kinh doanh " + group.Code;
+            Guid id = Ui.Save(ctrl, group);
+            Ui.Open<GroupModel>(ctrl, id);
+            Assert.True((bool)Ui.Call(ctrl, "AddMember", user.ID));
+
+            using (var form = new TVAMS.PresentationServices.Forms.DetailFrms.GroupFrm())
+            {
+                form.Show();
+                form.Display(id);
+                var members = (System.Windows.Forms.Control)typeof(TVAMS.PresentationServices.Forms.DetailFrms.GroupFrm)
+                    .GetField("listObjectsUserCtrl_Users", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                var delete = members.Controls.OfType<System.Windows.Forms.Panel>().Single().Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Xóa");
+                Assert.StartsWith("Xóa:", Assert.Single(ModalDialogs.Run(delete.PerformClick, "Yes")));
+            }
+            GroupModel row = Ui.Row<GroupModel>((UIListCtrl)Ui.Create("UIGroupListCtrl"), id);
+            Assert.Empty(row.GetUsers());
+            Logout();
+            try
+            {
+                Assert.True(Ui.Login(user.UserName, "mk1"));
+            }
+            finally
+            {
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
+        }
+
         [Fact]
         public void Permissions_S6_GrantedRightsOnlyOnTheirResource()
         {

@@ -624,6 +624,14 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         {
         }
 
+        /// <summary>
+        /// Unlinks the selected child row from the one shown (many-to-many lists); nothing by
+        /// default.
+        /// </summary>
+        internal virtual void DeleteChildObj(object SelectedObj)
+        {
+        }
+
         public virtual void InvalidateContent()
         {
             PopulateContent(_uIDetailCtrl.ObjModel.GetID());

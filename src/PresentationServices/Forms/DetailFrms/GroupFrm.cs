@@ -18,8 +18,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             _uIDetailCtrl = new UIGroupCtrl();
             BusinessObject = "Group";
             Info = "nhóm người dùng";
-            // Users are picked from the user list and added to the group through AddChildObj. No
-            // UICtrl is given: its Delete would delete the user account, not the membership.
+            // Users are picked from the user list and added to the group through AddChildObj, and
+            // removed through DeleteChildObj. No UICtrl is given: its Delete would delete the user
+            // account, not the membership.
             listObjectsUserCtrl_Users.DetailForm = new AppUserFrm();
             listObjectsUserCtrl_Users.ListForm = new AppUserListFrm();
             listObjectsUserCtrl_Users.ModelType = typeof(AppUserModel);
@@ -39,6 +40,14 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         internal override void AddChildObj(Guid SelectedID)
         {
             _uIDetailCtrl.AddMember(SelectedID);
+        }
+
+        /// <summary>
+        /// Removes the user selected in the member list from this group; the account stays.
+        /// </summary>
+        internal override void DeleteChildObj(object SelectedObj)
+        {
+            _uIDetailCtrl.DeleteMem((AppUserModel)SelectedObj);
         }
 
         protected override void DataToForm()

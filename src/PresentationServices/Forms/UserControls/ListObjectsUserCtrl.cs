@@ -157,12 +157,19 @@ namespace TVAMS.PresentationServices.Forms.UserControls
         private void DeleteRow()
         {
             Guid id = SelectedID;
-            if (id == Guid.Empty || UICtrl == null)
+            if (id == Guid.Empty || (UICtrl == null && Mode != RelationMode.ManyToMany))
             {
                 return;
             }
             if (XtraMessageBox.Show("Bạn có chắc muốn xóa dòng đã chọn của " + ObjectListName + "?", "Xóa", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
+                return;
+            }
+            if (Mode == RelationMode.ManyToMany)
+            {
+                // A picked row is unlinked through the owner; the row itself stays.
+                _owner.DeleteChildObj(gridView1.GetFocusedRow());
+                _owner.InvalidateContent();
                 return;
             }
             if (UICtrl.Delete(id))
