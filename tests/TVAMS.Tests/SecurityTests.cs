@@ -122,6 +122,39 @@ namespace TVAMS.Tests
             Assert.Empty(ModalDialogs.Run(form.Close));
         }
 
+        /// <summary>
+        /// The log-out closes the lists (here with a detail form opened by Thêm in front); the
+        /// toolbar of MainFrm then acts on none of them.
+        /// </summary>
+        [Fact]
+        public void Logout_S2_ToolbarLeavesTheClosedLists()
+        {
+            MainFrm main = null;
+            ModalDialogs.Run(() => main = new MainFrm());  // its login dialog, closed unanswered
+            Func<string, System.Windows.Forms.ToolStripButton> button = name => (System.Windows.Forms.ToolStripButton)typeof(MainFrm)
+                .GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+            try
+            {
+                main.Show();
+                var list = new TVAMS.PresentationServices.Forms.ListFrms.CustomerListFrm();
+                typeof(MainFrm).GetProperty("ListFrm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, list, null);
+                System.Windows.Forms.Application.DoEvents();
+                Assert.True(button("toolStripButton_Add").Enabled);
+                list.Add();
+
+                Assert.Single(ModalDialogs.Run(() => typeof(MainFrm).GetMethod("Logout", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, null), "OK"));
+                System.Windows.Forms.Application.DoEvents();
+                Assert.All(new[] { "toolStripButton_Add", "toolStripButton_Edit", "toolStripButton_Delete", "toolStripButton_Print" },
+                    name => Assert.False(button(name).Enabled, name));
+            }
+            finally
+            {
+                main.Dispose();
+                TVAMSContext.MainFrm = null;
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
+        }
+
         [Fact]
         public void ChangePassword_S3_NewPasswordLogsIn()
         {
@@ -190,6 +223,44 @@ namespace TVAMS.Tests
             GroupModel row = Ui.Row<GroupModel>((UIListCtrl)Ui.Create("UIGroupListCtrl"), id);
             Assert.Equal(group.Name, row.Name);
             Assert.Equal(new[] { user.UserName }, row.GetUsers().Cast<AppUserModel>().Select(u => u.UserName));
+        }
+
+        /// <summary>
+        /// GroupFrm's member list: Xóa, confirmed, takes the user out of the group and leaves the
+        /// account, which still logs in.
+        /// </summary>
+        [Fact]
+        public void Groups_S5_MemberRemoved()
+        {
+            AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
+            var ctrl = (UIDetailCtrl)Ui.Create("UIGroupCtrl");
+            GroupModel group = Ui.New<GroupModel>(ctrl);
+            group.Code = Ui.Unique("NHOM");
+            group.Name = "Kinh doanh " + group.Code;
+            Guid id = Ui.Save(ctrl, group);
+            Ui.Open<GroupModel>(ctrl, id);
+            Assert.True((bool)Ui.Call(ctrl, "AddMember", user.ID));
+
+            using (var form = new TVAMS.PresentationServices.Forms.DetailFrms.GroupFrm())
+            {
+                form.Show();
+                form.Display(id);
+                var members = (System.Windows.Forms.Control)typeof(TVAMS.PresentationServices.Forms.DetailFrms.GroupFrm)
+                    .GetField("listObjectsUserCtrl_Users", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                var delete = members.Controls.OfType<System.Windows.Forms.Panel>().Single().Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Xóa");
+                Assert.StartsWith("Xóa:", Assert.Single(ModalDialogs.Run(delete.PerformClick, "Yes")));
+            }
+            GroupModel row = Ui.Row<GroupModel>((UIListCtrl)Ui.Create("UIGroupListCtrl"), id);
+            Assert.Empty(row.GetUsers());
+            Logout();
+            try
+            {
+                Assert.True(Ui.Login(user.UserName, "mk1"));
+            }
+            finally
+            {
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
         }
 
         [Fact]
