@@ -252,6 +252,7 @@ namespace TVAMS.Tests
             }
             using (var form = new TVAMS.PresentationServices.Forms.DetailFrms.PriceFrm())
             {
+                form.Show();
                 form.Display(priceID);
                 var adTypeList = (TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl)field(form, "listObjectsUserCtrl_AdTypes");
                 var details = (TVAMS.PresentationServices.Forms.UserControls.ListObjectsUserCtrl)field(form, "listObjectsUserCtrl_Details");
@@ -265,7 +266,10 @@ namespace TVAMS.Tests
                 Assert.Equal(new[] { "Bạn phải xóa các chi tiết giá trước" }, adTypeList.UICtrl.ValidationErrors);
                 Assert.True(details.UICtrl.Delete(detailsOf(form, 1).Single().ID));
                 Assert.True(details.UICtrl.Delete(detailsOf(form, 0).Single().ID));
-                Assert.True(adTypeList.UICtrl.Delete(links[0].ID));
+                // The link list's Xóa, confirmed, deletes the focused link.
+                detailsOf(form, 0);
+                var delete = adTypeList.Controls.OfType<System.Windows.Forms.Panel>().Single().Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Xóa");
+                Assert.StartsWith("Xóa:", Assert.Single(ModalDialogs.Run(delete.PerformClick, "Yes")));
                 Assert.True(adTypeList.UICtrl.Delete(links[1].ID));
                 form.InvalidateContent();
                 Assert.Empty((IList<AdType_PriceModel>)adTypeList.DataSource);

@@ -177,9 +177,9 @@ namespace TVAMS.PresentationServices.Forms.UserControls
             {
                 return;
             }
-            if (Mode == RelationMode.ManyToMany)
+            if (UICtrl == null)
             {
-                // A picked row is unlinked through the owner; the row itself stays.
+                // A picked row with no controller of its own is unlinked through the owner; the row itself stays.
                 _owner.DeleteChildObj(gridView1.GetFocusedRow());
                 _owner.InvalidateContent();
                 return;
