@@ -279,6 +279,26 @@ namespace TVAMS.Tests
             }
         }
 
+        /// <summary>
+        /// A detail form's drop-down list choice alone enables Lưu (Mono raises no TextChanged for it).
+        /// </summary>
+        [Fact]
+        public void ComboChoiceAloneEnablesSave()
+        {
+            var w = new World();
+            using (var form = new TVAMS.PresentationServices.Forms.DetailFrms.PriceDetailFrm())
+            {
+                form.Show();
+                form.Display(w.PriceDetail.ID);
+                Func<Type, string, System.Windows.Forms.Control> field = (type, name) => (System.Windows.Forms.Control)type
+                    .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                var save = field(typeof(TVAMS.PresentationServices.Forms.DetailFrms.DetailFrm), "simpleButton_Save");
+                Assert.False(save.Enabled);
+                ((System.Windows.Forms.ComboBox)field(form.GetType(), "comboBox_PriceType")).SelectedIndex = 1;
+                Assert.True(save.Enabled);
+            }
+        }
+
         [Fact]
         public void Rule_M8()
         {

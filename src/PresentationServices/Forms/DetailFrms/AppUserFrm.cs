@@ -26,8 +26,6 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             foreach (Control c in Controls)
             {
                 c.TextChanged += ChildControlsChanged;
-                // Mono: choosing an item of a drop-down list combo raises no TextChanged.
-                if (c is ComboBox) ((ComboBox)c).SelectedIndexChanged += ChildControlsChanged;
                 c.Enter += ctrl_Enter;
                 c.Leave += ctrl_Leave;
             }

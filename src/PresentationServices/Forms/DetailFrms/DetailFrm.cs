@@ -774,6 +774,10 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             button_Save.Visible = false;
 
             detailInfrmUserCtrl2.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
+            // Under Mono, choosing an item of a drop-down list combo raises no TextChanged (Windows
+            // raises it), so the form's combos also give the change notice on SelectedIndexChanged.
+            foreach (Control c in Controls)
+                if (c is ComboBox) ((ComboBox)c).SelectedIndexChanged += ChildControlsChanged;
         }
 
         private bool IsExcludedType(object sender)

@@ -28,8 +28,6 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                 c.Enter += ctrl_Enter;
                 c.Leave += ctrl_Leave;
             }
-            // Under Mono, choosing an item of a drop-down list combo raises no TextChanged.
-            comboBox_Term.SelectedIndexChanged += ChildControlsChanged;
         }
 
         protected override void DataToForm()
