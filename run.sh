@@ -10,6 +10,8 @@ mkdir -p "$data"
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
     stubs/SqlServer/start.sh "$port" "$data/tvams.db" --schema "$root/db/schema.sql" --log "$data/sql.log" >/dev/null
 fi
+# Mono's open/save dialogs start in the desktop folder, and refuse even a typed path while it is missing.
+mkdir -p "$HOME/Desktop"
 export MONO_IOMAP=all PATH="$root/stubs/Windows/bin:$PATH"
 cd src/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then
