@@ -49,6 +49,9 @@ namespace TVAMS.Tests
         internal static IList<string> WithFile(string path, Action action)
         {
             var shown = new List<string>();
+            // Mono's file dialog starts in the desktop folder and refuses even a typed path while it is
+            // missing (run.sh makes it for the program).
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Desktop"));
             var timer = new Timer { Interval = 200 };
             timer.Tick += delegate
             {
