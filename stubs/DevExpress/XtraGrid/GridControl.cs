@@ -14,7 +14,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView();
+            Grid = new EnterKeepingGrid();
             Grid.Dock = DockStyle.Fill;
             Grid.VirtualMode = true;
             Grid.AutoGenerateColumns = false;
@@ -50,6 +50,21 @@ namespace DevExpress.XtraGrid
         }
 
         internal DataGridView Grid { get; private set; }
+
+        // Enter leaves the focused row in place, as in a DevExpress grid, so the view's KeyDown (a picker's
+        // Enter) acts on that row; a DataGridView moves to the next row first (under Mono before KeyDown).
+        private class EnterKeepingGrid : DataGridView
+        {
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                return (keyData != Keys.Enter || IsCurrentCellInEditMode) && base.ProcessDialogKey(keyData);
+            }
+
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                return (e.KeyData == Keys.Enter && !IsCurrentCellInEditMode) || base.ProcessDataGridViewKey(e);
+            }
+        }
 
         // Shows the column summaries when the view's OptionsView.ShowFooter is set.
         internal Panel Footer { get; private set; }
