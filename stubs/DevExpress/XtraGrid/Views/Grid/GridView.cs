@@ -547,7 +547,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             for (int i = 0; i < ordered.Count; i++)
             {
                 ordered[i].DgvColumn.Frozen = false;
-                ordered[i].DgvColumn.DisplayIndex = i;
+                // Under Mono a DisplayIndex already held by another column ties with it and the tie is
+                // broken either way; a value past every column's moves it to the end, each in turn.
+                ordered[i].DgvColumn.DisplayIndex = ordered.Count + i;
             }
             GridColumn lastFixed = ordered.LastOrDefault(c => c.Visible && c.Fixed == FixedStyle.Left);
             if (lastFixed != null)
