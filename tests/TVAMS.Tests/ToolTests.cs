@@ -246,6 +246,8 @@ namespace TVAMS.Tests
             var booked = ((IList<EventLogDTO>)Field<DevExpress.XtraGrid.GridControl>(form, "gridControl_Book").DataSource).Where(b => b.TapeCode == w.Tape.Code);
             Assert.Equal(new[] { "03/03 19:00 - 19:05 Có phát", "05/03 19:00 - 19:05 Không phát" },
                 booked.Select(b => b.Date.ToString("dd/MM") + " " + b.BroadcastTime + " " + b.BroadcastState));
+            // The booked rows carry the tape's name and duration that the "Lịch book" grid shows.
+            Assert.Equal(Tuple.Create(w.Tape.Name, w.Tape.Duration), Tuple.Create(booked.First().TapeName, booked.First().Duration));
             string msg = Field<DevExpress.XtraEditors.MemoEdit>(form, "memoEdit_Message").Text;
             Assert.Contains("Lỗi: Dòng thứ 5, định dạng ngày không hợp lệ \"1\", định dạng đúng phải là dd", msg);
             Assert.Contains("-------- Đọc được 2 dòng dữ liệu --------", msg);

@@ -363,6 +363,9 @@ namespace TVAMS.BusinessServices.BusinessObjects
                 oEventLogDTO.Date = DBToVarConverter.ToDateTime(table[i][0]);
                 oEventLogDTO.BroadcastTime = DBToVarConverter.ToString(table[i][1]);
                 oEventLogDTO.TapeCode = DBToVarConverter.ToString(table[i][2]);
+                oEventLogDTO.Product = DBToVarConverter.ToString(table[i][3]);
+                oEventLogDTO.TapeName = DBToVarConverter.ToString(table[i][4]);
+                oEventLogDTO.Duration = DBToVarConverter.ToInt32(table[i][5]);
                 lst.Add(oEventLogDTO);
             }
             return lst;
