@@ -177,6 +177,10 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
 
 		private void checkEdit_PlanGRP_CheckedChanged(object sender, EventArgs e)
 		{
+			// A schedule not saved yet has no booking grid (DisplayBook makes it on the first save
+			// and reads this box then), so there is nothing to redraw.
+			if (this._uICtrl == null)
+				return;
 			this._uICtrl.IsGRP = this.checkEdit_PlanGRP.Checked;
 			// DataToForm redraws the whole form, so the grid reflects the new GRP setting.
 			this.DataToForm();
