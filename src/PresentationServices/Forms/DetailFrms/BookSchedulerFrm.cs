@@ -521,6 +521,10 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         private void DetailBookingFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
             _grpReport.Close();
+            // Spots booked in the grid are saved at once (Lưu stays off), so the list row is read
+            // again for its spot count and value.
+            if (IsUpdated)
+                RefreshListFrm();
         }
 
         private void gridView_Spot_KeyDown(object sender, KeyEventArgs e)
