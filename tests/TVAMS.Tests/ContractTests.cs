@@ -82,6 +82,14 @@ namespace TVAMS.Tests
             Assert.True((bool)t.GetMethod("Convert", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctrl, new object[] { contract, true }));
             Assert.True(Contract.GetContractByID(w.Contract.ID).CType);
             Assert.True(ContractSection.GetContractSectionByID(w.Section.ID).CType);
+            // Saved again on the contract form, which does not show the kind, it stays GRP.
+            var list = new TVAMS.PresentationServices.Forms.ListFrms.ContractListFrm();
+            list.LoadDetailFrm();
+            list.DetailFrm.Display(w.Contract.ID);
+            Assert.True(list.DetailFrm.Save());
+            Assert.True(Contract.GetContractByID(w.Contract.ID).CType);
+            list.DetailFrm.Dispose();
+            list.Dispose();
         }
     }
 }

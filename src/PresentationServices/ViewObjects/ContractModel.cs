@@ -219,6 +219,11 @@ namespace TVAMS.PresentationServices.ViewObjects
             dto.Status = (short)(model.Status[0] - 48);
             dto.Content = model.Content;
             dto.Description = model.Description;
+            // The kind (spot or GRP) is not on the form and is changed only by Chuyển đổi hợp đồng,
+            // so a save keeps the stored one instead of writing spot back.
+            DataTranslationServices.DataTranslationObjects.ContractDTO stored = Contract.GetContractByID(model.ID);
+            if (stored != null)
+                dto.CType = stored.CType;
             return dto;
         }
 
