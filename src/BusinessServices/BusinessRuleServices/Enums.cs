@@ -16,9 +16,10 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
     public enum TapeStatus { NotUsed = 0, Bad = 2, Returned = 3 }
 
     /// <summary>
-    /// AdType.Kind: 0 = advertising spot, 1 = promotion.
+    /// AdType.Kind: 0 = advertising (quảng cáo), 1 = promotion (quảng bá). The promo booking list
+    /// (GetQuangBaDTOList, SearchQuangBa) asks for Spot, so Spot is the promotion kind.
     /// </summary>
-    public enum KindOfADType { Spot = 0 }
+    public enum KindOfADType { Spot = 1 }
 
     /// <summary>
     /// AdType.Style 4 = "Gạt".
