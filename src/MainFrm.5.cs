@@ -221,6 +221,9 @@ namespace TVAMS
             // For Mono: a hidden detail form shown again counts as in front but its window stays under the list, so it is restacked.
             _detailFrm.SendToBack();
             _detailFrm.BringToFront();
+            // Under Mono a detail form left behind when another list came in front was normalized by it, yet still reads Maximized, so it is maximized again once in front.
+            _detailFrm.WindowState = FormWindowState.Normal;
+            _detailFrm.WindowState = FormWindowState.Maximized;
         }
 
         private void mruEdit1_Enter(object sender, EventArgs e)
