@@ -389,6 +389,23 @@ namespace TVAMS.PresentationServices.Forms
         }
 
         /// <summary>
+        /// For a list's Import: the Excel file the user picks, or null when the user may not add to
+        /// the list (and is told so) or cancels.
+        /// </summary>
+        protected string ChooseImportFile()
+        {
+            if (!Permission.CanCreate)
+            {
+                XtraMessageBox.Show("Bạn không có quyền thêm " + Info, "Nhập dữ liệu", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return null;
+            }
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "Excel files (*.xls, *.xlsx)|*.xls;*.xlsx";
+            dialog.Title = "Chọn file " + Info;
+            return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : null;
+        }
+
+        /// <summary>
         /// Shows the picker: the list as a dialog, limited to the children of parentID when it is
         /// set. Returns true when a row was chosen (double click or Enter); SelectedID and
         /// SelectedCode then give it.

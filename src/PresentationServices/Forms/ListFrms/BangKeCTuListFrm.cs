@@ -72,20 +72,13 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
         /// </summary>
         public override void Import()
         {
-            if (!Permission.CanCreate)
-            {
-                XtraMessageBox.Show("Bạn không có quyền thêm " + Info, "Nhập dữ liệu", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = "Excel files (*.xls, *.xlsx)|*.xls;*.xlsx";
-            dialog.Title = "Chọn file " + Info;
-            if (dialog.ShowDialog() != DialogResult.OK)
+            string file = ChooseImportFile();
+            if (file == null)
             {
                 return;
             }
             string msg = "";
-            new UCImportBangKeCTuCtrl().Import(dialog.FileName, ref msg);
+            new UCImportBangKeCTuCtrl().Import(file, ref msg);
             XtraMessageBox.Show(msg, "Nhập dữ liệu", MessageBoxButtons.OK, MessageBoxIcon.Information);
             Refresh();
         }

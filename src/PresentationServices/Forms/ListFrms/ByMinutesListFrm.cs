@@ -72,15 +72,8 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
         /// </summary>
         public override void Import()
         {
-            if (!Permission.CanCreate)
-            {
-                XtraMessageBox.Show("Bạn không có quyền thêm " + Info, "Nhập dữ liệu", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = "Excel files (*.xls, *.xlsx)|*.xls;*.xlsx";
-            dialog.Title = "Chọn file " + Info;
-            if (dialog.ShowDialog() != DialogResult.OK)
+            string file = ChooseImportFile();
+            if (file == null)
             {
                 return;
             }
@@ -88,7 +81,7 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
             Excel.Workbook book;
             try
             {
-                book = excelApp.Workbooks.Open(dialog.FileName, 0, true);
+                book = excelApp.Workbooks.Open(file, 0, true);
             }
             catch (Exception ex)
             {
