@@ -89,6 +89,7 @@ namespace BusinessObjects
         public void DiffUpdate(ObjectDTO obj1, ObjectDTO obj2)
         {
             PropertyInfo[] pro = obj1.GetType().GetProperties();
+            DiffUpdateRtn = "";
             foreach (PropertyInfo p in pro)
             {
                 string obj1s = "";
@@ -103,8 +104,8 @@ namespace BusinessObjects
                 {
                     obj2s = e2.ToString();
                 }
-                // Assigned, not appended, so only the last property's line remains after the loop.
-                DiffUpdateRtn = "[" + p.Name + "]" + ":" + obj1s + " -> " + obj2s;
+                // Appended, so every property's line remains after the loop.
+                DiffUpdateRtn += "[" + p.Name + "]" + ":" + obj1s + " -> " + obj2s + System.Environment.NewLine;
             }
         }
     }
