@@ -48,7 +48,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
             _obj = (AdCodeDTO)dto;
             _dtoObj = dto;
 
-            AddRule(new ValidateCompare("FromDate", "ToDate", "[Từ ngày] phải nhỏ hơn hoặc bằng [Đến ngày]", ValidationOperator.LessThan, ValidationDataType.Date));
+            AddRule(new ValidateCompare("FromDate", "ToDate", "[Từ ngày] phải nhỏ hơn hoặc bằng [Đến ngày]", ValidationOperator.LessThanEqual, ValidationDataType.Date));
             AddRule(new ValidateRequired("AdTypeID", "Loại quảng cáo"));
             AddRule(new ValidateRequired("PriceType", "Cách tính"));
 
@@ -164,7 +164,6 @@ namespace TVAMS.BusinessServices.BusinessObjects
             if (Validate())
             {
                 string desc = string.Format("PriceID: {0}; SubBlock_PriceID: {1}; AdType_PriceID: {2}; PriceDetailID: {3}", priceDTO.ID, subBlock_PriceDTO.ID, adType_PriceDTO.ID, priceDetailDTO.ID);
-                Security.SecurityManager.Audit(ObjectCommand.Create, "AdCode", adCodeDTO.ID, desc);
 
                 if (adCodeDTO.Status == STATUS_NEW) //Tạo mới
                 {
@@ -179,6 +178,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
                                 if (TVAMS.BusinessServices.BusinessRuleServices.PriceDetail.Insert(priceDetailDTO))
                                 {
                                     DBAccess.CommitTrans();
+                                    Security.SecurityManager.Audit(ObjectCommand.Create, "AdCode", adCodeDTO.ID, desc);
                                     return true; // Insert thành công
                                 }
                             }
@@ -196,6 +196,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
                             if (TVAMS.BusinessServices.BusinessRuleServices.PriceDetail.UpdateByID(priceDetailDTO.ID, priceDetailDTO))
                             {
                                 DBAccess.CommitTrans();
+                                Security.SecurityManager.Audit(ObjectCommand.Update, "AdCode", adCodeDTO.ID, desc);
                                 return true;
                             }
                         }
@@ -216,6 +217,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
                                 if (TVAMS.BusinessServices.BusinessRuleServices.Price.DeleteByID(priceDTO.ID, ref desc1))
                                 {
                                     DBAccess.CommitTrans();
+                                    Security.SecurityManager.Audit(ObjectCommand.Delete, "AdCode", adCodeDTO.ID, desc);
                                     return true;
                                 }
                             }
