@@ -228,13 +228,14 @@ namespace TVAMS.BusinessServices.BusinessObjects
         /// <returns>true/false</returns>
         public bool Save()
         {
-            _obj.Password = Encrypter.Hash(_obj.Password);
             if (Validate())
             {
                 string[] str = PackToStringArray(_obj);
+                str[2] = Encrypter.Hash(_obj.Password);
                 DBAccess.BeginTrans();
                 if (AppUserDT.Insert(str) && SecurityManager.Audit(ObjectCommand.Create, "AppUser", _obj.ID, ""))
                 {
+                    _obj.Password = str[2];
                     DBAccess.CommitTrans();
                     return true;
                 }
