@@ -186,10 +186,19 @@ namespace TVAMS.BusinessServices.BusinessObjects
             {
                 string[] strArray = PackToStringArray(_obj);
                 DBAccess.BeginTrans();
-                if (BangKeChungTuDT.Insert(strArray) == true)
+                try
                 {
-                    DBAccess.CommitTrans();
-                    return true;
+                    if (BangKeChungTuDT.Insert(strArray) == true)
+                    {
+                        DBAccess.CommitTrans();
+                        return true;
+                    }
+                    DBAccess.RollbackTrans();
+                }
+                catch
+                {
+                    DBAccess.RollbackTrans();
+                    throw;
                 }
             }
 
