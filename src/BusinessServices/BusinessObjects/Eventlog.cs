@@ -27,8 +27,9 @@ namespace TVAMS.BusinessServices.BusinessObjects
         /// <returns>Danh sách kiểu EventlogModel</returns>
         public static IList<EventlogModel> GetList(string filePath, string chanelCode)
         {
-               ReadFromExcel(filePath);
                 IList<EventlogModel> lst = new List<EventlogModel>();
+                if (!ReadFromExcel(filePath))
+                    return lst;
                 for (int i = 0; i < _items.Count; i++)
                 {
                     // Rows are returned only for channel code "HTV2"; any other code gives an
@@ -107,6 +108,16 @@ namespace TVAMS.BusinessServices.BusinessObjects
                     }
                     else
                         S = Convert.ToInt32(mtime * 60); //Giây
+                    if (S == 60)
+                    {
+                        S = 0;
+                        M++;
+                        if (M == 60)
+                        {
+                            M = 0;
+                            H++;
+                        }
+                    }
 
 
                     spot.BroadcastTime = ConvertDoubletoTime(Convert.ToDouble(value));
@@ -164,6 +175,16 @@ namespace TVAMS.BusinessServices.BusinessObjects
             }
             else
                 S = Convert.ToInt32(mtime * 60); //Giây
+            if (S == 60)
+            {
+                S = 0;
+                M++;
+                if (M == 60)
+                {
+                    M = 0;
+                    H++;
+                }
+            }
 
 
             // Each part is padded to two digits, for example 0.5104166 gives "12:15:00".
