@@ -183,9 +183,20 @@ namespace TVAMS.BusinessServices.BusinessObjects
             {
                 string[] paras = PackToStringArray(_obj);                
                 DataAccessServices.DBAccess.BeginTrans();                
-                if (PlaylistDT.Insert(paras))
+                bool inserted = false;
+                try
+                {
+                    inserted = PlaylistDT.Insert(paras);
+                }
+                finally
+                {
+                    if (inserted)
+                        DataAccessServices.DBAccess.CommitTrans();
+                    else
+                        DataAccessServices.DBAccess.RollbackTrans();
+                }
+                if (inserted)
                 {                 
-                    DataAccessServices.DBAccess.CommitTrans();
                     return true;
                 }
             }
