@@ -170,6 +170,8 @@ namespace TVAMS.BusinessServices.BusinessObjects
                 // The stored rule is read before the write, so the diff compares the saved values
                 // with the new ones.
                 RuleDTO oldObj = GetARuleByCol(RuleColumns.ID, _obj.ID.ToString());
+                if (oldObj == null)
+                    return false;
                 string diffs = Diff(_obj, oldObj);
                 SecurityManager.Audit(ObjectCommand.Update, "Rule", oldObj.ID, diffs);
                 string[] value = PackToStringArray(_obj);
