@@ -251,9 +251,10 @@ namespace TVAMS.BusinessServices.BusinessObjects
             _obj = obj;
             string[] temp = PackToStringArray(_obj);
 
-            if (obj.ID != System.Guid.Empty)
+            if (obj.ID == System.Guid.Empty)
             {
-                return SubBlock_PriceDT.Insert(temp);
+                _obj.ID = System.Guid.NewGuid();
+                return SubBlock_PriceDT.Insert(PackToStringArray(_obj));
             }
             else
             {
