@@ -37,6 +37,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
             }
             catch (Exception)
             {
+                excelApp.Quit();
                 DevExpress.XtraEditors.XtraMessageBox.Show("Không mở được file");
                 return false;
             }
@@ -81,6 +82,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
                 return false;
             }
             ((_Workbook)excelApp.ActiveWorkbook).Close(Type.Missing, Type.Missing, Type.Missing);           
+            excelApp.Quit();
             return true;
         }
         
