@@ -63,8 +63,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         }
 
         /// <summary>
-        /// Every field is converted with ToString(), so a null AccessedObject or Description throws
-        /// NullReferenceException.
+        /// Every field is converted with ToString(), so a null AccessedObject throws
+        /// NullReferenceException. A null Description is written as an empty string.
         /// </summary>
         private static string[] PackToStringArray(AuditDTO audit)
         {
@@ -84,7 +84,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
             table[6] = audit.UserID.ToString();
 
-            table[7] = audit.Description.ToString();
+            table[7] = audit.Description == null ? string.Empty : audit.Description.ToString();
 
             return table;
         }
