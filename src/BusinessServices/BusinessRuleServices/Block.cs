@@ -503,9 +503,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             {
                 return 0;
             }
-            // Convert.ToInt16 limits the total to 32767 and throws OverflowException above it,
-            // even though the method returns int.
-            return Convert.ToInt16(table[0][0]);
+            // Convert.ToInt32 reads the total across the full range of the int the method returns.
+            return Convert.ToInt32(table[0][0]);
         }
         public static int GetBookPriTimeOfCusInTimeRange(Guid blockID, Guid cusID, DateTime start, DateTime end)
         {
@@ -515,8 +514,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             {
                 return 0;
             }
-            // Same 32767 limit as the plain booked time above.
-            return Convert.ToInt16(table[0][0]);
+            // Read as a full int, the same as the plain booked time above.
+            return Convert.ToInt32(table[0][0]);
         }
         /// <summary>
         /// Returns only the first block the text search finds, or null when nothing matches.
