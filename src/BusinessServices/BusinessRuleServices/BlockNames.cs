@@ -77,10 +77,10 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         {
             String[] lst = new String[8];
             lst[0] = blockNames.ID.ToString();
-            // Name and Description are dereferenced, so a null value throws
-            // NullReferenceException.
+            // Name is dereferenced, so a null value throws NullReferenceException. A null
+            // Description is packed as an empty string.
             lst[1] = blockNames.Name.ToString();
-            lst[2] = blockNames.Description.ToString();
+            lst[2] = blockNames.Description == null ? "" : blockNames.Description.ToString();
             lst[3] = blockNames.BlockID.ToString();
             lst[4] = blockNames.StartDate.ToString();
             lst[5] = blockNames.EndDate.ToString();
@@ -270,9 +270,17 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 {
                     if (lst[i].EndDate != lst[i + 1].StartDate.AddDays(-1))
                     {
-                        // oldBlockNames points to the same object as lst[i], so the diff is taken
-                        // after the change and records no EndDate difference.
-                        BlockNamesDTO oldBlockNames = lst[i];
+                        // oldBlockNames is a copy of lst[i] taken before the change, so the diff
+                        // records the EndDate difference.
+                        BlockNamesDTO oldBlockNames = new BlockNamesDTO();
+                        oldBlockNames.ID = lst[i].ID;
+                        oldBlockNames.Name = lst[i].Name;
+                        oldBlockNames.Description = lst[i].Description;
+                        oldBlockNames.BlockID = lst[i].BlockID;
+                        oldBlockNames.StartDate = lst[i].StartDate;
+                        oldBlockNames.EndDate = lst[i].EndDate;
+                        oldBlockNames.StartTime = lst[i].StartTime;
+                        oldBlockNames.EndTime = lst[i].EndTime;
                         lst[i].EndDate = lst[i + 1].StartDate.AddDays(-1);
                         String diff = DiffBlockNamess(lst[i], oldBlockNames);
                         String[] lstString = PackToStringArray(lst[i]);
