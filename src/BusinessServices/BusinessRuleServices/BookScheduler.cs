@@ -98,10 +98,11 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 {
                     break;
                 }
-                // Strips everything up to and including the colon and the one character after it,
+                // Strips everything up to and including the colon and a space after it, if any,
                 // then re-prefixes the running copy number. Example: "A:B" becomes "copy of (2):
                 // B", then "copy of (3): B" if that is taken too.
-                this._obj.Code = this._obj.Code.Replace(this._obj.Code.Substring(0, index + 2), "");
+                int cut = (index + 1 < this._obj.Code.Length && this._obj.Code[index + 1] == ' ') ? index + 2 : index + 1;
+                this._obj.Code = this._obj.Code.Replace(this._obj.Code.Substring(0, cut), "");
 
                 this._obj.Code = "copy of (" + i + "): " + this._obj.Code;
                 
