@@ -297,9 +297,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             {
                 code = ChanelDT.GetPacketCode(dto.ID.ToString());
                 // Keeps as many leading characters of the new code as the stored packet code has,
-                // then appends "["; e.g. stored "AB" and new "XYZ" give "XY[". Throws if the new
-                // code is shorter.
-                newCode = dto.Code.Substring(0, code.Length) + "[";
+                // then appends "["; e.g. stored "AB" and new "XYZ" give "XY[". A shorter new
+                // code is kept whole.
+                newCode = dto.Code.Substring(0, Math.Min(code.Length, dto.Code.Length)) + "[";
                 // update packet code
                 ChanelDT.UpdateReference(dto.ID.ToString(), newCode);
             }
