@@ -98,9 +98,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
        {
            string[] dataPackage = new string[4];
            dataPackage[0] = configuration.ID.ToString();
-           dataPackage[1] = configuration.Code.ToString();
-           dataPackage[2] = configuration.Description.ToString();
-           dataPackage[3] = configuration.Value.ToString();
+           dataPackage[1] = configuration.Code;
+           dataPackage[2] = configuration.Description ?? string.Empty;
+           dataPackage[3] = configuration.Value ?? string.Empty;
            return dataPackage;
        }
        #endregion
