@@ -73,7 +73,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             AddRule(new ValidateRange("Value", "Giá trị", 0, float.MaxValue, ValidationOperator.LessThan, ValidationDataType.Float));
             AddRule(new ValidateRange("ExcludeValue", "Giá trị trao đổi", 0, float.MaxValue, ValidationOperator.LessThan, ValidationDataType.Float));
             // Rejects a section whose ValidFrom is later than ValidTo, as the message states.
-            AddRule(new ValidateCompare("ValidFrom", "ValidTo", "Thời gian hiệu lực bắt đầu phải nhỏ hơn hoặc bằng thời gian kết thúc", ValidationOperator.LessThan, ValidationDataType.Date));
+            AddRule(new ValidateCompare("ValidFrom", "ValidTo", "Thời gian hiệu lực bắt đầu phải nhỏ hơn hoặc bằng thời gian kết thúc", ValidationOperator.LessThanEqual, ValidationDataType.Date));
             AddRule(new ValidateRange("MaxBookSpot", "Số spot tối đa", 0, Int32.MaxValue, ValidationOperator.LessThan, ValidationDataType.Integer));
             AddRule(new ValidateRange("MaxBookValue", "Giá trị spot tối đa", 0, Int32.MaxValue, ValidationOperator.LessThan, ValidationDataType.Integer));
             AddRule(new ValidateRange("MaxBookPriority", "Số spot ưu tiên tối đa", 0, Int32.MaxValue, ValidationOperator.LessThan, ValidationDataType.Integer));
