@@ -105,8 +105,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             row[1] = dailySchedule.ChanelID.ToString();
             row[2] = dailySchedule.Date.ToString();
             row[3] = dailySchedule.Status.ToString();
-            // Throws NullReferenceException when Description is null.
-            row[4] = dailySchedule.Description.ToString();
+            // A null Description leaves cell 4 null.
+            row[4] = dailySchedule.Description == null ? null : dailySchedule.Description.ToString();
             return row;
         }
 
