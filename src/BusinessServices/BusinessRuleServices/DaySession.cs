@@ -47,8 +47,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             // The existing records with the same Code and Name are looked up once, here, and
             // handed to the rules with "ID" as the key field. Changes made to Code or Name after
             // construction are checked against these records, not fresh ones.
-            AddRule(new ValidateCode("Code", "ID", "Mã", GetADaySessionByCol(DaySessionColumns.Code, _obj.Code)));
-            AddRule(new ValidateCode("Name", "ID", "Tên", GetADaySessionByCol(DaySessionColumns.Name, _obj.Name)));
+            AddRule(new ValidateCode("Code", "ID", "Mã", _obj.Code == null ? null : GetADaySessionByCol(DaySessionColumns.Code, _obj.Code)));
+            AddRule(new ValidateCode("Name", "ID", "Tên", _obj.Name == null ? null : GetADaySessionByCol(DaySessionColumns.Name, _obj.Name)));
 
         }
         #endregion
