@@ -142,11 +142,21 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
             string diff = DiffEmployees(obj, oldEmployee);
 
-            SecurityManager.Audit(ObjectCommand.Update, "Employee", oldEmployee.ID, diff);
-
             string[] data = PackToStringArray(obj);
 
-            return EmployeeDT.UpdateByID(obj.ID.ToString(), data);
+            DBAccess.BeginTrans();
+
+            if (EmployeeDT.UpdateByID(obj.ID.ToString(), data)
+                && SecurityManager.Audit(ObjectCommand.Update, "Employee", oldEmployee.ID, diff))
+            {
+                DBAccess.CommitTrans();
+                return true;
+            }
+            else
+            {
+                DBAccess.RollbackTrans();
+                return false;
+            }
         }
 
         /// <summary>
