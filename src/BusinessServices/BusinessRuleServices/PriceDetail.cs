@@ -233,6 +233,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 #endregion
                 String[] lst = PackToStringArray(_obj);
                 DataAccessServices.DBAccess.BeginTrans();
+                try
+                {
                 if (PriceDetailDT.Insert(lst))
                 {
                     if (SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Create, "PriceDetail", _obj.ID, ""))
@@ -252,6 +254,12 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                         DataAccessServices.DBAccess.CommitTrans();
                         return true;
                     }
+                }
+                }
+                catch
+                {
+                    DataAccessServices.DBAccess.RollbackTrans();
+                    throw;
                 }
                 DataAccessServices.DBAccess.RollbackTrans();
                 return false;
@@ -291,6 +299,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                     default:
                         return;
                 }
+                CapNhatTGHieuLuc(prc.AdType_PriceID, unit);
 
 
             }
