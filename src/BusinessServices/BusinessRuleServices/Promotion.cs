@@ -250,6 +250,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             IList<PromotionDTO> promotionList = GetPromotionsByCol(PromotionColumns.BlockID, _obj.BlockID.ToString());
             foreach (PromotionDTO item in promotionList)
             {
+                if (item.ID == _obj.ID)
+                    continue;
                 if (DateTimeUtil.InRange(item.ValidFrom, item.ValidTo, _obj.ValidFrom, true))
                 {
                     ValidationErrors.Add(
@@ -322,6 +324,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 def += string.Format("\r\nStyle: {0} -> {1}", oldPromotion.Style, newPromotion.Style);
             if (newPromotion.Discount != oldPromotion.Discount)
                 def += string.Format("\r\nDiscount: {0} -> {1}", oldPromotion.Discount, newPromotion.Discount);
+            if (newPromotion.PriorityDiscount != oldPromotion.PriorityDiscount)
+                def += string.Format("\r\nPriorityDiscount: {0} -> {1}", oldPromotion.PriorityDiscount, newPromotion.PriorityDiscount);
             if (newPromotion.Value != oldPromotion.Value)
                 def += string.Format("\r\nValue: {0} -> {1}", oldPromotion.Value, newPromotion.Value);
             if (newPromotion.AdStyle != oldPromotion.AdStyle)
