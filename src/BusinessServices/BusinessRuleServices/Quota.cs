@@ -39,9 +39,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             this.AddRule(new ValidateRequired("EndTime", "Thời gian kết thúc"));
             AddRule(new ValidateCode("Code", "ID", "Mã",
                 GetAQuotaByCol(QuotaColumns.Code, this._obj.Code)));
-            // The name check is also given the quota found by Code, not by Name.
+            // The name check is given the quota found by Name.
             AddRule(new ValidateCode("Name", "ID", "Tên",
-                GetAQuotaByCol(QuotaColumns.Code, this._obj.Code)));
+                GetAQuotaByCol(QuotaColumns.Name, this._obj.Name)));
             this.AddRule(new ValidateCompare("StartTime", "EndTime", "Thời gian bắt đầu phải nhỏ hơn thời gian kết thúc", ValidationOperator.LessThan, ValidationDataType.Date));
             // Monthly percentages must be between 0 and 100, and spot counts must be 0 or more.
             this.AddRule(new ValidateRange("GoldenPercent", "Tỉ lệ spot giờ vàng trong tháng", 0, 100, ValidationOperator.LessThanEqual, ValidationDataType.Decimal));
@@ -265,6 +265,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // The stored row is read before the write so the audit can record old and new
                 // values. oldObj is null when the ID is not stored.
                 QuotaDTO oldObj = GetAQuotaByCol(QuotaColumns.ID, this._obj.ID.ToString());
+                if (oldObj == null)
+                    return false;
                 // The diff lists one changed field per line, for example "\r\nGoldenSpot: 5 -> 8".
                 string diff = DiffQuotas(this._obj, oldObj);
                 string[] t = PackToStringArray(this._obj);
