@@ -28,7 +28,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             AddRule(new ValidateRequired("ContractID", "Hợp đồng"));
             // The uniqueness check fetches the existing receipt with this code at construction
             // time, so later code changes are not rechecked.
-            AddRule(new ValidateCode("Code", "ID", "Mã", GetAReceiptByCol(ReceiptColumns.Code, _obj.Code)));
+            AddRule(new ValidateCode("Code", "ID", "Mã", _obj.Code == null ? null : GetAReceiptByCol(ReceiptColumns.Code, _obj.Code)));
         }
 
         #region Shared Method
@@ -83,13 +83,13 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         /// <returns></returns>
         private static string[] PackToStringArray(ReceiptDTO receipt)
         {
-            // Every field is converted with ToString, so a null Code, SubCode or Description
-            // throws NullReferenceException.
+            // Fields are converted with ToString; a null SubCode or Description is written as an
+            // empty string, and a null Code throws NullReferenceException.
             string[] table = new string[10];
             table[0] = receipt.ID.ToString();
             table[1] = receipt.ContractID.ToString();
             table[2] = receipt.Code.ToString();
-            table[3] = receipt.SubCode.ToString();
+            table[3] = receipt.SubCode ?? string.Empty;
             // Date and decimals use the current culture, so the reader must parse with the same
             // culture.
             table[4] = receipt.Date.ToString();
@@ -97,7 +97,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             table[6] = receipt.ForBook.ToString();
             table[7] = receipt.ForPriority.ToString();
             table[8] = receipt.PaymentType.ToString();
-            table[9] = receipt.Description.ToString();
+            table[9] = receipt.Description ?? string.Empty;
             
  
             return table;
