@@ -37,8 +37,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             // Receives the stored resource that has the same code, or null if there is none, along
             // with the name of the ID property. This lets the rule tell the record itself apart
             // from another record that uses the code.
-            this.AddRule(new global::BusinessObjects.BusinessRules.ValidateCode("Code", "ID", "Mã", (ObjectDTO)GetAResourceByCol(ResourceColumns.Code, _obj.Code)));
-            this.AddRule(new global::BusinessObjects.BusinessRules.ValidateCode("Name", "ID", "Tên", (ObjectDTO)GetAResourceByCol(ResourceColumns.Name, _obj.Name)));
+            this.AddRule(new global::BusinessObjects.BusinessRules.ValidateCode("Code", "ID", "Mã", _obj.Code == null ? null : (ObjectDTO)GetAResourceByCol(ResourceColumns.Code, _obj.Code)));
+            this.AddRule(new global::BusinessObjects.BusinessRules.ValidateCode("Name", "ID", "Tên", _obj.Name == null ? null : (ObjectDTO)GetAResourceByCol(ResourceColumns.Name, _obj.Name)));
             // Allowed lengths are Code 1–100, Name 1–255 and Description 0–255, so Description may
             // be empty.
             this.AddRule(new global::BusinessObjects.BusinessRules.ValidateLength("Code", "Mã", 1, 100));
@@ -79,8 +79,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         }
 
         /// <summary>
-        /// Calls ToString on each member, so Code, Name and Description must not be null here. The
-        /// order matches UnPackFromStringArray.
+        /// Calls ToString on each member, so Code and Name must not be null here; a null Description
+        /// is written as an empty string. The order matches UnPackFromStringArray.
         /// </summary>
         private static string[] PackToStringArray(ResourceDTO resource)
         {
@@ -88,7 +88,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             valueResult[0] = resource.ID.ToString();
             valueResult[1] = resource.Code.ToString();
             valueResult[2] = resource.Name.ToString();
-            valueResult[3] = resource.Description.ToString();
+            valueResult[3] = resource.Description == null ? string.Empty : resource.Description.ToString();
             valueResult[4] = resource.Type.ToString();
             return valueResult;
         }
