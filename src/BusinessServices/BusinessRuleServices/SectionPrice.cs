@@ -66,8 +66,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             sectionPriceConverted[1] = sectionPrice.SectionID.ToString();
             sectionPriceConverted[2] = sectionPrice.BlockID.ToString();
             sectionPriceConverted[3] = sectionPrice.PriceID.ToString();
-            // ToString throws NullReferenceException when Note is null.
-            sectionPriceConverted[4] = sectionPrice.Note.ToString();
+            // A null Note is packed as an empty string.
+            sectionPriceConverted[4] = (sectionPrice.Note ?? string.Empty).ToString();
             return sectionPriceConverted;
         }
         private static SectionPriceDTO GetASectionPriceByCol(SectionPriceColumns col, string value)
