@@ -589,9 +589,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             IList<SlotDTO> lstSlot = Slot.GetSlotBySubBlock(subBlockID);
             for (int i = 0; i < lstSlot.Count; i++)
             {
-                // A slot is kept only when it starts on or before startTime and ends on or before
-                // endTime, as written.
-                if (lstSlot[i].StartDate <= startTime && endTime >= lstSlot[i].EndDate)
+                // A slot is kept only when it starts on or before startTime and ends on or after
+                // endTime, so it covers the whole window.
+                if (lstSlot[i].StartDate <= startTime && lstSlot[i].EndDate >= endTime)
                 {
                     result.Add(lstSlot[i]);
                 }
