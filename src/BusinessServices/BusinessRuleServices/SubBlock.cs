@@ -51,7 +51,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             AddRule(new ValidateRange("Order", "Thứ tự", 0, 11, ValidationOperator.LessThan, ValidationDataType.Integer));
             // Duration is bounded by 1 and 3000 under the same LessThan rule as Order.
             AddRule(new ValidateRange("MaxDuration", "Thời lượng tối đa", 1, 3000, ValidationOperator.LessThan, ValidationDataType.Integer));            
-            AddRule(new ValidateCompare("StartDate", "EndDate", "Thời gian hiệu lực bắt đầu phải nhỏ hơn hoặc bằng thời gian kết thúc", ValidationOperator.LessThan, ValidationDataType.Date));
+            AddRule(new ValidateCompare("StartDate", "EndDate", "Thời gian hiệu lực bắt đầu phải nhỏ hơn hoặc bằng thời gian kết thúc", ValidationOperator.LessThanEqual, ValidationDataType.Date));
             AddRule(new ValidateRequired("PriceID"));
             AddRule(new ValidateRequired("PriorityPolicyID"));
             // The name lookup runs once in the constructor; the ID field lets the rule tell the
