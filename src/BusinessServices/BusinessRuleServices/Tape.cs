@@ -155,13 +155,14 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
            tapeConverted[5] =tape.ValidTo.ToString();
            tapeConverted[6] = tape.ProductID.ToString();
            tapeConverted[7] = tape.AddTypeID.ToString();
-           // ToString on Description, Name or Campaign throws NullReferenceException when that
-           // property is null.
-           tapeConverted[8] =tape.Description.ToString();
+           // Description and Campaign are optional: a null Description is stored as NULL, a null
+           // Campaign as empty text;
+           // Name is required by validation.
+           tapeConverted[8] =tape.Description;
            tapeConverted[9] = tape.CustomerID.ToString();
            tapeConverted[10] = tape.Name.ToString();
            tapeConverted[14] = tape.UserID.ToString();
-           tapeConverted[16] = tape.Campaign.ToString();
+           tapeConverted[16] = tape.Campaign ?? string.Empty;
            tapeConverted[17] = tape.ModifiedTime.ToString();
            tapeConverted[18] = tape.ApprovedDate.ToString();
            tapeConverted[19] = tape.IsAllowGolden.ToString();
@@ -551,10 +552,10 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 Console.WriteLine(ex.Message);
                 return _objs;
             }
-            // On success only the workbook is closed, so the Excel process started above keeps
-            // running.
+            // On success the workbook is closed and the Excel process started above is quit.
             xlApp.ActiveWorkbook.Close(Missing.Value, Missing.Value,
                                            Missing.Value);
+            xlApp.Quit();
             msg.AppendLine(string.Format("-------- Đọc được {0} dòng dữ liệu --------",_objs.Count));
             return _objs;
         }
