@@ -236,6 +236,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // The stored row is read before the transaction so the audit can record what
                 // changed.
                 Tape_CustomerDTO old = GetATape_CustomerByCol(Tape_CustomerColumns.ID, _obj.ID.ToString());
+                if (old == null)
+                    return false;
                 string changes = DiffTape_Customers(_obj, old);
                 DBAccess.BeginTrans();
                 if (Tape_CustomerDT.UpdateByID(_obj.ID.ToString(), record))
