@@ -273,10 +273,10 @@ namespace TVAMS.BusinessServices.UCController
             {
                 return false;
             }
-            // Uses the indexer, so a name never loaded by ConstructSlot throws
-            // KeyNotFoundException instead of reaching the null check below. Also overwrites the
+            // A name never loaded by ConstructSlot leaves _slotDTOs null, which the check below
+            // treats as not bookable. Also overwrites the
             // shared _slotDTOs field on every call.
-            _slotDTOs = _slotDict[subBlockName];
+            _slotDict.TryGetValue(subBlockName, out _slotDTOs);
             if (_slotDTOs == null)
             {
                 return false;
