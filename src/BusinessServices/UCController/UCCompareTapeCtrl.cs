@@ -49,7 +49,7 @@ namespace TVAMS.BusinessServices.UCController
                     tape.Description = "KHÔNG TÌM THẤY MÃ BĂNG " + tapes[i].Code;
                     book.Add(tape);
                 }
-                else if (tape.Code == tapes[i].Code.Trim() && tape.Name.Trim() != tapes[i].Name.Trim() && tape.Duration != tapes[i].Duration)
+                else if (tape.Code.Trim() == tapes[i].Code.Trim() && tape.Name.Trim() != tapes[i].Name.Trim() && tape.Duration != tapes[i].Duration)
                 {
                     tape.Description = "SAI TÊN BĂNG VÀ THỜI LƯỢNG";
                     book.Add(tape);
