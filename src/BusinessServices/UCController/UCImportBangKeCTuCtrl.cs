@@ -32,11 +32,12 @@ namespace TVAMS.BusinessServices.UCController
 
             #region kiểm tra mở file
             opened = true;
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 // Excel interop calls can fail under a non-English thread culture, so en-US is set
                 // before opening. It also makes the decimal.Parse and DateTime.Parse calls below
-                // use en-US formats, and it stays set on this thread after Import returns.
+                // use en-US formats; the previous culture is restored before Import returns.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                 // Opened read-only with link updates off, so the source file is not changed.
                 excelBook = excelApp.Workbooks.Open(filePath, 0, true, 5, "", "", true, XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
@@ -45,6 +46,7 @@ namespace TVAMS.BusinessServices.UCController
             {
                 opened = false;
                 MessageBox.Show("Không mở được file: " + e.ToString());
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
                 return false;
             }
             #endregion
@@ -88,9 +90,8 @@ namespace TVAMS.BusinessServices.UCController
                             // One row of 23 cells, indexed [1, n] where n counts columns from A: 1
                             // is A, 15 is O (NgayCTu), 16 is P (SoCTu), 23 is W.
                             System.Array ar = (System.Array)r.Cells.get_Value(System.Reflection.Missing.Value);
-                            // An empty column A throws here; the outer catch then ends the whole
-                            // sheet and its counts are not added to the totals.
-                            string colText = ar.GetValue(1, 1).ToString();
+                            // An empty column A gives an empty string here.
+                            string colText = Convert.ToString(ar.GetValue(1, 1));
 
                             #region
                             // Defaults kept when a cell is blank or does not parse: empty strings,
@@ -388,6 +389,7 @@ namespace TVAMS.BusinessServices.UCController
             builder.AppendLine(string.Format("--- Tổng kết: nhập được {0} thành công, bị lỗi {1}", countGood, countBad));
             msg = builder.ToString();
             ((_Workbook)excelApp.ActiveWorkbook).Close(Type.Missing, Type.Missing, Type.Missing);
+            System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
             #endregion
             return false;
         }
