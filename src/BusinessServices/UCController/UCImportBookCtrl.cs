@@ -106,6 +106,8 @@ namespace TVAMS.BusinessServices.UCController
                     catch (Exception)
                     {
                         MessageBox.Show("Vui lòng định dạng tháng phát sóng trong file template theo định dạng sau: MM/yyyy");
+                        msg = "Vui lòng định dạng tháng phát sóng trong file template theo định dạng sau: MM/yyyy";
+                        return false;
                     }
 
                     Range rgContract = wsheet.get_Range("M4", "AG4");//Customer
@@ -309,8 +311,9 @@ namespace TVAMS.BusinessServices.UCController
                     message.AppendLine(string.Format("--- Tổng kết: nhập được {0} thành công, bị lỗi {1}", Iacc, Ierr));
                     msg = message.ToString();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    msg = "Lỗi: " + ex.Message;
                 }
             }
             // Closes only the workbook; the Excel application itself is not quit. The method
