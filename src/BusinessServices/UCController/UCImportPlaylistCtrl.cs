@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using TVAMS.BusinessServices.BusinessObjects;
@@ -36,6 +37,8 @@ namespace TVAMS.BusinessServices.UCController
 			{
 				IsOpened = false;
 				MessageBox.Show("Không mở được file: " + ConstExp.ToString());
+				excelApp.Quit();
+				if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
 				return false;
 			}
 			Excel.Worksheet ExcelSheet = null;
@@ -70,7 +73,7 @@ namespace TVAMS.BusinessServices.UCController
 						{
 							ExRange = ExcelSheet.get_Range(startCol + r, endCol + r);
 							ExcelObjArray = (System.Array)ExRange.Cells.Value;
-							string def = ExcelObjArray.GetValue(1, 1).ToString();
+							string def = Convert.ToString(ExcelObjArray.GetValue(1, 1));
 							// Range arrays are 1-based from column B. Index 1 is B (file name), 2
 							// to 5 are C to F, and 7 is H (note). Column G is read but not passed
 							// on.
@@ -108,6 +111,8 @@ namespace TVAMS.BusinessServices.UCController
 							s0, f0));
 			msg = sb.ToString();
 			excelApp.ActiveWorkbook.Close();
+			excelApp.Quit();
+			if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
 			return false;
 		}
 
