@@ -363,6 +363,7 @@ namespace TVAMS.BusinessServices.UCController
             int j;
             if (p > 0) j = i + p * 2; else j = i + p;
             while (j >= 0 && j < dataSource.Count && dataSource[i].AdCode == dataSource[j].AdCode && dataSource[i].ProductCategory == dataSource[j].ProductCategory) j += p;
+            if (j < 0 || j >= dataSource.Count) return -1;
             if (dataSource[i].AdCode != dataSource[j].AdCode) return -1; // Not free to swap!
             if (dataSource[i].ProductCategory == dataSource[j].ProductCategory) return -1;
             return j;
@@ -976,7 +977,7 @@ namespace TVAMS.BusinessServices.UCController
                 int ntime = stime + 5;
                 if (ntime < 60)
                 {
-                    if ((_htime1 == _htime2 && _mtime1 == _mtime2 && _stime2 <= _stime1 + 5) || (_htime1 == _htime2 && _mtime1 == _mtime2 && _stime2 >= _stime1 - 5)) return true;
+                    if ((_htime1 == _htime2 && _mtime1 == _mtime2 && _stime2 <= _stime1 + 5) && (_htime1 == _htime2 && _mtime1 == _mtime2 && _stime2 >= _stime1 - 5)) return true;
                     else return false;
                 }
             }
