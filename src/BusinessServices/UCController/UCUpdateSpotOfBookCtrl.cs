@@ -59,7 +59,7 @@ namespace TVAMS.BusinessServices.UCController
                             || objList[i].Status == 1
                             || objList[i].Status == 4)
                         {
-                                if (BookID != otherBookID)
+                                if (otherBookID != Guid.Empty && BookID != otherBookID)
                                 {
                                     BusinessRuleServices.BookScheduler.UpdateSpotNum(otherBookID, 1);
                                     BusinessRuleServices.BookScheduler.UpdateSpotNum(BookID, -1);
