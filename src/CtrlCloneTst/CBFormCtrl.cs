@@ -68,10 +68,14 @@ namespace CtrlCloneTst
                 // copy.
                 try
                 {
-                    // The check uses the declared property type.
+                    // The check uses the declared property type and the type of the value held.
                     if (prop.PropertyType.IsSerializable)
                     {
-                        propertyList.Add(prop.Name, prop.GetValue(ctrl));
+                        object value = prop.GetValue(ctrl);
+                        if (value == null || value.GetType().IsSerializable)
+                        {
+                            propertyList.Add(prop.Name, value);
+                        }
                     }
                 }
                 catch (Exception ex)
