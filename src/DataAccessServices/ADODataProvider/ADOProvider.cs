@@ -12,6 +12,7 @@ namespace DataAccessServices.ADODataProvider
         private string m_strConnectStr = "";
         private int m_TransactionCounter;
         private SqlTransaction m_Transaction;
+        private bool m_RollbackOnly;
 
         static Guid OwnCompID = new Guid("52819D44-BEA8-4019-A184-6A5363AB2B7A");
 
@@ -92,7 +93,7 @@ namespace DataAccessServices.ADODataProvider
 
         public override bool DARetrieve(string strQuery, out string[][] table)
         {
-            if (m_cn.State != ConnectionState.Open)
+            if (m_cn == null || m_cn.State != ConnectionState.Open)
             {
                 this.OpenConnection();
                 table = null;
@@ -172,6 +173,8 @@ namespace DataAccessServices.ADODataProvider
                 {
                     m_cn = new SqlConnection();
                 }
+                if (m_cn.State == ConnectionState.Open && m_TransactionCounter > 0)
+                    return;
                 if (m_cn.State == ConnectionState.Open)
                     m_cn.Close();
 
@@ -267,7 +270,15 @@ namespace DataAccessServices.ADODataProvider
                 if (m_TransactionCounter > 0)
                     m_TransactionCounter--;
                 if (m_TransactionCounter == 0)
-                    m_Transaction.Commit();
+                {
+                    if (m_RollbackOnly)
+                    {
+                        m_RollbackOnly = false;
+                        m_Transaction.Rollback();
+                    }
+                    else
+                        m_Transaction.Commit();
+                }
             }
             catch (Exception e)
             {
@@ -284,7 +295,12 @@ namespace DataAccessServices.ADODataProvider
                 if (m_TransactionCounter > 0)
                     m_TransactionCounter--;
                 if (m_TransactionCounter == 0)
+                {
+                    m_RollbackOnly = false;
                     m_Transaction.Rollback();
+                }
+                else
+                    m_RollbackOnly = true;
             }
             catch (Exception e)
             {
@@ -348,7 +364,8 @@ namespace DataAccessServices.ADODataProvider
             finally
             {
                 dataAdapter.Dispose();
-                CloseConnection();
+                if (m_TransactionCounter == 0)
+                    CloseConnection();
             }
             DataSet = dataSet;
             return dataSet;
@@ -389,16 +406,17 @@ namespace DataAccessServices.ADODataProvider
             try
             {
                 cmd.Transaction = m_Transaction;
-                return cmd.ExecuteReader();
+                return cmd.ExecuteReader(m_TransactionCounter > 0 ? CommandBehavior.Default : CommandBehavior.CloseConnection);
             }
             catch (System.Data.SqlClient.SqlException exception)
             {
+                if (m_TransactionCounter == 0)
+                    CloseConnection();
                 throw new SqlException(exception, cmd);
             }
             finally
             {
                 cmd.Dispose();
-                CloseConnection();
             }
         }
 
@@ -423,7 +441,8 @@ namespace DataAccessServices.ADODataProvider
             finally
             {
                 cmd.Dispose();
-                CloseConnection();
+                if (m_TransactionCounter == 0)
+                    CloseConnection();
             }
         }
     }
