@@ -14,7 +14,7 @@ namespace DataAccessServices.ADODataProvider
                 return "null";
             if (dbType.Equals(DBVar.Type.DBString))
             {
-                return "'" + value + "'";
+                return "'" + value.Replace("'", "''") + "'";
             }
             else if (dbType.Equals(DBVar.Type.DBInt))
             {
