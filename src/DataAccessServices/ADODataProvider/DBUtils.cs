@@ -140,7 +140,8 @@ namespace DataAccessServices.ADODataProvider
                 mm = (string)DD.GetValue(1);
                 yyyy = (string)DD.GetValue(2);
 
-                if (int.Parse(mm) > 12 || int.Parse(mm) < 1)
+                int nMonth;
+                if (!int.TryParse(mm, out nMonth) || nMonth > 12 || nMonth < 1)
                 {
                     bChk = false;
                 }
@@ -329,7 +330,7 @@ namespace DataAccessServices.ADODataProvider
                     while (nPos + nLen + 1 <= strSQL.Length)
                     {
                         char c = strSQL[nPos + nLen];
-                        if ((c >= 'A' && c <= 'Z') || (c == '_') || (c >= '0' && c <= '9'))
+                        if ((c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || (c == '_') || (c >= '0' && c <= '9'))
                         {
                             nLen++;
                             continue;
@@ -341,10 +342,10 @@ namespace DataAccessServices.ADODataProvider
                     {
                         strPara = "@" + strSQL.Substring(nPos, nLen);
 
-                        if (strOrgisnalText.IndexOf(";" + strPara + ";", 0) <= 0)
+                        if (strOrgisnalText.IndexOf(";" + strPara + ";", 0) < 0)
                         {
                             strOrgisnalText = strOrgisnalText + strPara + ";";
-                            lstPara.Add(strOrgisnalText);
+                            lstPara.Add(strPara);
                         }
                     }
                     nPos = strSQL.IndexOf("@", nPos + nLen + 1) + 1;
