@@ -49,7 +49,7 @@ namespace DataAccessServices.ADODataProvider
        }
        static public void HandlerError(Exception E)
        {
-           string strErrorLogFileName = "";
+           string strErrorLogFileName = mErrorFileName;
            LogError(strErrorLogFileName, E);
        }
        
