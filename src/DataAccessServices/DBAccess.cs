@@ -86,7 +86,7 @@ namespace DataAccessServices
                     string userName = GetValue(connects[3]);
                     string dbName = GetValue(connects[4]);
                     mirror = GetValue(connects[5]);
-                    _connectionString = string.Format("Data Source={0};Initial Catalog={1};Persist Security Info=True;User ID={2};Password={3}{4}", new object[] { mirror, pass, userName, dbName, _server });
+                    _connectionString = string.Format("Data Source={0};Initial Catalog={1};Persist Security Info=True;User ID={2};Password={3};Failover Partner={4}", new object[] { mirror, pass, userName, dbName, _server });
 
                     _dataProvider.SetConnectionString(_connectionString);
                     _dataProvider.ReOpenConnection();
