@@ -51,6 +51,7 @@ namespace DataTranslationServices
 
         public static Byte ToByte(string value)
         {
+            if (string.IsNullOrEmpty(value)) return 0;
             return byte.Parse(value.Trim());
         }
 
