@@ -126,7 +126,7 @@ namespace TVAMS.DataTranslationServices.DT
         public static bool GetAdTypesByPriceID(string value, out string[][] table)
         {
             string strSQL = " SELECT " +
-                            " [ID] , [AdTypeGroupID] , [Name] , [Description] , [Discount] " +
+                            " [AdType].* " +
                             " FROM [AdType] , AdType_Price " +
                             " WHERE [AdType].[ID] = AdType_Price.AdTypeID AND PriceID = " + DBVar.EscByVarType(value, DBVar.Type.DBGuid, DBVar.DBNull.NotAble);
             return _dBProvider.DARetrieve(strSQL, out table);
