@@ -138,8 +138,14 @@ namespace TVAMS.DataTranslationServices.DT
                     if (!String.IsNullOrEmpty(filters[cpt].DefaultValue))
                     {
                         // Name is wrapped in brackets for the EcsField lookup, and Code supplies
-                        // the comparison operator text between column and value.
-                        strCondition += filters[cpt].Name + filters[cpt].Code + EcsField(String.Format("[{0}]", filters[cpt].Name), filters[cpt].DefaultValue);
+                        // the comparison operator text between column and value. Filters with an
+                        // unknown column name or operator are skipped.
+                        string colName = String.Format("[{0}]", filters[cpt].Name);
+                        string colValue = EcsField(colName, filters[cpt].DefaultValue);
+                        string colOperator = SqlOperator(filters[cpt].Code);
+                        if (colValue == null || colOperator == null)
+                            continue;
+                        strCondition += colName + colOperator + colValue;
                         strCondition += " AND ";
                     }
                 }
@@ -155,6 +161,18 @@ namespace TVAMS.DataTranslationServices.DT
         }
         #endregion
         #endregion
+
+        private static string SqlOperator(string code)
+        {
+            if (code == null)
+                return null;
+            switch (code.Trim())
+            {
+                case "=": case "<>": case "!=": case "<": case ">": case "<=": case ">=":
+                    return " " + code.Trim() + " ";
+            }
+            return null;
+        }
 
         /// <summary>
         /// Removes every link row for this user and group pair, whatever its ID.
