@@ -184,7 +184,7 @@ namespace TVAMS.DataTranslationServices.DT
                         string _value = EcsField(string.Format("[{0}]", filters[i].Name), filters[i].DefaultValue);
                         if (_value == null || !IsComparisonOperator(filters[i].Code))
                             continue;
-                        _where = _where + filters[i].Name + filters[i].Code + _value;
+                        _where = _where + filters[i].Name + " " + filters[i].Code + " " + _value;
                         _where = _where + " AND ";
                     }
 
