@@ -298,6 +298,7 @@ namespace TVAMS.DataTranslationServices.DT
 
             String whereClause = "";
             String contractClause = "";
+            String lastContract = "";
             // Nếu không có giá trị tìm kiếm nào thì bỏ qua không xét so sánh
 
             if (filters.Count > 0)
@@ -317,6 +318,7 @@ namespace TVAMS.DataTranslationServices.DT
                             contractClause += "bs." + filters[i].Name + filters[i].Code
                                             + EcsField(string.Format("[{0}]", filters[i].Name), filters[i].DefaultValue);
                             contractClause += filters[i].Contract;
+                            lastContract = filters[i].Contract;
                         }
                     }
                 }
@@ -326,16 +328,16 @@ namespace TVAMS.DataTranslationServices.DT
             {
                 // Cắt 4 ký tự cuối cùng "AND "
                 query += " WHERE " + whereClause.Substring(0, whereClause.Length - 4);
-                if (!String.IsNullOrEmpty(contractClause) && !String.IsNullOrEmpty(filters[filters.Count - 1].Contract))
+                if (!String.IsNullOrEmpty(contractClause) && !String.IsNullOrEmpty(lastContract))
                 {
-                    query += " AND (" + contractClause.Substring(0, contractClause.Length - filters[filters.Count - 1].Contract.Length) + ")";
+                    query += " AND (" + contractClause.Substring(0, contractClause.Length - lastContract.Length) + ")";
                 }
             }
             else
             {
-                if (!String.IsNullOrEmpty(contractClause) && !String.IsNullOrEmpty(filters[filters.Count - 1].Contract))
+                if (!String.IsNullOrEmpty(contractClause) && !String.IsNullOrEmpty(lastContract))
                 {
-                    query += " WHERE " + contractClause.Substring(0, contractClause.Length - filters[filters.Count - 1].Contract.Length);
+                    query += " WHERE " + contractClause.Substring(0, contractClause.Length - lastContract.Length);
                 }
             }
             _dBProvider.DARetrieve(query, out table);
