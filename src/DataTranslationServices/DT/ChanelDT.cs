@@ -92,6 +92,8 @@ namespace TVAMS.DataTranslationServices.DT
         /// <returns></returns>
         #region Search
 
+        private static readonly string[] SEARCH_OPERATORS = { "=", "<>", "!=", "<", ">", "<=", ">=", "LIKE", "NOT LIKE" };
+
         public static void Search(IList<SearchFilter> filters, out string[][] table)
         {
             string sSql = @" SELECT  *  FROM " + TABLE_NAME;
@@ -103,7 +105,12 @@ namespace TVAMS.DataTranslationServices.DT
                 {
                     if (!string.IsNullOrEmpty(filters[i].DefaultValue))
                     {
-                        sWhere += filters[i].Name + filters[i].Code + EcsField(string.Format("[{0}]", filters[i].Name), filters[i].DefaultValue);
+                        string sCol = string.Format("[{0}]", filters[i].Name);
+                        string sVal = EcsField(sCol, filters[i].DefaultValue);
+                        string sOp = (Convert.ToString(filters[i].Code) ?? "").Trim().ToUpperInvariant();
+                        if (sVal == null || Array.IndexOf(SEARCH_OPERATORS, sOp) < 0)
+                            continue;
+                        sWhere += sCol + " " + sOp + " " + sVal;
                         sWhere += @" AND ";
                     }
                 }
