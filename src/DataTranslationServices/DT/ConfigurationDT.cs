@@ -100,7 +100,12 @@ namespace TVAMS.DataTranslationServices.DT
                     if (!string.IsNullOrEmpty(filters[i].DefaultValue))
                     {
 
-                        cond += filters[i].Name + filters[i].Code + EcsField(string.Format("[{0}]", filters[i].Name), filters[i].DefaultValue);
+                        string escVal = EcsField(string.Format("[{0}]", filters[i].Name), filters[i].DefaultValue);
+                        if (escVal == null || !IsSearchOperator(filters[i].Code))
+                        {
+                            continue;
+                        }
+                        cond += filters[i].Name + filters[i].Code + escVal;
                         cond += " AND ";
                     }
                 }
@@ -112,6 +117,17 @@ namespace TVAMS.DataTranslationServices.DT
             }
 
             _dBProvider.DARetrieve(cmdText, out table);
+        }
+
+        /* Check that the comparison operator is a known SQL operator */
+        private static bool IsSearchOperator(string code)
+        {
+            if (code == null)
+            {
+                return false;
+            }
+            string[] ops = { "=", "<>", "!=", "<", ">", "<=", ">=", "LIKE" };
+            return ops.Contains(code.Trim().ToUpperInvariant());
         }
     }
 }
