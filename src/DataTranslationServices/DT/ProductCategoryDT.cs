@@ -14,6 +14,7 @@ namespace TVAMS.DataTranslationServices.DT
         private const string CODE = "[Code]";
         private const string NAME = "[Name]";
         private const string DESCIPTION = "[Desciption]";
+        private static readonly string[] SEARCH_OPERATORS = { "=", "<>", "!=", "<", ">", "<=", ">=", "LIKE", "NOT LIKE" };
 
         #endregion
 
@@ -98,7 +99,13 @@ namespace TVAMS.DataTranslationServices.DT
                 {
                     if (!string.IsNullOrEmpty(filters[i].DefaultValue))
                     {
-                        sqlCondition += filters[i].Name + filters[i].Code + EcsField(string.Format("[{0}]", filters[i].Name), filters[i].DefaultValue);
+                        string value = EcsField(string.Format("[{0}]", filters[i].Name), filters[i].DefaultValue);
+                        string op = filters[i].Code == null ? null : filters[i].Code.Trim();
+                        if (value == null || op == null || !SEARCH_OPERATORS.Contains(op, StringComparer.OrdinalIgnoreCase))
+                        {
+                            continue;
+                        }
+                        sqlCondition += filters[i].Name + filters[i].Code + value;
                         sqlCondition += " AND ";
                     }
                 }
