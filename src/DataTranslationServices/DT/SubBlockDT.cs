@@ -189,7 +189,9 @@ namespace TVAMS.DataTranslationServices.DT
         public static bool GetSubBlockFromDateToDateInBlock(string fromDate, string toDate, string blockID, out string[][] table)
         {
             string strSQL = " SELECT  *  FROM " + SubBlockDT.TABLE_NAME + " WHERE [BlockID] = " + DBVar.EscByVarType(blockID, DBVar.Type.DBGuid) +
-                            " AND [Status] != " + EcsField(SubBlockDT.STATUS, "0") + SUBBLOCK_ORD;
+                            " AND [Status] != " + EcsField(SubBlockDT.STATUS, "0") +
+                            " AND " + SubBlockDT.STARTDATE + " <= " + DBVar.EscByVarType(toDate, DBVar.Type.DBDateTime) +
+                            " AND " + SubBlockDT.ENDDATE + " >= " + DBVar.EscByVarType(fromDate, DBVar.Type.DBDateTime) + SUBBLOCK_ORD;
 
             return dBProvider.DARetrieve(strSQL, out table);
         }
