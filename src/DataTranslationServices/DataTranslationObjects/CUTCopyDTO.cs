@@ -14,6 +14,7 @@ namespace TVAMS.DataTranslationServices.DataTranslationObjects
         public CUTCopyDTO(CUTCopyDTO obj)
         {
             _iD = obj._iD;
+            _blockID = obj._blockID;
             _subBlockID = obj._subBlockID;
             _displayName = obj._displayName;
         }
