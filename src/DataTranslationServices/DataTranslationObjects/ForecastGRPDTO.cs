@@ -24,7 +24,7 @@ namespace TVAMS.DataTranslationServices.DataTranslationObjects
         private string _user;
         private string _note;
         /// <summary>
-        /// Forecast GRP value kept as decimal; neither constructor sets it, so it starts at 0.
+        /// Forecast GRP value kept as decimal; only the copy constructor sets it, otherwise it starts at 0.
         /// </summary>
         private decimal _gRP;
 
@@ -141,13 +141,17 @@ namespace TVAMS.DataTranslationServices.DataTranslationObjects
             _iD = obj._iD;
             _fromDate = obj._fromDate;
             _toDate = obj._toDate;
-            // Only IDs, dates and note are copied; display names and GRP stay at their defaults in
-            // the copy.
+            // IDs, dates, note, display names and GRP are all copied.
             _programID = obj._programID;
+            _program = obj._program;
             _marketID = obj._marketID;
+            _market = obj._market;
             _targetID = obj._targetID;
+            _target = obj._target;
             _userID = obj._userID;
+            _user = obj._user;
             _note = obj._note;
+            _gRP = obj._gRP;
         }
         /// <summary>
         /// All fields init
