@@ -178,6 +178,11 @@ namespace TVAMS.DataTranslationServices.DataTranslationObjects
             _maxDur = obj._maxDur;
             _amount = obj._amount;
             _adType_PriceID = obj._adType_PriceID;
+            _priceTypeStr = obj._priceTypeStr;
+            _adType = obj._adType;
+            _adTypeStr = obj._adTypeStr;
+            _fromDate = obj._fromDate;
+            _toDate = obj._toDate;
         }
 
         /// <summary>
