@@ -170,6 +170,7 @@ namespace TVAMS.DataTranslationServices.DataTranslationObjects
             this._ord = obj._ord;
             this._note = obj._note;
             this._amount = obj._amount;
+            this._priorityAmount = obj._priorityAmount;
             this._isBroadcast = obj._isBroadcast;
             this._status = obj._status;
             this._scheduleTime = obj._scheduleTime;
