@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Drawing;
 using System.Collections;
+using System.Runtime.InteropServices;
 namespace TVAMS
 {
     public class ExcelApplication
@@ -69,12 +70,8 @@ namespace TVAMS
                 if (fileName.Length > 0 && !fileName.Contains(".xls") && !fileName.Contains(".xlsx")) fileName += ".xls";
                 if ((File.Exists(_template)) && (fileName.Length > 0))
                 {
-                    // An existing file is reused as it is, so data is written over whatever layout
-                    // it already has.
-                    if (!File.Exists(fileName))
-                    {
-                        File.Copy(_template, fileName);
-                    }
+                    // An existing file is replaced by a fresh copy of the template.
+                    File.Copy(_template, fileName, true);
                         ExportExcelFile(fileName, data);
                 }
                     else
@@ -128,6 +125,8 @@ namespace TVAMS
             {
                 
                 Excel.Application xls = new Excel.ApplicationClass();
+                try
+                {
                 Excel.Workbooks WorkBooks = xls.Workbooks;
                 // The culture is switched to en-US on the calling thread and is not restored
                 // afterwards.
@@ -241,6 +240,17 @@ namespace TVAMS
                 xls.Quit();
                 
                 MessageBox.Show("Đã xuất dữ liệu ra file " + fileName);
+                }
+                catch
+                {
+                    xls.DisplayAlerts = false;
+                    xls.Quit();
+                    throw;
+                }
+                finally
+                {
+                    if (Marshal.IsComObject(xls)) Marshal.ReleaseComObject(xls);
+                }
             }
 
         }

@@ -21,6 +21,8 @@ namespace Microsoft.Office.Interop.Excel
 
         public bool Visible { get; set; }
 
+        public bool DisplayAlerts { get; set; }
+
         public Workbook ActiveWorkbook
         {
             get { return _open.Count == 0 ? null : _open[_open.Count - 1]; }
