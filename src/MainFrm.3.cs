@@ -526,6 +526,9 @@ namespace TVAMS
                 toolStrip_EditTools.Visible = true;
                 bảoMậtToolStripMenuItem1.Visible = true;
                 hiểnThịToolStripMenuItem1.Visible = true;
+                báoCáoThốngKêToolStripMenuItem1.Visible = true;
+                báoCáoKếToánToolStripMenuItem.Visible = true;
+                báoCáoQuảngCáoToolStripMenuItem.Visible = true;
                 //main form
                 toolStripButton_Login.Enabled = false;
                 toolStripButton_Logout.Enabled = true;
