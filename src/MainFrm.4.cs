@@ -408,10 +408,11 @@ namespace TVAMS
                     if (((ToolStripMenuItem)(menu.Items[i1])).HasDropDownItems)
                         for (int j = 0; j < ((ToolStripMenuItem)(menu.Items[i1])).DropDownItems.Count; j++)
                         {
-                            // Every direct drop-down entry is cast to ToolStripMenuItem.
+                            // Every direct drop-down entry that is a ToolStripMenuItem is passed on.
                             // SetMenuItemEnable then decides from its own Tag.
-                            ToolStripMenuItem tmpItem = (ToolStripMenuItem)((ToolStripMenuItem)menu.Items[i1]).DropDownItems[j];
-                            SetMenuItemEnable(tmpItem, forceVisible);
+                            ToolStripMenuItem tmpItem = ((ToolStripMenuItem)menu.Items[i1]).DropDownItems[j] as ToolStripMenuItem;
+                            if (tmpItem != null)
+                                SetMenuItemEnable(tmpItem, forceVisible);
                         }
                 }
             }
