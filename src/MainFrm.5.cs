@@ -128,7 +128,10 @@ namespace TVAMS
         {
             // Applies to the list last assigned to ListFrm, not necessarily the child window that
             // is active on screen.
-            ListFrm.ShowGridOption();
+            if (ListFrm != null)
+            {
+                ListFrm.ShowGridOption();
+            }
         }
         private void phụLụcHDToolStripMenuItem_Click(object sender, EventArgs e)
         {
