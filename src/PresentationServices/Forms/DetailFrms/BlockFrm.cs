@@ -153,10 +153,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         /// </summary>
         protected override void FormToData()
         {
-            // A new model is built from the controls and replaces ObjModel, so nothing is copied
-            // from the loaded model: its ID and sub-block or name lists are not carried across
-            // here.
-            var model = new BlockModel();
+            // The loaded model, when there is one, is updated from the controls so its ID and
+            // sub-block or name lists are kept; otherwise a new model is built.
+            var model = this._uIDetailCtrl.ObjModel as BlockModel ?? new BlockModel();
 
             model.Name = this.textEdit_Name.Text;
 
