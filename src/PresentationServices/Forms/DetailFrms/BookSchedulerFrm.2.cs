@@ -618,6 +618,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             for (int i = 0; i < selCells.Length; i++)
             {
                 string subBlockName = (string)gridView_Spot.GetRowCellValue(selCells[i].RowHandle, "SubBlockName");
+                if (selCells[i].Column.Tag == null)
+                    continue;
                 DateTime dtm = (DateTime)selCells[i].Column.Tag;
                 SpotDTO spot = new SpotDTO();
                 // An empty amount box is saved as 0. Otherwise the text is parsed with the current
@@ -718,6 +720,12 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         {
             if (e.KeyCode == Keys.Delete)
             {
+                if (!_permission.CanUpdate)
+                {
+                    XtraMessageBox.Show("Bạn không có quyền chỉnh sửa lịch book. Vui lòng liên hệ với người quản trị để được cấp quyền",
+                        "Không có quyền chỉnh sửa lịch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 // Deletes the spot at the list's selected index, then hides the list and repaints
                 // the row.
                 _uICtrl.DeleteSpot(SubBlockName, Date, listBox_Spots.SelectedIndex);
