@@ -311,11 +311,11 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             data.PrintedCNPS = !(bool) simpleButton_CNPSNotPrinted.Tag;            
             data.CreateTime = _createTime;
             data.ModifiedTime = _modifiedTime;
-            // The GRP link prefers ParentID over the form's own _grpID. It is cleared again below
+            // The GRP link uses the form's own _grpID. It is cleared again below
             // when no target is chosen, because FormToGRPData then saves nothing.
             if (ParentID != Guid.Empty)
             {
-                data.GRPID = ParentID;
+                data.GRPID = _grpID;
             }
             else
             {
