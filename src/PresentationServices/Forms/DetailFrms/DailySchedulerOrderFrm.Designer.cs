@@ -407,7 +407,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // 
             this.repositoryItemTextEdit1.AutoHeight = false;
             this.repositoryItemTextEdit1.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Optimistic;
-            this.repositoryItemTextEdit1.Mask.EditMask = "[0-1][0-9]:[0-6][0-9]:[0-6][0-9]";
+            this.repositoryItemTextEdit1.Mask.EditMask = "([0-1][0-9]|2[0-3]):[0-5][0-9]:[0-5][0-9]";
             this.repositoryItemTextEdit1.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.repositoryItemTextEdit1.Name = "repositoryItemTextEdit1";
             // 
