@@ -329,7 +329,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                 switch (XtraMessageBox.Show("Nội dung của " + _info + " " + _code + " đã thay đổi, bạn có muốn lưu nội dung hiện tại trước khi thêm " + _info + " mới?", "Lưu nội dung hiện tại", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
                 {
                     case DialogResult.Yes:
-                        Save();
+                        if (!Save())
+                            return false;
                         break;
                     case DialogResult.No:                        
                         break;
@@ -455,7 +456,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                         break;
                     case DialogResult.Cancel:
                         e.Cancel = true;
-                        break;
+                        return;
                 }
             }
             // Closed with the main window: the answer above stands (Cancel keeps the program open).
@@ -599,6 +600,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         {
             SearchMode = true;
             Display(System.Guid.Empty);
+            if (_permission != null && _permission.CanRead)
+                ShowDialog();
             return Mapper.ToDTO(_uIDetailCtrl.ObjModel);
         }
 
