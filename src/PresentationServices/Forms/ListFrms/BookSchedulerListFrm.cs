@@ -463,6 +463,11 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
 
         private void inLịchThángToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (!Permission.CanPrintReport)
+            {
+                XtraMessageBox.Show("Bạn không có quyền in lịch tháng");
+                return;
+            }
             cnps.DisplayLichPhatSongThang(TAT_CA);
         }
 
@@ -496,6 +501,11 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
+            if (!Permission.CanPrintReport)
+            {
+                XtraMessageBox.Show("Bạn không có quyền in lịch hủy");
+                return;
+            }
             // A new filter form is used here, so it does not carry the focused row's filters held
             // by cnps; only the static DefaultChanel is shared.
             CNPSFiltersFrm frm = new CNPSFiltersFrm();
