@@ -447,7 +447,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms {
                      sum (case when t.T_Duration > 15 and t.T_Duration <= 30 then 1 else 0 end) as Spot30,   
                      sum (case when t.T_Duration > 5 and t.T_Duration <= 15 then 1 else 0 end) as Spot15,   
                      sum (case when t.T_Duration >= 0 and t.T_Duration <= 5 then 1 else 0 end) as Spot5,   
-                     sum((bk.SP_GrossAmount*1.0*(100 - dbo.GetDiscount(c.CS_Discount, bk.P_Discount))/100 + SP_GrossPriorityAmount*(100-dbo.GetDiscount(c.CS_PriorityDiscount, bk.P_PriorityDiscount))/100)*1000*(100 - c.CS_BonusDiscount)/100) as Amount,   
+                     sum((bk.SP_GrossAmount*1.0*(100 - dbo.GetDiscount(c.CS_Discount, bk.P_Discount))/100 + 1.0*SP_GrossPriorityAmount*(100-dbo.GetDiscount(c.CS_PriorityDiscount, bk.P_PriorityDiscount))/100)*1000*(100 - c.CS_BonusDiscount)/100) as Amount,   
                      sum (case when t.AT_Style = 3 then 1 else 0 end) as Popup
             from vwBooking bk inner join vwContract c   
              on bk.BS_ContractSectionID = c.CS_ID   
@@ -558,8 +558,8 @@ select year(bk.SP_BookDate) as [year], case when pg.Name is null then bl.BN_Name
             get {
                 // This is the same month-by-month folding as the programme report, keyed by
                 // customer, contract and contract section. TotalMoneyCus is computed over all
-                // inner rows. Unlike the monthly columns, its priority part uses the CS_Discount
-                // and P_Discount pair in place of the priority discount pair.
+                // inner rows. Like the monthly columns, its priority part uses the priority
+                // discount pair.
                 string query = @"SELECT DTKH.year as [year], DTKH.Cus_Name as [Cus_Name], DTKH.C_Code as [C_Code],
                         SUM(DTKH.Jan) as Jan,
                         SUM(DTKH.Feb) as Feb,
@@ -603,7 +603,7 @@ select year(bk.SP_BookDate) as [year], case when pg.Name is null then bl.BN_Name
                                 --case when month(bk.SP_BookDate) = 10 then 1.0*sum(bk.SP_GrossAmount + SP_GrossPriorityAmount)*1000 else 0 end as Oct,
                                 --case when month(bk.SP_BookDate) = 11 then 1.0*sum(bk.SP_GrossAmount + SP_GrossPriorityAmount)*1000 else 0 end as Nov,
                                 --case when month(bk.SP_BookDate) = 12 then 1.0*sum(bk.SP_GrossAmount + SP_GrossPriorityAmount)*1000 else 0 end as Dec
-                                , [dbo].[ToMoney]({13}, c.C_ID, 1.0*sum(bk.SP_GrossAmount*1.0*(100 - dbo.GetDiscount(c.CS_Discount, bk.P_Discount))/100 + SP_GrossPriorityAmount*(100 - dbo.GetDiscount(c.CS_Discount, bk.P_Discount))/100)*1000*(100 - c.CS_BonusDiscount)/100, 1) as TotalMoneyCus
+                                , [dbo].[ToMoney]({13}, c.C_ID, 1.0*sum(bk.SP_GrossAmount*1.0*(100 - dbo.GetDiscount(c.CS_Discount, bk.P_Discount))/100 + SP_GrossPriorityAmount*(100 - dbo.GetDiscount(c.CS_PriorityDiscount, bk.P_PriorityDiscount))/100)*1000*(100 - c.CS_BonusDiscount)/100, 1) as TotalMoneyCus
                             from vwBooking bk inner join vwContract c on bk.BS_ContractSectionID = c.CS_ID
                                  left join vwBlock bl on bl.SB_ID = bk.S_SubBlockID  and bk.SP_BookDate between bl.BN_StartDate and bl.BN_EndDate
                                  inner join vwTape t on bk.BS_TapeID = t.T_ID   
