@@ -106,13 +106,13 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                     // the n-th column from B: 2 is C, 5 is F, 10 is K.
                     System.Array arr = (System.Array)range.Cells.Value;
                     TNSReportModel item = new TNSReportModel();
-                    item.TV = (string)arr.GetValue(1, 2);
-                    item.Campaign = (string)arr.GetValue(1, 5);
-                    item.BrandName = (string)arr.GetValue(1, 3);
                     // A cell of the wrong type throws on the cast and the row is silently skipped,
                     // so each row stands alone.
                     try
                     {
+                        item.TV = (string)arr.GetValue(1, 2);
+                        item.Campaign = (string)arr.GetValue(1, 5);
+                        item.BrandName = (string)arr.GetValue(1, 3);
                         // Only rows for the chosen channel are kept, with one row per campaign,
                         // and campaigns already mapped are dropped; the order of checks lets a
                         // non-matching channel skip the lookup.
@@ -145,6 +145,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                 return true;
             }
             activeExcelWorkBook.Close(Type.Missing, Type.Missing, Type.Missing);
+            newExcelAppclass.Quit();
             gridView_BrandNames.RefreshData();
             return true;
         }
