@@ -222,7 +222,7 @@ order by year( TLPS.SpotDate), month( TLPS.SpotDate), TLPS.BN_BroadcastTime";
             sqlTLPS = string.Format(sqlTLPS,
                                          Paramenterized("c.C_Code", "=", Contract),
                                          Paramenterized("c.CS_Code", "=", ContractSection),
-                                         Paramenterized("b.BS_Code", "=", BookSchedule),
+                                         Paramenterized("bk.BS_Code", "=", BookSchedule),
                                          Paramenterized("t.T_Code", "=", Tape),
                                          Paramenterized("t.P_Code", "=", Product),
                                          Paramenterized("bl.B_StartTime", ">=", FromBlockTime),
