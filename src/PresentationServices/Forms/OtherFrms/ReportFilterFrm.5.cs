@@ -96,7 +96,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                             COUNT(b.SP_ID) as [Số kỳ] ,
                             [dbo].[ToMoney]({12}, c.C_ID, dbo.GetDiscount(c.CS_Discount, b.P_Discount), 0) as [Chiết khấu],
                             [dbo].[ToMoney]({12}, c.C_ID, c.CS_BonusDiscount, 0) as [Chiết khấu thưởng],
-                            [dbo].[ToMoney]({12}, c.C_ID, (100.0 - dbo.GetDiscount(c.CS_Discount, b.P_Discount))/100.0*b.SP_Amount*(100 - c.CS_BonusDiscount)/100, 0) as [Đơn giá Offer],
+                            [dbo].[ToMoney]({12}, c.C_ID, (100.0 - dbo.GetDiscount(c.CS_Discount, b.P_Discount))/100.0*b.SP_Amount*1000*(100 - c.CS_BonusDiscount)/100, 0) as [Đơn giá Offer],
                             [dbo].[ToMoney]({12}, c.C_ID, COUNT(b.SP_ID)*(100.0 - dbo.GetDiscount(c.CS_Discount, b.P_Discount))/100.0*b.SP_GrossAmount*1000*(100 - c.CS_BonusDiscount)/100, 0) as [Thành tiền],
                             sum(case when b.SP_Position <> 'A' then 1 else 0 end) as [Số spot ƯT],
                             [dbo].[ToMoney]({12}, c.C_ID, b.SP_PriorityAmount*1000.0, 1) as [Đơn giá ƯT],
@@ -158,7 +158,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                                                       && source.Rows[k]["CUT"].ToString() == dt.Rows[dtLastRow]["CUT"].ToString(); k++)
                 {
                     //insert data to date columns
-                    for (int l = 1; l < 31; l++)
+                    for (int l = 1; l <= 31; l++)
                     {
                         string datecol = "date" + l;
                         dt.Rows[dtLastRow][datecol] = dt.Rows[dtLastRow][datecol].ToString() + source.Rows[k][datecol].ToString();
@@ -457,6 +457,12 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                 }
 
                 dt.Rows[dtLastRow]["STT"] = cnt; // STT
+                for (int l = 1; l <= 31; l++)
+                {
+                    string firstValue = source.Rows[i]["date" + l].ToString();
+                    dt.Rows[dtLastRow]["PriorityNum"] = GetValue(dt.Rows[dtLastRow]["PriorityNum"]) + firstValue.Count(ch => ch != 'A');
+                    dt.Rows[dtLastRow]["SpotNum"] = GetValue(dt.Rows[dtLastRow]["SpotNum"]) + firstValue.Length;
+                }
                 int k = 0;
                 //Insert data to date columns from source 
                 for (k = i + 1; k < source.Rows.Count && source.Rows[k]["Product"].ToString() == dt.Rows[dtLastRow]["Product"].ToString()
