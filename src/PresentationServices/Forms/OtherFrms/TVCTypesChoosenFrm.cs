@@ -42,8 +42,8 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
         /// </summary>
         private void TVCTypesChoosenFrm_Load(object sender, EventArgs e)
         {
-            // Cleared on load so a new showing starts empty; Display may already have filled the
-            // list before this runs.
+            // Cleared on load so a new showing starts empty; Display refills the list once the
+            // dialog has closed.
             _styles.Clear();
             
             for (int i = 0; i < checkedListBoxControl_TVCTypes.Items.Count; i++)
@@ -73,9 +73,10 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
             // Called with null arguments, this only acts when checkEdit_All has focus, so normally
             // no check states change here.
             _frm.checkEdit_All_CheckedChanged(null, null);
+            _frm.ShowDialog();
 
-            // Adds to the shared _styles without clearing it, so entries appended by a later
-            // FormClosing pass follow these and may repeat them.
+            // Rebuilds the shared _styles from the final ticks, replacing what FormClosing added.
+            _styles.Clear();
             for (int i = 0; i < _frm.checkedListBoxControl_TVCTypes.Items.Count; i++)
             {
                 if (_frm.checkedListBoxControl_TVCTypes.Items[i].CheckState == CheckState.Checked
