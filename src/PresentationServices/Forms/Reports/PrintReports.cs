@@ -356,7 +356,7 @@ namespace TVAMS.PresentationServices.Forms.Reports
                 resultDataSet.Tables[0].Columns.Add("Content", typeof(string));
                 for (int i = 0; i < resultDataSet.Tables[0].Rows.Count; i++)
                 {
-                    if (string.IsNullOrEmpty(resultDataSet.Tables[0].Rows[i]["Brand"].ToString()))
+                    if (!resultDataSet.Tables[0].Columns.Contains("Brand") || string.IsNullOrEmpty(resultDataSet.Tables[0].Rows[i]["Brand"].ToString()))
                     {
                         resultDataSet.Tables[0].Rows[i]["Content"] =
                         string.Format("{0}-{1}-{2}-{3}", resultDataSet.Tables[0].Rows[i]["PrintedName"], resultDataSet.Tables[0].Rows[i]["TL"] + "s", resultDataSet.Tables[0].Rows[i]["MaBang"],
@@ -531,7 +531,7 @@ GROUP BY c.C_Code ,
         bk.BS_Code , --bk.BookCode
         bl.SB_Name ,
         ch.Name ,
-        bl.BN_BroadcastTime as BroadcastTime,
+        bl.BN_BroadcastTime ,
         bk.SP_IsPriority ,
         bk.SP_GrossAmount ,    --bk.GrossAmount
         bk.SP_GrossPriorityAmount ,  --bk.GrossPriority
