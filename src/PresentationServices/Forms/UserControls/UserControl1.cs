@@ -21,6 +21,33 @@ namespace TVAMS.PresentationServices.Forms.UserControls
 
         private IContainer components;
 
+        private SysMenuHook sysMenuHook;
+
+        // Passes the form's system commands for the added entries on to this control.
+        private class SysMenuHook : NativeWindow
+        {
+            private readonly UserControl1 owner;
+
+            public SysMenuHook(UserControl1 owner)
+            {
+                this.owner = owner;
+            }
+
+            protected override void WndProc(ref Message m)
+            {
+                if (m.Msg == WM_SYSCOMMAND)
+                {
+                    int id = m.WParam.ToInt32();
+                    if (id == MYMENU1 || id == MUMENU2)
+                    {
+                        owner.WndProc(ref m);
+                        return;
+                    }
+                }
+                base.WndProc(ref m);
+            }
+        }
+
         [DllImport("user32.dll")]
         private static extern nint GetSystemMenu(nint hWnd, bool bRevert);
 
@@ -90,6 +117,16 @@ namespace TVAMS.PresentationServices.Forms.UserControls
                 // resetting it.
                 nint sysMenuId = GetSystemMenu(ParentForm.Handle, false);
 
+                if (sysMenuHook == null)
+                {
+                    sysMenuHook = new SysMenuHook(this);
+                }
+                if (sysMenuHook.Handle != ParentForm.Handle)
+                {
+                    sysMenuHook.ReleaseHandle();
+                    sysMenuHook.AssignHandle(ParentForm.Handle);
+                }
+
                 // thêm tuỳ chọn phân quyền vào menu hệ thống của form
                 InsertMenu(sysMenuId, 5, MF_BYPOSITION, MYMENU1,
                     string.Format("Phân quyền cho form {0}", ParentForm.Text));
@@ -101,6 +138,10 @@ namespace TVAMS.PresentationServices.Forms.UserControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && sysMenuHook != null)
+            {
+                sysMenuHook.ReleaseHandle();
             }
             base.Dispose(disposing);
         }
