@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using DataAccessServices;
 using TVAMS.PresentationServices.Forms.OtherFrms;
 
@@ -49,7 +50,7 @@ namespace TVAMS.PresentationServices.ReportController
                 return "(1 = 1)";
             }
 
-            return string.Format("{0} {1} '{2}'", field, op, value);
+            return string.Format("{0} {1} '{2}'", field, op, value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
         }
 
         /// <summary>
