@@ -44,13 +44,15 @@ namespace TVAMS.PresentationServices.UIController
 		public string BusinessObjectCode { 
 			get { return _BusinessObjectCode; } 
 			// Setting the code resolves the resource and syncs the ID; if nothing is found, the
-			// old ID stays and later calls act on it.
+			// ID is cleared to Guid.Empty.
 			set 
 			{ 
 				_BusinessObjectCode = value;
 				_resource = _uCCtrl.GetResource(value);
 				if (_resource != null)
 					_BusinessObjectID = _resource.ID;
+				else
+					_BusinessObjectID = Guid.Empty;
 			}
 		}
 		#endregion //Public Properties
