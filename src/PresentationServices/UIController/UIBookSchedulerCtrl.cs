@@ -73,8 +73,7 @@ namespace TVAMS.PresentationServices.UIController
 
             // VALID DATE
             DateTime fromDate;
-            // A missing or unparsable date or day offset is swallowed here, leaving ValidFrom and
-            // ValidToDate at whatever the model already held, and the import continues.
+            // A missing or unparsable date or day offset stops the import before anything is saved.
             try
             {
                 fromDate = Convert.ToDateTime(GetValueOfBarcode(words, 5));
@@ -83,6 +82,8 @@ namespace TVAMS.PresentationServices.UIController
             }
             catch (Exception)
             {
+                status = "Ngày bắt đầu hoặc số ngày không hợp lệ";
+                return false;
             }
 
             // Clearing the ID and handing over the model makes the following Save work on this
@@ -171,6 +172,7 @@ namespace TVAMS.PresentationServices.UIController
                 if (XtraMessageBox.Show(string.Format("Đã tồn tại mã lịch book: {0}. Bạn có muốn cập nhật không?", oldBook.Code), "Confirm", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     objModel.ID = oldBook.ID;
+                    bookID = objModel.ID;
                 }
                 else
                 {
@@ -218,16 +220,15 @@ namespace TVAMS.PresentationServices.UIController
                 // gets an empty position string.
                 for (int detailIndex = 2; detailIndex < cutDetail.Length; detailIndex+= 2)
                 {
-                    // The offset counts from ValidFrom, e.g. ValidFrom 1/5 and offset 3 gives the
-                    // date from DateTimeUtil.GetDateByDays(1/5, 3).
-                    DateTime adate = DateTimeUtil.GetDateByDays(objModel.ValidFrom,
-                                                                     int.Parse(GetValueOfBarcode(cutDetail, detailIndex)));
-
                     decimal price = 0;
                     decimal week1Price = 0;
 
                     try
                     {
+                        // The offset counts from ValidFrom, e.g. ValidFrom 1/5 and offset 3 gives the
+                        // date from DateTimeUtil.GetDateByDays(1/5, 3).
+                        DateTime adate = DateTimeUtil.GetDateByDays(objModel.ValidFrom,
+                                                                         int.Parse(GetValueOfBarcode(cutDetail, detailIndex)));
                         string sposition = GetValueOfBarcode(cutDetail, detailIndex + 1);
                         IList<SpotDTO> spots = bcs.GetFocusedSpots(cutName, adate);
                         // When spots already exist for the cut and date, nothing new is booked;
