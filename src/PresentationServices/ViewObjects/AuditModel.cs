@@ -70,13 +70,13 @@ namespace TVAMS.PresentationServices.ViewObjects
                 default: break;
             }
 
-            // A deleted resource or user makes these lookups null, and the following dereference
-            // throws.
+            // A deleted resource or user makes these lookups null, and the field then stays
+            // empty.
             ResourceDTO resource = Resource.GetResourceByID(dto.ResourceID);
-            result.Object = resource.Code;
+            result.Object = resource != null ? resource.Code : "";
 
             AppUserDTO user = AppUser.GetAppUserByID(dto.UserID);
-            result.User = user.UserName;
+            result.User = user != null ? user.UserName : "";
 
 
             result.Description = dto.Description;
