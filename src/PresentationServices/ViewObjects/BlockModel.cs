@@ -49,12 +49,13 @@ namespace TVAMS.PresentationServices.ViewObjects
         protected static string[] _status = new string[] { "0-Không sử dụng", "1-Sử dụng (không in lịch)", "2-Sử dụng (có in lịch)" };
 
         /// <summary>
-        /// Each call appends to the same list, so calling it twice repeats the sub-blocks.
+        /// Each call refills the same list with the stored sub-blocks.
         /// </summary>
         protected IList<SubBlockModel> _subBlocks = new List<SubBlockModel>();
         public IList<SubBlockModel> GetSubBlocks()
         {
             IList<SubBlockDTO> subBlockDTOs = SubBlock.GetSubBlockByBlockID(ID);
+            _subBlocks.Clear();
             for (int i = 0; i < subBlockDTOs.Count; ++i)
             {
                 _subBlocks.Add(SubBlockModel.FromDTO(subBlockDTOs[i]));
@@ -63,12 +64,13 @@ namespace TVAMS.PresentationServices.ViewObjects
         }
         
         /// <summary>
-        /// Each call appends to the same list, so repeated calls duplicate the names.
+        /// Each call refills the same list with the stored names.
         /// </summary>
         IList<BlockNamesModel> _names = new List<BlockNamesModel>();
         internal IList<BlockNamesModel> GetBlockNames()
         {
             IList<BlockNamesDTO> blockNameDTOs = BlockNames.GetBlockNamesByBlockID(ID);
+            _names.Clear();
             for (int i = 0; i < blockNameDTOs.Count; ++i)
             {
                 _names.Add(BlockNamesModel.FromDTO(blockNameDTOs[i]));
