@@ -230,6 +230,7 @@ namespace TVAMS.PresentationServices.ViewObjects
             model.ChanelCode = dto.ChanelCode;
             model.ContractCode = dto.ContractCode;
             model.ContractSectionCode = dto.ContractSectionCode;
+            model.ContractSectionCodeID = dto.ContractSectionID;
             model.JobCodeCode = dto.JobCodeCode;
             model.ProductCode = dto.ProductCode;
             model.UserCode = dto.UserCode;
