@@ -68,11 +68,11 @@ namespace TVAMS.PresentationServices.ViewObjects
         protected IList<ContractSectionModel> _contractSections = new List<ContractSectionModel>();
 
         /// <summary>
-        /// Appends to the list without clearing it first, so calling this twice returns every
-        /// section twice.
+        /// Clears the list and fills it again with the sections of this contract.
         /// </summary>
         public IList<ContractSectionModel> GetContractSections()
         {
+            _contractSections.Clear();
             IList<DataTranslationServices.DataTranslationObjects.ContractSectionDTO> contracts = ContractSection.GetContractSectionByContractID(ID);
             for (int i = 0; i < contracts.Count; i++)
             {
