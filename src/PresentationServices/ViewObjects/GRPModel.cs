@@ -169,6 +169,8 @@ namespace TVAMS.PresentationServices.ViewObjects
             model.CPRP = dto.CPRP;
             model.Note = dto.Note;
             model.ContractSectionID = dto.ContractSectionID;
+            model.TargetID = dto.TargetID;
+            model.MarketID = dto.MarketID;
             model.FromDate = dto.FromDate;
             model.ToDate = dto.ToDate;
             model.PurchaseGRP = dto.PurchaseGRP;
