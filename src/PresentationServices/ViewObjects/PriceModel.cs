@@ -95,11 +95,12 @@ namespace TVAMS.PresentationServices.ViewObjects
 
 		#region Methods
 		/// <summary>
-		/// Appends to the cached list on every call, so calling this twice adds each record twice.
+		/// Reloads the cached list with the linked ad type prices on every call.
 		/// </summary>
 		public IList<ObjectModel> GetAdType_Prices()
 		{
 			IList<AdType_PriceDTO> result = AdType_Price.GetAdType_PriceByPrice(ID);
+			_adType_Pices.Clear();
 			for(int i = 0; i < result.Count; i++)
 			{
 				_adType_Pices.Add(Mapper.FromDTO(result[i]));
