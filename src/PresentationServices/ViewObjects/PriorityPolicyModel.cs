@@ -33,8 +33,7 @@ namespace TVAMS.PresentationServices.ViewObjects
         public string Description { get; set; }
 
         /// <summary>
-        /// Per-instance cache of details. GetDetails appends every time it is called, so repeated
-        /// calls duplicate rows.
+        /// Per-instance cache of details. GetDetails refills it every time it is called.
         /// </summary>
         protected IList<PriorityPolicyDetailModel> _details = new List<PriorityPolicyDetailModel>();
 
@@ -48,6 +47,7 @@ namespace TVAMS.PresentationServices.ViewObjects
         public IList<PriorityPolicyDetailModel> GetDetails()
         {
             IList<PriorityPolicyDetailDTO> lstDetail = PriorityPolicy.GetPriorityDetails(this.ID);
+            _details.Clear();
 
             for (int i = 0; i < lstDetail.Count; i++)
             {
