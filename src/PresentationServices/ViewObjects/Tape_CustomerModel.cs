@@ -101,8 +101,8 @@ namespace TVAMS.PresentationServices.ViewObjects
         {
             TVAMS.DataTranslationServices.DataTranslationObjects.Tape_CustomerDTO dto = new TVAMS.DataTranslationServices.DataTranslationObjects.Tape_CustomerDTO();
             dto.ID = model.ID;
-            // The tape is resolved from the display code, but line 291 then overwrites TapeID with
-            // model.TapeID, so the value kept is the model's own TapeID.
+            // The tape is resolved from the display code; the model's own TapeID is used only
+            // when no tape matches the code.
             TVAMS.DataTranslationServices.DataTranslationObjects.TapeDTO tape = Tape.GetTapeByCode(GetCodeFrom(model.TapeCode));
             if (tape != null)
                 dto.TapeID = tape.ID;
@@ -110,7 +110,8 @@ namespace TVAMS.PresentationServices.ViewObjects
             // When no customer matches the code, CustomerID keeps the DTO's default value.
             if (customer != null)
                 dto.CustomerID = customer.ID;
-            dto.TapeID = model.TapeID;
+            if (tape == null)
+                dto.TapeID = model.TapeID;
             dto.FromDate = model.FromDate;
             dto.ToDate = model.ToDate;
             return dto;
