@@ -96,9 +96,9 @@ namespace TVAMS.Security
         ///</summary>
         public static bool Authenticate(Credential credential)
         {
-            // A user already in the cache is accepted without reading the database or checking the
-            // password.
-            if (IsThisAuthenticated(credential.Username))
+            // A user already in the cache with the same password is accepted without reading the
+            // database.
+            if (_credentials.Any(c => c.Username.Equals(credential.Username) && object.Equals(c.Password, credential.Password)))
             {
                 return true;
             }
