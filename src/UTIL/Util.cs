@@ -97,7 +97,8 @@ namespace TVAMS.UTIL
             Image newImage;
 
             //Read image data into a memory stream
-            using (MemoryStream ms = new MemoryStream(data, 0, data.Length))
+            // The stream stays open for the lifetime of the image, as GDI+ requires.
+            MemoryStream ms = new MemoryStream(data, 0, data.Length);
             {
                 // The stream already wraps the data, so this write runs to the end and Position
                 // ends at data.Length.
@@ -139,13 +140,22 @@ namespace TVAMS.UTIL
             {
                 object oValue1 = info.GetValue(obj1, null);
 
-                if (oValue1 != null)//String
-                    s1 = oValue1.ToString();
-
                 object oValue2 = info.GetValue(obj2, null);
 
+                if (Equals(oValue1, oValue2))
+                    continue;
+
+                if (s1.Length > 0 || s2.Length > 0)
+                {
+                    s1 += ", ";
+                    s2 += ", ";
+                }
+
+                if (oValue1 != null)//String
+                    s1 += oValue1.ToString();
+
                 if (oValue2 != null)//String
-                    s2 = oValue2.ToString();
+                    s2 += oValue2.ToString();
             }
 
             return s1 + " -> " + s2;
