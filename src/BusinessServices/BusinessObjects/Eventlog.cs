@@ -60,6 +60,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
             }
             catch (Exception ex)
             {
+                excelApplication.Quit();
                 XtraMessageBox.Show("Không mở được file: chi tiết lỗi: " +ex.Message);
                 return false;
             }
@@ -143,6 +144,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
                 return false;
             }
             excelApplication.ActiveWorkbook.Close();
+            excelApplication.Quit();
             return true;
         }
         /// <summary>
