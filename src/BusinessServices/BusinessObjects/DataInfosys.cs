@@ -38,6 +38,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
             }
             catch (Exception)
             {
+                excelApp.Quit();
                 XtraMessageBox.Show("Không mở được file");
                 return datas;
             }
@@ -94,6 +95,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
                     }
                 }
             }
+            excelApp.Quit();
             msg = error.ToString();
             return datas;
         }
