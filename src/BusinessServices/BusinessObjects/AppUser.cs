@@ -255,15 +255,15 @@ namespace TVAMS.BusinessServices.BusinessObjects
             string newPassword = Encrypter.Hash(_obj.Password);
             AppUserDTO appUser = GetAAppUserByCol(AppUserColumns.ID,_obj.ID.ToString());
             string password = appUser.Password;
-            // A stored hash that equals the incoming value is kept as is. Any other value is
-            // treated as a new plain password and replaced by its hash, so a caller should pass
-            // either the stored hash or new plain text.
-            if (_obj.Password != password)
-            {
-                _obj.Password = newPassword;
-            }
             if (Validate())
             {
+                // A stored hash that equals the incoming value is kept as is. Any other value is
+                // treated as a new plain password and replaced by its hash, so a caller should pass
+                // either the stored hash or new plain text.
+                if (_obj.Password != password)
+                {
+                    _obj.Password = newPassword;
+                }
                 // The audit entry is written outside a transaction and before the update. It stays
                 // recorded even if UpdateByID then fails.
                 string diffs = DiffAppUsers(_obj, appUser);
