@@ -135,5 +135,17 @@ namespace TVAMS.Tests
             var rows = World.UC("UCManageBangKeChungTuCtrl").GetDTOList().Cast<BangKeChungTuDTO>().Where(r => r.SoCTu.EndsWith(tag)).OrderBy(r => r.SoCTu).ToList();
             Assert.Equal(new[] { "A" + tag + " lần 2 100", "B" + tag + " thu 200" }, rows.Select(r => r.SoCTu + " " + r.DienGiai + " " + r.TienNTe.ToString("0")));
         }
+
+        [Fact]
+        public void EventlogTimeWhoseSecondsRoundUpCarriesIntoTheMinute()
+        {
+            // 12:14:59.7 as Excel's fraction of a day; its seconds round to 60.
+            string path = Workbook("Eventlog", ("A3", (12 * 3600 + 14 * 60 + 59.7) / 86400), ("B3", "BH 1"), ("C3", "Băng"), ("D3", "20"));
+            Type t = typeof(UCManageInfoCtrl).Assembly.GetType("TVAMS.BusinessServices.UCController.UCEventLogCtrl");
+            var lines = (IList<TVAMS.PresentationServices.ViewObjects.EventlogModel>)t.GetMethod("GetEventlog")
+                .Invoke(Activator.CreateInstance(t, true), new object[] { "HTV2", path });
+            var line = lines.Single();
+            Assert.Equal("12:15:00 12 15 0", line.BroadcastTime + " " + line.HTime + " " + line.MTime + " " + line.STime);
+        }
     }
 }
