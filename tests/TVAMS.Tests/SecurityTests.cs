@@ -207,6 +207,22 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void Users_S4_EmptyPasswordIsRefused()
+        {
+            AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
+            var ctrl = (UIDetailCtrl)Ui.Create("UIAppUserCtrl");
+            AppUserModel copy = Ui.New<AppUserModel>(ctrl);
+            copy.UserName = Ui.Unique("u");
+            copy.Password = "";
+            copy.EmployeeCode = user.EmployeeCode;
+            copy.Kind = user.Kind;
+            copy.ValidFromDate = user.ValidFromDate;
+            copy.ValidToDate = user.ValidToDate;
+            ctrl.ObjModel = copy;
+            Assert.False(ctrl.Save());
+        }
+
+        [Fact]
         public void Groups_S5_AddedWithAMember()
         {
             AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
