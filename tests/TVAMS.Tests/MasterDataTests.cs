@@ -506,6 +506,18 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void Block_M4_ALaterNameEndingTheEarlierOneIsAudited()
+        {
+            BlockModel block = NewBlock();
+            var nameCtrl = (UIDetailCtrl)Ui.Create("UIBlockNamesCtrl");
+            Ui.New<BlockNamesModel>(nameCtrl);
+            Ui.Save(nameCtrl, new BlockNamesModel { Name = "Trước thời sự", StartDate = new DateTime(2026, 7, 1), EndDate = new DateTime(2026, 12, 31), BlockID = block.ID, BroadcastTime = "18:55 - 19:00", Description = "" });
+
+            IList<AuditModel> rows = Ui.Rows<AuditModel>((UIListCtrl)Ui.Create("UIAuditListCtrl"), new SearchFilter("ObjectID", "=", block.ID.ToString(), ""));
+            Assert.Contains(rows, r => r.Action == "Update" && r.Description.Contains("EndDate: " + new DateTime(2026, 12, 31) + " -> " + new DateTime(2026, 6, 30)));
+        }
+
+        [Fact]
         public void Block_M4_WithSubBlocksNamesAndSlots()
         {
             BlockModel block = NewBlock();
