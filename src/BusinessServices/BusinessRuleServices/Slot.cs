@@ -88,9 +88,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             // WeekDay must fall in 0..6, the same numbering as DayOfWeek, where 0 is Sunday;
             // ExistThisSlot compares the stored value against (int)date.DayOfWeek.
             AddRule(new ValidateRange("WeekDay", "Ngày trong tuần", 0, 6, ValidationOperator.LessThan, ValidationDataType.Integer));
-            // StartDate must be strictly earlier than EndDate, so a slot valid for only one day is
-            // rejected by this rule.
-            AddRule(new ValidateCompare("StartDate", "EndDate", "Ngày bắt đầu phải nhỏ hơn ngày kết thúc", ValidationOperator.LessThan, ValidationDataType.Date));
+            // StartDate must not be later than EndDate; a slot valid for only one day (as a one-day
+            // sub-block or a split slot gives) is accepted.
+            AddRule(new ValidateCompare("StartDate", "EndDate", "Ngày bắt đầu phải nhỏ hơn ngày kết thúc", ValidationOperator.LessThanEqual, ValidationDataType.Date));
         }
         #endregion
         #region DataTranslation methods...
