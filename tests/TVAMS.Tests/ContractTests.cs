@@ -35,6 +35,17 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void C1_AOneDaySectionIsSaved()
+        {
+            var w = new World();
+            World.Add(World.UC("UCManageContractSectionCtrl"), new ContractSectionDTO
+            {
+                ID = Guid.NewGuid(), Code = "D1" + w.Tag, Name = "Một ngày " + w.Tag, ContractID = w.Contract.ID, Status = 0,
+                Value = 1000, ValidFrom = World.From, ValidTo = World.From, ContractTypeID = w.ContractType.ID, Description = "",
+            });
+        }
+
+        [Fact]
         public void C1_SectionPickerUnderAContractListsOnlyThatContractsSections()
         {
             var w = new World();
