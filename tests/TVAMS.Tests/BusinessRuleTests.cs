@@ -81,6 +81,20 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void PromotionOfABlockCanBeEditedButNotMadeToOverlapAnother()
+        {
+            var w = new World();
+            var ctrl = World.UC("UCManagePromotionCtrl");
+            var promo = new TVAMS.DataTranslationServices.DataTranslationObjects.PromotionDTO { ID = Guid.NewGuid(), Code = "KM" + w.Tag, Name = "Khuyến mãi " + w.Tag, BlockID = w.Block.ID, ValidFrom = World.From, ValidTo = World.From.AddDays(9), Discount = 15, AdStyle = 9, Content = "" };
+            World.Add(ctrl, promo);
+            promo.Discount = 20;
+            Assert.True(ctrl.Update(promo), string.Join("; ", ctrl.ValidationErrors));
+
+            var other = new TVAMS.DataTranslationServices.DataTranslationObjects.PromotionDTO { ID = Guid.NewGuid(), Code = "KN" + w.Tag, Name = "Khác " + w.Tag, BlockID = w.Block.ID, ValidFrom = World.From.AddDays(5), ValidTo = World.To, Discount = 10, AdStyle = 9, Content = "" };
+            Assert.False(ctrl.Add(other));
+        }
+
+        [Fact]
         public void ChanelCodeLongerThanFiftyCharactersIsRefused()
         {
             var ctrl = (UIDetailCtrl)Ui.Create("UIChanelCtrl");
