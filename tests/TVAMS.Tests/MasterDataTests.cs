@@ -570,6 +570,30 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void Block_M4_AOneDaySubBlockIsSavedWithItsSlots()
+        {
+            BlockModel block = NewBlock();
+            var subCtrl = (UIDetailCtrl)Ui.Create("UISubBlockCtrl");
+            SubBlockModel sub = Ui.New<SubBlockModel>(subCtrl);
+            sub.Name = Ui.Unique("SB");
+            sub.PrintedName = "Một ngày";
+            sub.Order = 1;
+            sub.BroadcastTime = "19:30 - 19:45";
+            sub.MaxDuration = 300;
+            sub.StartDate = new DateTime(2026, 2, 14);
+            sub.EndDate = new DateTime(2026, 2, 14);
+            sub.PriceCode = block.PriceCode;
+            sub.PriorityPolicyCode = block.PriorityPolicyCode;
+            sub.BlockID = block.ID;
+            Ui.Save(subCtrl, sub);
+
+            var slots = (UIListCtrl)Ui.Create("UISlotListCtrl");
+            slots.ParentID = sub.ID;
+            slots.RefreshObjectModels();
+            Assert.Equal(7, slots.ObjModels.Count);
+        }
+
+        [Fact]
         public void CUTCopy_M5()
         {
             BlockModel block = NewBlock();
