@@ -755,6 +755,34 @@ namespace TVAMS.Tests
             return log;
         }
 
+        /// <summary>
+        /// A 30 s price of an AdType of Style 0 adds its 45/60/90 s prices; a later 30 s price
+        /// closes the earlier period of each of them the day before it starts.
+        /// </summary>
+        [Fact]
+        public void PriceDetail_ALater30sPriceClosesTheEarlierDerivedPeriods()
+        {
+            var w = new World();
+            var adType = new TVAMS.DataTranslationServices.DataTranslationObjects.AdTypeDTO { ID = Guid.NewGuid(), Code = "QS" + w.Tag, Name = "Style 0 " + w.Tag, Description = "", Style = 0 };
+            World.Add(World.UC("UCManageAdTypeCtrl"), adType);
+            var link = new TVAMS.DataTranslationServices.DataTranslationObjects.AdType_PriceDTO { ID = Guid.NewGuid(), Code = "GS" + w.Tag, Name = "Giá S0 " + w.Tag, AdTypeID = adType.ID, PriceID = w.Price.ID, Description = "" };
+            World.Add(World.UC("UCManageAdType_PriceCtrl"), link);
+            var ctrl = World.UC("UCManagePriceDetailCtrl");
+            foreach (DateTime from in new[] { new DateTime(2026, 1, 1), new DateTime(2026, 4, 1) })
+                World.Add(ctrl, new TVAMS.DataTranslationServices.DataTranslationObjects.PriceDetailDTO
+                {
+                    ID = Guid.NewGuid(), Unit = 30, PriceType = 0, MinDur = 0, MaxDur = 30, Amount = 100, AdType_PriceID = link.ID,
+                    FromDate = from, ToDate = new DateTime(2099, 1, 1),
+                });
+            var periods = ctrl.GetDTOList().Cast<TVAMS.DataTranslationServices.DataTranslationObjects.PriceDetailDTO>().Where(d => d.AdType_PriceID == link.ID)
+                .OrderBy(d => d.Unit).ThenBy(d => d.FromDate).Select(d => Tuple.Create(d.Unit, d.FromDate, d.ToDate));
+            Assert.Equal(new[] { 30, 45, 60, 90 }.SelectMany(u => new[]
+            {
+                Tuple.Create(u, new DateTime(2026, 1, 1), new DateTime(2026, 3, 31)),
+                Tuple.Create(u, new DateTime(2026, 4, 1), new DateTime(2099, 1, 1)),
+            }), periods);
+        }
+
         [Fact]
         public void PriceImport_M10_CreatesSubBlockPricesThenStartsANewPeriod()
         {
