@@ -47,7 +47,7 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             AddRule(new ValidateRange("Amount", "Đơn giá", 0, decimal.MaxValue, BusinessRules.ValidationOperator.LessThan, BusinessRules.ValidationDataType.Decimal));
             // MinDur must not exceed MaxDur; the derived tiers keep this by using bands 30-45,
             // 45-60 and 60-90.
-            AddRule(new ValidateCompare("MinDur", "MaxDur", "Thời lượng tối thiểu phải nhỏ hơn hoặc bằng thời lượng tối đa", BusinessRules.ValidationOperator.LessThan, BusinessRules.ValidationDataType.Integer));
+            AddRule(new ValidateCompare("MinDur", "MaxDur", "Thời lượng tối thiểu phải nhỏ hơn hoặc bằng thời lượng tối đa", BusinessRules.ValidationOperator.LessThanEqual, BusinessRules.ValidationDataType.Integer));
             // FromDate must come before ToDate, so a tier cannot start and end on the same day.
             AddRule(new ValidateCompare("FromDate", "ToDate", "Thời gian hiệu lực phải nhỏ hơn thời gian kết thúc", BusinessRules.ValidationOperator.LessThan, BusinessRules.ValidationDataType.Date));
             #endregion
