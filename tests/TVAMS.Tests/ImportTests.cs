@@ -147,5 +147,24 @@ namespace TVAMS.Tests
             var line = lines.Single();
             Assert.Equal("12:15:00 12 15 0", line.BroadcastTime + " " + line.HTime + " " + line.MTime + " " + line.STime);
         }
+
+        [Fact]
+        public void F2_VoucherRowWithAnEmptyColumnAIsImportedAndTheRowsBelowItToo()
+        {
+            World.Login();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string path = Workbook("BK",
+                ("A7", "Số CT ghi sổ"), ("H7", "Tiền NT"), ("P7", "Số CT"),
+                ("D8", "chi"), ("H8", 100.0), ("O8", "2027-03-01"), ("P8", "A" + tag), ("R8", "2027-03-01"), ("U8", "2027-03-01"), ("V8", "2027-03-01"),
+                ("A9", "GS2"), ("D9", "thu"), ("H9", 200.0), ("O9", "2027-03-02"), ("P9", "B" + tag), ("R9", "2027-03-02"), ("U9", "2027-03-02"), ("V9", "2027-03-02"));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            string msg;
+            try { msg = CallImport("UCImportBangKeCTuCtrl", path); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+
+            Assert.Contains("--- Sheet[BK]: nhập được 2 thành công, bị lỗi 0", msg);
+            var rows = World.UC("UCManageBangKeChungTuCtrl").GetDTOList().Cast<BangKeChungTuDTO>().Where(r => r.SoCTu.EndsWith(tag)).OrderBy(r => r.SoCTu).ToList();
+            Assert.Equal(new[] { "A" + tag + " chi", "B" + tag + " thu" }, rows.Select(r => r.SoCTu + " " + r.DienGiai));
+        }
     }
 }
