@@ -62,6 +62,25 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void P1_AutomaticSortOfThreeSpotsOfOneTapeInOneCutLeavesTheirOrder()
+        {
+            var w = new World();
+            DateTime day = new DateTime(2027, 3, 9);
+            BookSchedulerDTO book = w.NewBook(day, day);
+            var ui = World.Open(book.ID);
+            decimal n, p, f;
+            for (int k = 0; k < 3; k++)
+                Assert.True(ui.Book(Keys.A, w.Sub.Name, day, "", out n, out p, out f));
+
+            var order = new UIDailyScheduleOrderCtrl(day, w.Chanel.Code);
+            IList<DailySchedulerOrderModel> rows = order.GetDailySchedulerOrderList(w.AdType.Style);
+            Assert.Equal(3, rows.Count);
+            // DailySchedulerOrderFrm's automatic sort: no other tape to swap with, so nothing moves.
+            CallInternal(order, "ShortAutomated", rows);
+            Assert.Equal(new[] { 1, 2, 3 }, order.GetDailySchedulerOrderList(w.AdType.Style).Select(r => r.Ord).ToArray());
+        }
+
+        [Fact]
         public void P1_LockingADateShowsItLockedAndUnlockingFreesIt()
         {
             var w = new World();
