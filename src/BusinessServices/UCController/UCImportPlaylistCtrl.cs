@@ -22,10 +22,11 @@ namespace TVAMS.BusinessServices.UCController
 			Excel.Workbook ExcelBook = null;
 			Boolean IsOpened = false;
 			IsOpened = true;
+			System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
 			try
 			{
 				// Sets the current thread's culture so interop reads and conversions below use
-				// en-US formats. It stays set after the method returns.
+				// en-US formats. The previous culture is restored before the method returns.
 				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 				// The third argument opens the workbook read-only, so the import never writes to
 				// the source spreadsheet.
@@ -39,6 +40,7 @@ namespace TVAMS.BusinessServices.UCController
 				MessageBox.Show("Không mở được file: " + ConstExp.ToString());
 				excelApp.Quit();
 				if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
+				System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
 				return false;
 			}
 			Excel.Worksheet ExcelSheet = null;
@@ -113,6 +115,7 @@ namespace TVAMS.BusinessServices.UCController
 			excelApp.ActiveWorkbook.Close();
 			excelApp.Quit();
 			if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
+			System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
 			return false;
 		}
 
