@@ -53,9 +53,10 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
             }
             Excel.Application xlApp = new Excel.Application();
             Excel.Workbook xlBook = null;
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
-                // The Excel interop calls below run under en-US; the thread keeps that culture
+                // The Excel interop calls below run under en-US; the thread's culture is restored
                 // after the import.
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 // The third argument opens the workbook read-only; nothing is written back to the
@@ -65,6 +66,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
             catch (Exception)
             {
                 rtb_msg.Text = "Không mở được file";
+                Thread.CurrentThread.CurrentCulture = oldCulture;
                 return;
             }
             Excel.Worksheet xlSheet = null;
@@ -269,6 +271,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                 // Nothing here undoes statements already sent for earlier rows.
                 rtb_msg.Text = ex.Message;
             }
+            Thread.CurrentThread.CurrentCulture = oldCulture;
         }
 
         // thoat dau nhay don trong gia tri chen vao cau lenh SQL
