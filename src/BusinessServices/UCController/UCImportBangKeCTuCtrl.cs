@@ -46,6 +46,7 @@ namespace TVAMS.BusinessServices.UCController
             {
                 opened = false;
                 MessageBox.Show("Không mở được file: " + e.ToString());
+                excelApp.Quit();
                 System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
                 return false;
             }
@@ -389,6 +390,7 @@ namespace TVAMS.BusinessServices.UCController
             builder.AppendLine(string.Format("--- Tổng kết: nhập được {0} thành công, bị lỗi {1}", countGood, countBad));
             msg = builder.ToString();
             ((_Workbook)excelApp.ActiveWorkbook).Close(Type.Missing, Type.Missing, Type.Missing);
+            excelApp.Quit();
             System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
             #endregion
             return false;

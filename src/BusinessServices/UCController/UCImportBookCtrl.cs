@@ -33,8 +33,8 @@ namespace TVAMS.BusinessServices.UCController
             book = true;
             try
             {
-                // Opens the workbook read-only; a failure returns early without closing the Excel
-                // application.
+                // Opens the workbook read-only; a failure quits the Excel application and returns
+                // early.
                 wb = app.Workbooks.Open(filePath, 0, true, 5, "", "", true,
                     Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
             }
@@ -42,6 +42,7 @@ namespace TVAMS.BusinessServices.UCController
             {
                 book = false;
                 MessageBox.Show("Không mở được file: " + ex.ToString());
+                app.Quit();
                 return false;
             }
             Worksheet wsheet = null;
@@ -316,9 +317,10 @@ namespace TVAMS.BusinessServices.UCController
                     msg = "Lỗi: " + ex.Message;
                 }
             }
-            // Closes only the workbook; the Excel application itself is not quit. The method
-            // always returns false, so callers must read msg for the outcome.
+            // Closes the workbook and quits the Excel application. The method always returns
+            // false, so callers must read msg for the outcome.
             app.ActiveWorkbook.Close(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            app.Quit();
             return false;
         }
 
