@@ -49,6 +49,21 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void InsertRolledBackInsideAnOuterTransactionStaysUndoneWhenTheOuterCommits()
+        {
+            Guid id = Guid.NewGuid();
+            DBAccess.BeginTrans();
+            DBAccess.BeginTrans();
+            ChanelDT.Insert(Chanel(id, "RB" + id.ToString("N").Substring(0, 6), "Kênh tạm"));
+            DBAccess.RollbackTrans();
+            DBAccess.CommitTrans();
+
+            string[][] table;
+            ChanelDT.GetChanelsByCol(ChanelColumns.ID, id.ToString(), out table);
+            Assert.Null(table);
+        }
+
+        [Fact]
         public void DuplicateKeyReachesTheCodeAsError2627()
         {
             Guid id = Guid.NewGuid();
