@@ -155,6 +155,46 @@ namespace TVAMS.Tests
             }
         }
 
+        /// <summary>
+        /// A login by the toolbar's Đăng nhập after a cancelled one shows the report menus again
+        /// (the cancelled login hid them).
+        /// </summary>
+        [Fact]
+        public void Login_S1_AfterACancelledLoginShowsTheReportMenus()
+        {
+            MainFrm main = null;
+            ModalDialogs.Run(() => main = new MainFrm());  // its login dialog, closed unanswered
+            Func<string, System.Windows.Forms.ToolStripMenuItem> item = name => (System.Windows.Forms.ToolStripMenuItem)typeof(MainFrm)
+                .GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+            string[] reports = { "báoCáoThốngKêToolStripMenuItem1", "báoCáoKếToánToolStripMenuItem", "báoCáoQuảngCáoToolStripMenuItem" };
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (var login in System.Windows.Forms.Application.OpenForms.OfType<TVAMS.PresentationServices.Forms.DetailFrms.LoginFrm>().Where(f => f.Modal).ToList())
+                {
+                    var boxes = login.Controls.OfType<System.Windows.Forms.TextBox>().ToList();
+                    boxes[0].Text = "Administrator";
+                    boxes[1].Text = "admin";
+                    login.Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text == "Đăng nhập").PerformClick();
+                }
+            };
+            try
+            {
+                Assert.All(reports, name => Assert.False(item(name).Available, name));
+                timer.Start();
+                typeof(MainFrm).GetMethod("SetupSecurity", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, null);
+                timer.Stop();
+                Assert.All(reports, name => Assert.True(item(name).Available, name));
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+                TVAMSContext.MainFrm = null;
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
+        }
+
         [Fact]
         public void ChangePassword_S3_NewPasswordLogsIn()
         {
