@@ -299,6 +299,39 @@ namespace TVAMS.Tests
             }
         }
 
+        /// <summary>
+        /// A detail form keeps its unsaved edits when Hủy is answered on closing (it stays open)
+        /// and when the save answered Có before Thêm fails (here a market name already taken).
+        /// </summary>
+        [Fact]
+        public void DetailFormKeepsUnsavedEditsOnCancelAndOnAFailedSaveBeforeAdd()
+        {
+            string taken = Ui.Unique("TT");
+            Func<TVAMS.PresentationServices.Forms.DetailFrms.MarketFrm, DevExpress.XtraEditors.TextEdit> name = f => (DevExpress.XtraEditors.TextEdit)typeof(TVAMS.PresentationServices.Forms.DetailFrms.MarketFrm)
+                .GetField("textEdit_Name", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            using (var first = new TVAMS.PresentationServices.Forms.DetailFrms.MarketFrm())
+            {
+                first.Display(Guid.Empty);
+                name(first).Text = taken;
+                Assert.True(first.Save());
+            }
+            var form = new TVAMS.PresentationServices.Forms.DetailFrms.MarketFrm();
+            try
+            {
+                form.Show();
+                form.Display(Guid.Empty);
+                name(form).Text = taken;
+                ModalDialogs.Run(form.Close, "Cancel");
+                Assert.True(form.Visible);
+                ModalDialogs.Run(() => form.Add(), "Yes");
+                Assert.Equal(taken, name(form).Text);
+            }
+            finally
+            {
+                ModalDialogs.Run(form.Dispose, "No");
+            }
+        }
+
         [Fact]
         public void Rule_M8()
         {
