@@ -450,7 +450,11 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                 switch (XtraMessageBox.Show("Nội dung của " + _info + " " + _code + " đã thay đổi, bạn có muốn lưu nội dung hiện tại trước khi thoát?", "Lưu nội dung hiện tại", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
                 {
                     case DialogResult.Yes:
-                        Save();
+                        if (!Save())
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
                         break;
                     case DialogResult.No:
                         break;
