@@ -187,6 +187,11 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
 
         private void inLịchThángToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (!Permission.CanPrintReport)
+            {
+                XtraMessageBox.Show("Bạn không có quyền in lịch tháng");
+                return;
+            }
             cnps.DisplayLichPhatSongThang(TAT_CA);
         }
 
@@ -233,6 +238,11 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
 
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
+            if (!Permission.CanPrintReport)
+            {
+                XtraMessageBox.Show("Bạn không có quyền in lịch hủy");
+                return;
+            }
             CNPSFiltersFrm cnps = new CNPSFiltersFrm();
             cnps.DisplayPhieuHuyLichPhat();            
         }
