@@ -133,7 +133,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
 			this.textEdit_BroadcastTime.Location = new Point(84, 141);
 			this.textEdit_BroadcastTime.Name = "textEdit_BroadcastTime";
 			this.textEdit_BroadcastTime.Properties.Mask.AutoComplete = AutoCompleteType.Optimistic;
-			this.textEdit_BroadcastTime.Properties.Mask.EditMask = "[0-2][0-9]:[0-6][0-9] - [0-2][0-9]:[0-6][0-9]";
+			this.textEdit_BroadcastTime.Properties.Mask.EditMask = "([0-1][0-9]|2[0-3]):[0-5][0-9] - ([0-1][0-9]|2[0-3]):[0-5][0-9]";
 			this.textEdit_BroadcastTime.Properties.Mask.MaskType = MaskType.RegEx;
 			this.textEdit_BroadcastTime.Size = new Size(91, 20);
 			this.textEdit_BroadcastTime.TabIndex = 3;
