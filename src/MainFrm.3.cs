@@ -608,6 +608,13 @@ namespace TVAMS
             {
                 return;
             }
+            foreach (Form frm in this.MdiChildren)
+            {
+                frm.Close();
+            }
+            // A form whose closing was cancelled stays open, and so does the session.
+            if (Array.Exists(this.MdiChildren, f => f.Visible))
+                return;
             _loginFrm.Logout();
             this.navBarControlMenu.Visible = false;
             toolStrip_EditTools.Visible = false;
@@ -622,11 +629,6 @@ namespace TVAMS
             //menu
             đăngNhậpToolStripMenuItem.Enabled = toolStripButton_Login.Enabled;
             đăngXuấtToolStripMenuItem.Enabled = toolStripButton_Logout.Enabled;
-
-            foreach (Form frm in this.MdiChildren)
-            {
-                frm.Close();
-            }
 
             toolStripStatusLabel1.Text = "";
             toolStripStatusLabel2.Text = "";
