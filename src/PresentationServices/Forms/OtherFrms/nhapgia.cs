@@ -272,6 +272,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                 rtb_msg.Text = ex.Message;
             }
             Thread.CurrentThread.CurrentCulture = oldCulture;
+            xlApp.Quit();
         }
 
         // thoat dau nhay don trong gia tri chen vao cau lenh SQL
