@@ -87,6 +87,22 @@ namespace TVAMS.Tests
             }
         }
 
+        /// <summary>
+        /// A second sign-in under a name already signed in checks the password again.
+        /// </summary>
+        [Fact]
+        public void Login_S1_SecondSignInOfACachedUserWithAWrongPasswordIsRefused()
+        {
+            try
+            {
+                Assert.False(Ui.Login("Administrator", "sai"));
+            }
+            finally
+            {
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
+        }
+
         [Fact]
         public void Logout_S2_ForgetsTheCredential()
         {
@@ -368,6 +384,36 @@ namespace TVAMS.Tests
             Assert.Equal(new[] { "Create", "Update" }, rows.OrderBy(r => r.Time).ThenBy(r => r.Action).Select(r => r.Action));
             Assert.All(rows, r => Assert.Equal(Tuple.Create("Employee", "Administrator"), Tuple.Create(r.Object, r.User)));
             Assert.Contains("Trước -> Sau", rows.Single(r => r.Action == "Update").Description);
+        }
+
+        /// <summary>
+        /// The entries of a user deleted since still list, with no user name.
+        /// </summary>
+        [Fact]
+        public void Audit_S7_ListsTheEntriesOfADeletedUser()
+        {
+            AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
+            Guid id;
+            Logout();
+            try
+            {
+                Assert.True(Ui.Login(user.UserName, "mk1"));
+                var ctrl = (UIDetailCtrl)Ui.Create("UIEmployeeCtrl");
+                EmployeeModel e = Ui.New<EmployeeModel>(ctrl);
+                e.Code = Ui.Unique("NV");
+                e.Name = "Nhân viên " + e.Code;
+                id = Ui.Save(ctrl, e);
+                Logout();
+            }
+            finally
+            {
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
+            Assert.True(((UIListCtrl)Ui.Create("UIAppUserListCtrl")).Delete(user.ID));
+
+            var list = (UIListCtrl)Ui.Create("UIAuditListCtrl");
+            AuditModel row = Assert.Single(Ui.Rows<AuditModel>(list, new SearchFilter("ObjectID", "=", id.ToString(), "")));
+            Assert.Equal(Tuple.Create("Create", "Employee", ""), Tuple.Create(row.Action, row.Object, row.User));
         }
     }
 }
