@@ -125,6 +125,7 @@ namespace TVAMS
             {
                 
                 Excel.Application xls = new Excel.ApplicationClass();
+                System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
                 try
                 {
                 Excel.Workbooks WorkBooks = xls.Workbooks;
@@ -249,6 +250,7 @@ namespace TVAMS
                 }
                 finally
                 {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
                     if (Marshal.IsComObject(xls)) Marshal.ReleaseComObject(xls);
                 }
             }
