@@ -800,7 +800,7 @@ CREATE TABLE dbo.[Promotion_Customer]
 )
 GO
 
--- StdDuration: read only (vwTape, ReportFilterFrm.3): a tape of MinDur < Duration <= MaxDur counts Ratio 30 s spots.
+-- StdDuration: read only (vwTape, ReportFilterFrm.AdvertisingQueries): a tape of MinDur < Duration <= MaxDur counts Ratio 30 s spots.
 CREATE TABLE dbo.[StdDuration]
 (
     [ID] uniqueidentifier NOT NULL PRIMARY KEY,
@@ -1152,7 +1152,7 @@ INSERT INTO dbo.[Resource] ([ID], [Code], [Name], [Description], [Type]) VALUES
     ('9981e155-22be-5906-89ae-bbc0cbc39d1e', N'TargetDT', N'TargetDT', NULL, 0)
 GO
 
--- The 30 s spot ratios that vwTape and the advertising statement (ReportFilterFrm.3, "Số spot 30s")
+-- The 30 s spot ratios that vwTape and the advertising statement (ReportFilterFrm.AdvertisingQueries, "Số spot 30s")
 -- count: a tape of MinDur < Duration <= MaxDur seconds is Ratio spots of 30 s, rounded up, so a
 -- 20 s tape is 1 and a 45 s tape 2. The bands cover every duration a tape may have (1 to 3000 s).
 INSERT INTO dbo.[StdDuration] ([ID], [MinDur], [MaxDur], [Ratio]) VALUES
