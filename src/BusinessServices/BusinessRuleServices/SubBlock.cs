@@ -517,9 +517,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         {
             string[][] table;
             SubBlockDT.Search(txt, out table);
-            IList<SubBlockDTO> srcDocications = UnPackFromStringArray(table);
-            if (srcDocications.Count > 0)
-                return srcDocications[0];
+            IList<SubBlockDTO> subBlocks = UnPackFromStringArray(table);
+            if (subBlocks.Count > 0)
+                return subBlocks[0];
             return null;
         }
 

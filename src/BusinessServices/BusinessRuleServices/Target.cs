@@ -186,11 +186,11 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         {
             string[][] table;
             TargetDT.Search(filters, out table);
-            IList<TargetDTO> srcDocications = UnPackFromStringArray(table);
+            IList<TargetDTO> targets = UnPackFromStringArray(table);
             IList<ObjectDTO> objs = new List<ObjectDTO>();
-            for (int i = 0; i < srcDocications.Count; i++)
+            for (int i = 0; i < targets.Count; i++)
             {
-                objs.Add(srcDocications[i]);
+                objs.Add(targets[i]);
             }
 
             return objs;
@@ -203,9 +203,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         {
             string[][] table;
             TargetDT.Search(txt, out table);
-            IList<TargetDTO> srcDocications = UnPackFromStringArray(table);
-            if (srcDocications.Count > 0)
-                return srcDocications[0];
+            IList<TargetDTO> targets = UnPackFromStringArray(table);
+            if (targets.Count > 0)
+                return targets[0];
             return null;
         }
 

@@ -11,7 +11,7 @@ namespace TVAMS.BusinessServices.UCController
     /// (GPRP, imported from the ratings file) times the cost per rating point (CPRP) of the
     /// schedule's GRP record.
     /// </summary>
-    class UpdateSportGRPPrice
+    class UpdateSpotGRPPrice
     {
         /// <summary>
         /// Reprices the active spots booked between fromDate and toDate of the GRP schedules

@@ -154,7 +154,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
 			// KeyDown gets two handlers, this one and CopySpotsEvent, and both run on every key
 			// press.
 			this.gridView_Spot.KeyDown += this.gridView_Spot_KeyDown;
-			base.FormClosing += this.DetailBookingFrm_FormClosing;
+			base.FormClosing += this.BookSchedulerFrm_FormClosing;
 			this.listBox_Spots.Visible = false;
 			this.labelControl_PriorityPercent.Text = "";
 			this._showDailySchedule = BookRules.Settings.ShowDailySchedule;

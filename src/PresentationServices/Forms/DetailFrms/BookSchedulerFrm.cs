@@ -518,7 +518,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                 throw;
             }
         }
-        private void DetailBookingFrm_FormClosing(object sender, FormClosingEventArgs e)
+        private void BookSchedulerFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
             _grpReport.Close();
             // Spots booked in the grid are saved at once (Lưu stays off), so the list row is read

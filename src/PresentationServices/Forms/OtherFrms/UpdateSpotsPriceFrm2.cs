@@ -10,7 +10,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
     /// </summary>
     public class UpdateSpotsPriceFrm2 : UpdateSpotsPriceFrm
     {
-        private UpdateSportGRPPrice _uCGRPCtrl = new UpdateSportGRPPrice();
+        private UpdateSpotGRPPrice _uCGRPCtrl = new UpdateSpotGRPPrice();
 
         public UpdateSpotsPriceFrm2()
         {

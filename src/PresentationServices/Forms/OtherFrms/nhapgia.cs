@@ -319,24 +319,24 @@ where SubBlock.Name = '" + SqlText(subblock) + "'";
         {
             // Joins one equality test per name with OR; the quote closing each literal lets "or"
             // and ORDER BY follow without a space.
-            string cetiria = "";
+            string criteria = "";
             int k = 0;
             foreach (var ctl in subblock)
             {
                 if (k == 0)
                 {
-                    cetiria = cetiria + "SubBlock.Name = '" + SqlText(ctl) + "'";
+                    criteria = criteria + "SubBlock.Name = '" + SqlText(ctl) + "'";
                     k = 1;
                 }
                 else
                 {
-                    cetiria = cetiria + "or SubBlock.Name = '" + SqlText(ctl) + "'";
+                    criteria = criteria + "or SubBlock.Name = '" + SqlText(ctl) + "'";
                 }
             }
             string query = @"SELECT SubBlock.Name as SubBlockName,Price.Name as PriceNmae FROM 
 SubBlock 
 INNER JOIN Price on SubBlock.PriceID = Price.ID 
-Where "+cetiria+"ORDER BY Price.Name ASC";
+Where "+criteria+"ORDER BY Price.Name ASC";
 
             return query;
         }
