@@ -36,7 +36,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             comboBox_Kind.Text = model.Kind;
             comboBox_Style.DataSource = AdTypeModel.GetStylesDictionary();
             comboBox_Style.Text = model.Style;
-            spinEdit_Discount.Value = (decimal)model.Discount;
+            spinEdit_Discount.Value = model.Discount;
             memoEdit_Description.Text = model.Description;
         }
 

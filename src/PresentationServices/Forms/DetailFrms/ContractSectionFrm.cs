@@ -42,7 +42,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             comboBox_Currency.Text = model.Currency;
             spinEdit_Value.Value = (decimal)model.Value;
             spinEdit_ExcludeValue.Value = (decimal)model.ExcludeValue;
-            spinEdit_Discount.Value = (decimal)model.Discount;
+            spinEdit_Discount.Value = model.Discount;
             dateEdit_ValidFrom.DateTime = model.ValidFrom;
             dateEdit_ValidTo.DateTime = model.ValidTo;
             comboBox_BookPolicy.DataSource = ContractSectionModel.GetBookPoliciesDictionary();

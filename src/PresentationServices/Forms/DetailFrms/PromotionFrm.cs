@@ -59,7 +59,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             comboBox_AdStyle.Text = model.AdStyle;
             spinEdit_Discount.Value = model.Discount;
             spinEdit_PriorityDiscount.Value = model.PriorityDiscount;
-            spinEdit_Value.Value = (decimal)model.Value;
+            spinEdit_Value.Value = model.Value;
             memoEdit_Content.Text = model.Content;
             listChooseObjCtrl_Programs.Clear();
             foreach (ProgramModel program in UCCtrl.GetProgramsOfPromotion(model.ID))
