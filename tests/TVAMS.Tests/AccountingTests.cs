@@ -21,7 +21,7 @@ namespace TVAMS.Tests
     public class AccountingTests
     {
         [Fact]
-        public void F1_ReceiptWithADetailAgainstAPaymentTermIsSavedAndADuplicateNumberIsRefused()
+        public void ReceiptWithADetailAgainstAPaymentTermIsSavedAndADuplicateNumberIsRefused()
         {
             var w = new World();
             var term = new PaymentTermDTO { ID = Guid.NewGuid(), SectionID = w.Section.ID, PaymentDate = new DateTime(2027, 3, 15), Amount = 500, Currency = 0 };
@@ -46,7 +46,7 @@ namespace TVAMS.Tests
         /// the rest listed again when the receipt is reopened.
         /// </summary>
         [Fact]
-        public void F1_ReceiptDetailsAndPaymentsAreEnteredFromTheReceiptForm()
+        public void ReceiptDetailsAndPaymentsAreEnteredFromTheReceiptForm()
         {
             var w = new World();
             var terms = new[] { 15, 30 }.Select(d => new PaymentTermDTO { ID = Guid.NewGuid(), SectionID = w.Section.ID, PaymentDate = new DateTime(2027, 3, d), Amount = 500, Currency = 0 }).ToList();
@@ -85,7 +85,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void F2_VoucherRegisterRowIsSaved()
+        public void VoucherRegisterRowIsSaved()
         {
             World.Login();
             string no = "CT" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -100,7 +100,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void F3_ExportToERPFillsACopyOfTheTemplateWithTheBookedSpots()
+        public void ExportToERPFillsACopyOfTheTemplateWithTheBookedSpots()
         {
             var w = new World();
             DateTime day = new DateTime(2027, 3, 9);

@@ -13,7 +13,7 @@ namespace TVAMS.Tests
     public class ContractTests
     {
         [Fact]
-        public void C1_ContractWithSectionsAndPaymentTermsIsSavedAndASectionOutOfRangeIsRefused()
+        public void ContractWithSectionsAndPaymentTermsIsSavedAndASectionOutOfRangeIsRefused()
         {
             var w = new World();
             Assert.Equal(w.Contract.ID, Contract.GetContractByCode(w.Contract.Code).ID);
@@ -35,7 +35,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void C1_AOneDaySectionIsSaved()
+        public void AOneDaySectionIsSaved()
         {
             var w = new World();
             World.Add(World.UC("UCManageContractSectionCtrl"), new ContractSectionDTO
@@ -46,7 +46,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void C1_SectionPickerUnderAContractListsOnlyThatContractsSections()
+        public void SectionPickerUnderAContractListsOnlyThatContractsSections()
         {
             var w = new World();
             var other = new World();
@@ -58,7 +58,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void C2_JobCodeIsSavedOnceAndADuplicateCodeIsRefused()
+        public void JobCodeIsSavedOnceAndADuplicateCodeIsRefused()
         {
             World.Login();
             string code = "JC" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -70,7 +70,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void C7_QuotaIsSavedForTheCustomerAndAPercentOver100IsRefused()
+        public void QuotaIsSavedForTheCustomerAndAPercentOver100IsRefused()
         {
             var w = new World();
             UCManageInfoCtrl ctrl = World.UC("UCManageQuotaCtrl");
@@ -84,7 +84,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void C13_ContractConversionMarksTheContractAndItsSectionsAsGRP()
+        public void ContractConversionMarksTheContractAndItsSectionsAsGRP()
         {
             var w = new World();
             Type t = typeof(UCManageInfoCtrl).Assembly.GetType("TVAMS.BusinessServices.UCController.UCContractConvertCtrl");

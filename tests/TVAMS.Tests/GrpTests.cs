@@ -11,7 +11,7 @@ namespace TVAMS.Tests
     public class GrpTests
     {
         [Fact]
-        public void G1_GRPOfASectionIsSavedWithItsTargetAndMarketAndASecondAddUpdatesIt()
+        public void GRPOfASectionIsSavedWithItsTargetAndMarketAndASecondAddUpdatesIt()
         {
             var w = new World();
             var target = new TargetDTO { ID = Guid.NewGuid(), Name = "TG" + w.Tag, Note = "" };
@@ -36,7 +36,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void G1_AnEmptyGRPIsRefusedAndNotSaved()
+        public void AnEmptyGRPIsRefusedAndNotSaved()
         {
             World.Login();
             var ctrl = (TVAMS.PresentationServices.UIController.UIDetailCtrl)Ui.Create("UIGRPCtrl");
@@ -47,7 +47,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void G4_ForecastGRPIsSavedWithItsProgramTargetAndMarketNames()
+        public void ForecastGRPIsSavedWithItsProgramTargetAndMarketNames()
         {
             var w = new World();
             var target = new TargetDTO { ID = Guid.NewGuid(), Name = "FT" + w.Tag, Note = "" };
@@ -66,7 +66,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void G4_ForecastGRPWithoutAProgramIsRefusedInsteadOfSavedOutOfSight()
+        public void ForecastGRPWithoutAProgramIsRefusedInsteadOfSavedOutOfSight()
         {
             World.Login();
             var forecast = new ForecastGRPDTO { ID = Guid.NewGuid(), FromDate = World.From, ToDate = World.To, Note = "", GRP = 1m, UserID = TVAMS.Context.TVAMSContext.User.ID };
@@ -77,7 +77,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void G5_PricePerMinuteRowIsSavedAndListed()
+        public void PricePerMinuteRowIsSavedAndListed()
         {
             World.Login();
             string band = "TB" + Guid.NewGuid().ToString("N").Substring(0, 8);

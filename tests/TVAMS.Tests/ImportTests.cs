@@ -46,7 +46,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void P3_PlaylistSheetIsImportedUnderTheDateInItsName()
+        public void PlaylistSheetIsImportedUnderTheDateInItsName()
         {
             World.Login();
             string file = "PX" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -65,7 +65,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void C5_BookingSheetCreatesAScheduleAndBooksEachMarkedDay()
+        public void BookingSheetCreatesAScheduleAndBooksEachMarkedDay()
         {
             var w = new World();
             string path = Workbook("Sheet1",
@@ -90,7 +90,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void G2_GRPRowsAreImportedAndAnUnknownTapeIsReported()
+        public void GRPRowsAreImportedAndAnUnknownTapeIsReported()
         {
             var w = new World();
             World.Add(World.UC("UCManageTargetCtrl"), new TargetDTO { ID = Guid.NewGuid(), Name = "TG" + w.Tag, Note = "" });
@@ -109,7 +109,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void F2_VoucherRowsAreInsertedOrUpdatedBySoCTuAndABadRowIsCounted()
+        public void VoucherRowsAreInsertedOrUpdatedBySoCTuAndABadRowIsCounted()
         {
             World.Login();
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -149,7 +149,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void F2_VoucherRowWithAnEmptyColumnAIsImportedAndTheRowsBelowItToo()
+        public void VoucherRowWithAnEmptyColumnAIsImportedAndTheRowsBelowItToo()
         {
             World.Login();
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8);

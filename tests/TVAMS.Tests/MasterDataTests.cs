@@ -143,7 +143,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Chanel_M1()
+        public void ChanelIsAddedEditedAndDeleted()
         {
             string code = Ui.Unique("K");
             AddEditDelete<ChanelModel>("UIChanelCtrl", "UIChanelListCtrl",
@@ -153,10 +153,10 @@ namespace TVAMS.Tests
         }
 
         /// <summary>
-        /// T1: In on the channel list previews the listed rows under the list's title.
+        /// In on the channel list previews the listed rows under the list's title.
         /// </summary>
         [Fact]
-        public void ChanelListPrint_T1()
+        public void ChanelListPrintPreviewsTheRows()
         {
             var ctrl = (UIDetailCtrl)Ui.Create("UIChanelCtrl");
             ChanelModel chanel = Ui.New<ChanelModel>(ctrl);
@@ -179,7 +179,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void DaySession_M2()
+        public void DaySessionIsAddedEditedAndDeleted()
         {
             string code = Ui.Unique("DS");
             AddEditDelete<DaySessionModel>("UIDaySessionCtrl", "UIDaySessionListCtrl",
@@ -189,7 +189,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void BlockGroup_M3()
+        public void BlockGroupIsAddedEditedAndDeleted()
         {
             string code = Ui.Unique("BG");
             AddEditDelete<BlockGroupModel>("UIBlockGroupCtrl", "UIBlockGroupListCtrl",
@@ -199,7 +199,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Price_M7()
+        public void PriceIsAddedEditedAndDeleted()
         {
             string code = Ui.Unique("BG");
             AddEditDelete<PriceModel>("UIPriceCtrl", "UIPriceListCtrl",
@@ -214,7 +214,7 @@ namespace TVAMS.Tests
         /// price with no links left is deleted from the list.
         /// </summary>
         [Fact]
-        public void PriceAdTypes_M7()
+        public void PriceAdTypesAreListedAddedAndDeleted()
         {
             var priceCtrl = (UIDetailCtrl)Ui.Create("UIPriceCtrl");
             PriceModel price = Ui.New<PriceModel>(priceCtrl);
@@ -333,7 +333,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Rule_M8()
+        public void RuleIsAddedEditedAndDeleted()
         {
             string name = Ui.Unique("R");
             AddEditDelete<RuleModel>("UIRuleCtrl", "UIRuleListCtrl",
@@ -343,7 +343,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void PriorityPolicy_M9()
+        public void PriorityPolicyIsAddedEditedAndDeleted()
         {
             string code = Ui.Unique("UT");
             AddEditDelete<PriorityPolicyModel>("UIPriorityPolicyCtrl", "UIPriorityPolicyListCtrl",
@@ -358,7 +358,7 @@ namespace TVAMS.Tests
         /// and deleted from that list.
         /// </summary>
         [Fact]
-        public void PriorityPolicyDetails_M9()
+        public void PriorityPolicyDetailsAreSavedListedAndDeleted()
         {
             var policyCtrl = (UIDetailCtrl)Ui.Create("UIPriorityPolicyCtrl");
             PriorityPolicyModel policy = Ui.New<PriorityPolicyModel>(policyCtrl);
@@ -393,7 +393,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Customer_M11()
+        public void CustomerIsAddedEditedAndDeleted()
         {
             string code = Ui.Unique("KH");
             AddEditDelete<CustomerModel>("UICustomerCtrl", "UICustomerListCtrl",
@@ -403,7 +403,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void ProductCategory_M12()
+        public void ProductCategoryIsAddedEditedAndDeleted()
         {
             string code = Ui.Unique("NSP");
             AddEditDelete<ProductCategoryModel>("UIProductCategoryCtrl", "UIProductCategoryListCtrl",
@@ -413,7 +413,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Product_M13()
+        public void ProductIsAddedEditedAndDeleted()
         {
             // The product category picker writes "[Code] Name" (ObjectModel.ToCode).
             string category = NewProductCategory();
@@ -425,7 +425,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Target_M15()
+        public void TargetIsAddedEditedAndDeleted()
         {
             string name = Ui.Unique("Nữ 25-34 ");
             AddEditDelete<TargetModel>("UITargetCtrl", "UITargetListCtrl",
@@ -435,7 +435,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Market_M16()
+        public void MarketIsAddedEditedAndDeleted()
         {
             string name = Ui.Unique("HCM ");
             AddEditDelete<MarketModel>("UIMarketCtrl", "UIMarketListCtrl",
@@ -445,7 +445,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void ContractType_M17()
+        public void ContractTypeIsAddedEditedAndDeleted()
         {
             string code = Ui.Unique("LHD");
             AddEditDelete<ContractTypeModel>("UIContractTypeCtrl", "UIContractTypeListCtrl",
@@ -455,7 +455,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void AdType_M18()
+        public void AdTypeIsAddedEditedAndDeleted()
         {
             string code = Ui.Unique("LQC");
             AddEditDelete<AdTypeModel>("UIAdTypeCtrl", "UIAdTypeListCtrl",
@@ -465,7 +465,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Promotion_M19()
+        public void PromotionIsAddedEditedAndDeleted()
         {
             string code = Ui.Unique("KM");
             AddEditDelete<PromotionModel>("UIPromotionCtrl", "UIPromotionListCtrl",
@@ -475,7 +475,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Employee_M20()
+        public void EmployeeIsAddedEditedAndDeleted()
         {
             string code = Ui.Unique("NV");
             AddEditDelete<EmployeeModel>("UIEmployeeCtrl", "UIEmployeeListCtrl",
@@ -539,7 +539,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Block_M4_ALaterNameEndingTheEarlierOneIsAudited()
+        public void Block_ALaterNameEndingTheEarlierOneIsAudited()
         {
             BlockModel block = NewBlock();
             var nameCtrl = (UIDetailCtrl)Ui.Create("UIBlockNamesCtrl");
@@ -551,7 +551,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Block_M4_WithSubBlocksNamesAndSlots()
+        public void BlockIsSavedWithSubBlocksNamesAndSlots()
         {
             BlockModel block = NewBlock();
             var list = (UIListCtrl)Ui.Create("UIBlockListCtrl");
@@ -603,7 +603,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Block_M4_AOneDaySubBlockIsSavedWithItsSlots()
+        public void Block_AOneDaySubBlockIsSavedWithItsSlots()
         {
             BlockModel block = NewBlock();
             var subCtrl = (UIDetailCtrl)Ui.Create("UISubBlockCtrl");
@@ -627,7 +627,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void CUTCopy_M5()
+        public void CUTCopyIsAddedEditedAndDeleted()
         {
             BlockModel block = NewBlock();
             var subCtrl = (UIDetailCtrl)Ui.Create("UISubBlockCtrl");
@@ -651,7 +651,7 @@ namespace TVAMS.Tests
         /// ProgramDT.Insert replaces the typed code by the row's InID number.
         /// </summary>
         [Fact]
-        public void Program_M6()
+        public void ProgramIsAddedEditedAndDeleted()
         {
             BlockModel block = NewBlock();
             string code = Ui.Unique("CT");
@@ -662,7 +662,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Tape_M14()
+        public void TapeIsAddedEditedAndDeleted()
         {
             string product = NewCoded<ProductModel>("UIProductCtrl", "SP", m => ((ProductModel)m).ProductCategoryCode = NewProductCategory());
             string adType = NewCoded<AdTypeModel>("UIAdTypeCtrl", "LQC");
@@ -678,7 +678,7 @@ namespace TVAMS.Tests
         /// datetime refuses (error 242): that save fails alone and the tape list still reads.
         /// </summary>
         [Fact]
-        public void Tape_M14_EmptyApprovalDateIsRefusedAndTheListStillReads()
+        public void Tape_EmptyApprovalDateIsRefusedAndTheListStillReads()
         {
             string product = NewCoded<ProductModel>("UIProductCtrl", "SP", m => ((ProductModel)m).ProductCategoryCode = NewProductCategory());
             string adType = NewCoded<AdTypeModel>("UIAdTypeCtrl", "LQC");
@@ -817,7 +817,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void PriceImport_M10_CreatesSubBlockPricesThenStartsANewPeriod()
+        public void PriceImport_CreatesSubBlockPricesThenStartsANewPeriod()
         {
             BlockModel block = NewBlock();
             string adType = NewCoded<AdTypeModel>("UIAdTypeCtrl", "LQC");
@@ -864,7 +864,7 @@ namespace TVAMS.Tests
         /// removed is gone after the next save.
         /// </summary>
         [Fact]
-        public void PromotionProgramsAndSections_M19()
+        public void PromotionProgramsAndSectionsAreSavedAndARemovedProgramIsGone()
         {
             var w = new World();
             BlockModel block = NewBlock();

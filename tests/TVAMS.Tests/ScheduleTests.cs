@@ -23,7 +23,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void P1_DailyScheduleListsTheDaysSpotsInOrderAndSwapsAndReordersThem()
+        public void DailyScheduleListsTheDaysSpotsInOrderAndSwapsAndReordersThem()
         {
             var w = new World();
             DateTime day = new DateTime(2027, 3, 4);
@@ -62,7 +62,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void P1_AutomaticSortOfThreeSpotsOfOneTapeInOneCutLeavesTheirOrder()
+        public void AutomaticSortOfThreeSpotsOfOneTapeInOneCutLeavesTheirOrder()
         {
             var w = new World();
             DateTime day = new DateTime(2027, 3, 9);
@@ -81,7 +81,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void P1_LockingADateShowsItLockedAndUnlockingFreesIt()
+        public void LockingADateShowsItLockedAndUnlockingFreesIt()
         {
             var w = new World();
             DateTime day = new DateTime(2027, 3, 5);
@@ -133,7 +133,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void P2_AddOnThePlaylistListGivesANewPlaylistThatIsSavedAndListed()
+        public void AddOnThePlaylistListGivesANewPlaylistThatIsSavedAndListed()
         {
             World.Login();
             var ctrl = (UIDetailCtrl)Ui.Create("UIPlaylistCtrl");
@@ -147,7 +147,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void P2_PlaylistRowsAreSavedAndListed()
+        public void PlaylistRowsAreSavedAndListed()
         {
             World.Login();
             string file = "PL" + Guid.NewGuid().ToString("N").Substring(0, 8);

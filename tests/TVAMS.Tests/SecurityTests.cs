@@ -13,7 +13,7 @@ using Xunit;
 namespace TVAMS.Tests
 {
     /// <summary>
-    /// Login, users, groups, permissions, audit and password change (jobs S1–S7).
+    /// Login, users, groups, permissions, audit and password change.
     /// </summary>
     [Collection("Database")]
     public class SecurityTests
@@ -63,7 +63,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Login_S1_AdministratorWrongPasswordAndExpiredAccount()
+        public void Login_AdministratorWrongPasswordAndExpiredAccount()
         {
             AppUserDTO expired = new AppUserDTO
             {
@@ -91,7 +91,7 @@ namespace TVAMS.Tests
         /// A second sign-in under a name already signed in checks the password again.
         /// </summary>
         [Fact]
-        public void Login_S1_SecondSignInOfACachedUserWithAWrongPasswordIsRefused()
+        public void Login_SecondSignInOfACachedUserWithAWrongPasswordIsRefused()
         {
             try
             {
@@ -104,7 +104,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Logout_S2_ForgetsTheCredential()
+        public void Logout_ForgetsTheCredential()
         {
             Logout();
             try
@@ -124,7 +124,7 @@ namespace TVAMS.Tests
         /// open window around a modal dialog).
         /// </summary>
         [Fact]
-        public void Logout_S2_SavedDetailFormAsksNothing()
+        public void Logout_SavedDetailFormAsksNothing()
         {
             var form = new TVAMS.PresentationServices.Forms.DetailFrms.MarketFrm();
             _ = form.Handle;  // Close raises FormClosing only on a created window
@@ -143,7 +143,7 @@ namespace TVAMS.Tests
         /// toolbar of MainFrm then acts on none of them.
         /// </summary>
         [Fact]
-        public void Logout_S2_ToolbarLeavesTheClosedLists()
+        public void Logout_ToolbarLeavesTheClosedLists()
         {
             MainFrm main = null;
             ModalDialogs.Run(() => main = new MainFrm());  // its login dialog, closed unanswered
@@ -176,7 +176,7 @@ namespace TVAMS.Tests
         /// (the cancelled login hid them).
         /// </summary>
         [Fact]
-        public void Login_S1_AfterACancelledLoginShowsTheReportMenus()
+        public void Login_AfterACancelledLoginShowsTheReportMenus()
         {
             MainFrm main = null;
             ModalDialogs.Run(() => main = new MainFrm());  // its login dialog, closed unanswered
@@ -212,7 +212,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void ChangePassword_S3_NewPasswordLogsIn()
+        public void ChangePassword_NewPasswordLogsIn()
         {
             AppUserModel user = NewUser("cu123", new DateTime(2099, 1, 1));
             Logout();
@@ -237,7 +237,7 @@ namespace TVAMS.Tests
         /// The one account db/schema.sql ships can change its own password, and back.
         /// </summary>
         [Fact]
-        public void ChangePassword_S3_AdministratorAsShipped()
+        public void ChangePassword_AdministratorAsShipped()
         {
             object ctrl = Ui.Create("UIChangePasswordCtrl");
             Assert.True((bool)Ui.Call(ctrl, "ChangePass", "admin", "admin2"));
@@ -245,7 +245,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Users_S4_AddedEditedAndListed()
+        public void Users_AddedEditedAndListed()
         {
             AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
             var list = (UIListCtrl)Ui.Create("UIAppUserListCtrl");
@@ -263,7 +263,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Users_S4_EmptyPasswordIsRefused()
+        public void Users_EmptyPasswordIsRefused()
         {
             AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
             var ctrl = (UIDetailCtrl)Ui.Create("UIAppUserCtrl");
@@ -279,7 +279,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Groups_S5_AddedWithAMember()
+        public void Groups_AddedWithAMember()
         {
             AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
             var ctrl = (UIDetailCtrl)Ui.Create("UIGroupCtrl");
@@ -302,7 +302,7 @@ namespace TVAMS.Tests
         /// account, which still logs in.
         /// </summary>
         [Fact]
-        public void Groups_S5_MemberRemoved()
+        public void Groups_MemberRemoved()
         {
             AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
             var ctrl = (UIDetailCtrl)Ui.Create("UIGroupCtrl");
@@ -336,7 +336,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Permissions_S6_GrantedRightsOnlyOnTheirResource()
+        public void Permissions_GrantedRightsOnlyOnTheirResource()
         {
             AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
 
@@ -368,7 +368,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void Audit_S7_ListsWhoChangedWhat()
+        public void Audit_ListsWhoChangedWhat()
         {
             var ctrl = (UIDetailCtrl)Ui.Create("UIEmployeeCtrl");
             EmployeeModel e = Ui.New<EmployeeModel>(ctrl);
@@ -390,7 +390,7 @@ namespace TVAMS.Tests
         /// The entries of a user deleted since still list, with no user name.
         /// </summary>
         [Fact]
-        public void Audit_S7_ListsTheEntriesOfADeletedUser()
+        public void Audit_ListsTheEntriesOfADeletedUser()
         {
             AppUserModel user = NewUser("mk1", new DateTime(2099, 1, 1));
             Guid id;

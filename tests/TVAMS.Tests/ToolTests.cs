@@ -116,7 +116,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void C8_CheckBookingListCountsSpotsPerDayAndTheLongestRunOfConsecutiveDays()
+        public void CheckBookingListCountsSpotsPerDayAndTheLongestRunOfConsecutiveDays()
         {
             var w = new World();
             BookSchedulerDTO book = w.NewBook(World.From, World.To);
@@ -142,7 +142,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void C10_RecalculatingPricesGivesBookedSpotsTheNewPriceAndRefusesAPendingSpot()
+        public void RecalculatingPricesGivesBookedSpotsTheNewPriceAndRefusesAPendingSpot()
         {
             var w = new World();
             BookSchedulerDTO book = w.NewBook(World.From, World.To);
@@ -168,7 +168,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void C11_RecalculatingByGRPPricesRatedSpotsAtGPRPTimesCPRPAndSkipsUnratedOnes()
+        public void RecalculatingByGRPPricesRatedSpotsAtGPRPTimesCPRPAndSkipsUnratedOnes()
         {
             var w = new World();
             BookSchedulerDTO book = GrpBook(w, 5, out _, out _);
@@ -192,7 +192,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void P4_MappingReadsTheChannelsUnmappedCampaignsAndSavesTheChosenTapesCampaign()
+        public void MappingReadsTheChannelsUnmappedCampaignsAndSavesTheChosenTapesCampaign()
         {
             var w = new World();
             string campaign = "TNS" + w.Tag;
@@ -222,7 +222,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void P5_EventlogLinesAndBookedSpotsAreMarkedAiredWhenTheyMeetInTheBlocksTime()
+        public void EventlogLinesAndBookedSpotsAreMarkedAiredWhenTheyMeetInTheBlocksTime()
         {
             var w = new World();
             // The block's printed name (made with the block) carries its air time.
@@ -257,7 +257,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void G3_SpotGRPImportFillsTheBookedSpotsOfTheCutAndReportsRowsWithoutASpot()
+        public void SpotGRPImportFillsTheBookedSpotsOfTheCutAndReportsRowsWithoutASpot()
         {
             var w = new World();
             string target, market;
@@ -282,7 +282,7 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void G5_ImportAddsAPricePerMinuteRowForEachSheetRowAndCountsBadRows()
+        public void ImportAddsAPricePerMinuteRowForEachSheetRowAndCountsBadRows()
         {
             World.Login();
             string band = "IB" + Guid.NewGuid().ToString("N").Substring(0, 8);
