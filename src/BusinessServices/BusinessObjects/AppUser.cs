@@ -264,13 +264,19 @@ namespace TVAMS.BusinessServices.BusinessObjects
                 {
                     _obj.Password = newPassword;
                 }
-                // The audit entry is written outside a transaction and before the update. It stays
-                // recorded even if UpdateByID then fails.
+                // The update and its audit entry share one transaction, as in Save.
                 string diffs = DiffAppUsers(_obj, appUser);
-                SecurityManager.Audit(ObjectCommand.Update,"AppUser", appUser.ID, diffs);
 
                 string[] str = PackToStringArray(_obj);
-                return AppUserDT.UpdateByID(_obj.ID.ToString(), str);
+                DBAccess.BeginTrans();
+                if (AppUserDT.UpdateByID(_obj.ID.ToString(), str) && SecurityManager.Audit(ObjectCommand.Update,"AppUser", appUser.ID, diffs))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+
+                DBAccess.RollbackTrans();
+                return false;
             }
             return false;
         }

@@ -213,10 +213,12 @@ namespace TVAMS.BusinessServices.BusinessObjects
                 // Argument order matters: the in-memory object is the new value and the stored row
                 // is the old one.
                 string log = DiffPlaylists(_obj, dto);
-                SecurityManager.Audit(ObjectCommand.Update, "BangKeChungTu", dto.ID, log);
 
                 string[] strArray = PackToStringArray(_obj);
-                return BangKeChungTuDT.UpdateByID(_obj.ID.ToString(), strArray);
+                if (!BangKeChungTuDT.UpdateByID(_obj.ID.ToString(), strArray))
+                    return false;
+                SecurityManager.Audit(ObjectCommand.Update, "BangKeChungTu", dto.ID, log);
+                return true;
             }
 
             return false;

@@ -204,9 +204,8 @@ namespace TVAMS.BusinessServices.BusinessObjects
         }
                
         /// <summary>
-        /// The audit runs before the update and outside any transaction, so an update that fails
-        /// still leaves an audit entry. A missing stored row leaves oldPlaylist null and throws in
-        /// DiffPlaylists.
+        /// The audit is written only after a successful update. A missing stored row leaves
+        /// oldPlaylist null and throws in DiffPlaylists.
         /// </summary>
         public bool Update()
         {            
@@ -214,9 +213,11 @@ namespace TVAMS.BusinessServices.BusinessObjects
             {
                 PlaylistDTO oldPlaylist = GetAPlaylistByCol(PlaylistColumns.ID, _obj.ID.ToString());
                 string diffValues = DiffPlaylists(_obj, oldPlaylist);
-                SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "Playlist", oldPlaylist.ID, diffValues);
                 string[] paras = PackToStringArray(_obj);                
-                return PlaylistDT.UpdateByID(_obj.ID.ToString(), paras);
+                if (!PlaylistDT.UpdateByID(_obj.ID.ToString(), paras))
+                    return false;
+                SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "Playlist", oldPlaylist.ID, diffValues);
+                return true;
             }
             return false;
         }

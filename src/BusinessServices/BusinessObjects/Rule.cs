@@ -173,9 +173,18 @@ namespace TVAMS.BusinessServices.BusinessObjects
                 if (oldObj == null)
                     return false;
                 string diffs = Diff(_obj, oldObj);
-                SecurityManager.Audit(ObjectCommand.Update, "Rule", oldObj.ID, diffs);
                 string[] value = PackToStringArray(_obj);
-                return RuleDT.UpdateByID(_obj.ID.ToString(), value);
+                DBAccess.BeginTrans();
+                if (RuleDT.UpdateByID(_obj.ID.ToString(), value) && SecurityManager.Audit(ObjectCommand.Update, "Rule", oldObj.ID, diffs))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+                else
+                {
+                    DBAccess.RollbackTrans();
+                    return false;
+                }
             }
             return false;
         }

@@ -226,15 +226,20 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         {
             if (Validate())
             {
-                // Update, unlike Save and DeleteByID, opens no transaction: the audit entry is
-                // written before the row update and stays even if UpdateByID then returns false.
+                // The update and its audit entry commit together, as in Save and DeleteByID.
                 AdTypeDTO oldObj = GetAAdTypeByCol(AdTypeColumns.ID, _obj.ID.ToString());
                 // oldObj is null when no row has this ID, and DiffAdTypes would then throw on the
                 // first property access.
                 string diff = DiffAdTypes(_obj, oldObj);
-                SecurityManager.Audit(ObjectCommand.Update, "AdType", oldObj.ID, diff);
                 string[] args = PackToStringArray(_obj);
-                return AdTypeDT.UpdateByID(_obj.ID.ToString(), args);
+                DBAccess.BeginTrans();
+                if (AdTypeDT.UpdateByID(_obj.ID.ToString(), args) && SecurityManager.Audit(ObjectCommand.Update, "AdType", oldObj.ID, diff))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+                DBAccess.RollbackTrans();
+                return false;
             }
             return false;
         }

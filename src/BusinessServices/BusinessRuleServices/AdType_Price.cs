@@ -204,15 +204,20 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         {
             if (Validate())
             {
-                // Update audits first, then writes outside any transaction. If the write fails,
-                // the audit entry remains. If the ID no longer exists, oldObj is null and the diff
-                // throws.
+                // The update and its audit entry commit together. If the ID no longer exists,
+                // oldObj is null and the diff throws.
                 AdType_PriceDTO oldObj = GetAAdType_PriceByCol(AdType_PriceColumns.ID, _obj.ID.ToString());
                 string audit = DiffAdType_Prices(_obj, oldObj);
-                SecurityManager.Audit(ObjectCommand.Update, typeof(AdType_Price).Name, oldObj.ID, audit);
 
                 string[] table = PackToStringArray(_obj);
-                return AdType_PriceDT.UpdateByID(_obj.ID.ToString(), table);
+                DBAccess.BeginTrans();
+                if (AdType_PriceDT.UpdateByID(_obj.ID.ToString(), table) && SecurityManager.Audit(ObjectCommand.Update, typeof(AdType_Price).Name, oldObj.ID, audit))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+                DBAccess.RollbackTrans();
+                return false;
             }
             return false;           
         }

@@ -184,13 +184,21 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // oldObj is null when no row has this ID, and then the diff throws; Update
                 // therefore expects an existing row.
                 string changes = DiffAppUser_Groups(_obj, oldObj);
-                // The audit here is written outside any transaction and before the update, so it
-                // stays even if UpdateByID then fails.
-                TVAMS.Security.SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "AppUser_Group", oldObj.ID, changes);
                 
                 string[] strArr = PackToStringArray(_obj);
-               
-                return AppUser_GroupDT.UpdateByID(_obj.ID.ToString(), strArr);
+                // The update and its audit share one transaction, as in Save.
+                global::DataAccessServices.DBAccess.BeginTrans();
+                if (AppUser_GroupDT.UpdateByID(_obj.ID.ToString(), strArr) &&
+                    TVAMS.Security.SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "AppUser_Group", oldObj.ID, changes))
+                {
+                    global::DataAccessServices.DBAccess.CommitTrans();
+                    return true;
+                }
+                else
+                {
+                    global::DataAccessServices.DBAccess.RollbackTrans();
+                    return false;
+                }
             }
             else
             {

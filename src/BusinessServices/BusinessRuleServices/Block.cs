@@ -308,12 +308,20 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 BlockDTO oldBlock = GetABlockByCol(BlockColumns.ID, _obj.ID.ToString());
 
                 string diff = DiffBlocks(_obj, oldBlock);
-                // The result of the audit call is not checked, so it never changes what Update
-                // returns. The audit and the update are not wrapped in a transaction.
-                SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "Block", oldBlock.ID, diff);
 
                 String[] array = PackToStringArray(this._obj);
-                return BlockDT.UpdateByID(_obj.ID.ToString(), array);
+                // The update and its audit record share one transaction, as in Save.
+                DBAccess.BeginTrans();
+                if (BlockDT.UpdateByID(_obj.ID.ToString(), array) && SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "Block", oldBlock.ID, diff))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+                else
+                {
+                    DBAccess.RollbackTrans();
+                    return false;
+                }
             }
             return false;
         }

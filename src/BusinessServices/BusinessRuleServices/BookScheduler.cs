@@ -509,8 +509,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         }
 
         /// <summary>
-        /// The audit entry and the daily schedules are written before the row update, with no
-        /// transaction. If the update fails, they stay.
+        /// The daily schedules are written before the row update, outside the transaction of the
+        /// update and its audit entry. If the update fails, they stay.
         /// </summary>
         public bool Update()
         {
@@ -524,19 +524,22 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 BookSchedulerDTO oldbookScheduler = GetABookSchedulerByCol(BookSchedulerColumns.ID, this._obj.ID.ToString());
                 string log = DiffBookSchedulers(bookScheduler, oldbookScheduler);
                 // Throws NullReferenceException if the record no longer exists.
-                SecurityManager.Audit(ObjectCommand.Update, "BookScheduler", oldbookScheduler.ID, log);
                 UpdateDailySch();
 
                 string[] columns = PackToStringArray(bookScheduler);
 
-                if (BookSchedulerDT.UpdateByID(bookScheduler.ID.ToString(), columns))
+                DBAccess.BeginTrans();
+                if (BookSchedulerDT.UpdateByID(bookScheduler.ID.ToString(), columns)
+                    && SecurityManager.Audit(ObjectCommand.Update, "BookScheduler", oldbookScheduler.ID, log))
                 {
+                    DBAccess.CommitTrans();
                     // Has to run after the update so that spot repricing sees the new tape.
                     UpdateSpotPrice(oldbookScheduler);
                     return true;
                 }
                 else
                 {
+                    DBAccess.RollbackTrans();
                     return false;
                 }
             }
@@ -773,19 +776,22 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         }
 
         /// <summary>
-        /// An audit line is written only when addNum is not zero. The DB applies addNum as a delta,
-        /// not as an absolute count. Throws NullReferenceException if bookID is unknown.
+        /// An audit line is written only when the update succeeded and addNum is not zero. The DB
+        /// applies addNum as a delta, not as an absolute count. Throws NullReferenceException if
+        /// bookID is unknown.
         /// </summary>
         internal static bool UpdateSpotNum(Guid bookID, int addNum)
         {
             BookSchedulerDTO bookScheduler = GetABookSchedulerByCol(BookSchedulerColumns.ID, bookID.ToString());
+            if (!BookSchedulerDT.UpdateSpotNum(bookID.ToString(), addNum.ToString()))
+                return false;
             if (bookScheduler.SpotCount != bookScheduler.SpotCount + addNum)
             {
                 string log = "";
                 log += string.Format("\r\nSpotCount: {0} -> {1}", bookScheduler.SpotCount, bookScheduler.SpotCount + addNum);
                 SecurityManager.Audit(ObjectCommand.Update, "BookScheduler", bookScheduler.ID, log);
             }
-            return BookSchedulerDT.UpdateSpotNum(bookID.ToString(), addNum.ToString());
+            return true;
         }
 
         /// <summary>

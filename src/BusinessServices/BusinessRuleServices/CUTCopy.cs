@@ -206,13 +206,19 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             {
                 CUTCopyDTO objOld = GetACUTCopyByCol(CUTCopyColumns.ID, this._obj.ID.ToString());
                 string v = CUTCopy.DiffChanels(this._obj, objOld);
-                // The audit is written outside any transaction and before the update, so it stays
-                // even if the update then fails; its return value is ignored.
-                SecurityManager.Audit(ObjectCommand.Update, "CUTCopyDT", objOld.ID, v);
                 string[] val = CUTCopy.PackToStringArray(this._obj);
 
-                return CUTCopyDT.UpdateByID(this._obj.ID.ToString(), val);
-
+                DBAccess.BeginTrans();
+                if (CUTCopyDT.UpdateByID(this._obj.ID.ToString(), val) && SecurityManager.Audit(ObjectCommand.Update, "CUTCopyDT", objOld.ID, v))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+                else
+                {
+                    DBAccess.RollbackTrans();
+                    return false;
+                }
             }
             return false;
         }

@@ -253,14 +253,21 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             if (Validate())
             {
                 // The stored row is read before the write so the diff shows old against new
-                // values. The audit entry is written outside any transaction and before the
-                // update, whatever the update's result.
+                // values. The update and its audit entry commit together.
                 ChanelDTO oldChanel = GetAChanelByCol(ChanelColumns.ID, _obj.ID.ToString());
                 string differences = DiffChanels(_obj, oldChanel);
-                SecurityManager.Audit(ObjectCommand.Update, "Chanel", oldChanel.ID, differences);
                 
                 string[] fieldValues = PackToStringArray(_obj);
-                return ChanelDT.UpdateByID(_obj.ID.ToString(), fieldValues);
+                DBAccess.BeginTrans();
+                if (ChanelDT.UpdateByID(_obj.ID.ToString(), fieldValues))
+                {
+                    if (SecurityManager.Audit(ObjectCommand.Update, "Chanel", oldChanel.ID, differences))
+                    {
+                        DBAccess.CommitTrans();
+                        return true;
+                    }
+                }
+                DBAccess.RollbackTrans();
             }
             return false;
         }

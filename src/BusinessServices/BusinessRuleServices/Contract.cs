@@ -326,11 +326,17 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 ContractDTO oldCon = GetAContractByCol(ContractColumns.ID, this._obj.ID.ToString());
                 string diff = DiffContracts(this._obj, oldCon);
 
-                // Audit update
-                SecurityManager.Audit(ObjectCommand.Update, "Contract", oldCon.ID, diff);
-
                 string[] data = PackToStringArray(this._obj);
-                return ContractDT.UpdateByID(this._obj.ID.ToString(), data);
+                // Update and audit share one transaction, as in Save.
+                DBAccess.BeginTrans();
+                if (ContractDT.UpdateByID(this._obj.ID.ToString(), data)
+                    && SecurityManager.Audit(ObjectCommand.Update, "Contract", oldCon.ID, diff))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+
+                DBAccess.RollbackTrans();
             }
 
             return false;            

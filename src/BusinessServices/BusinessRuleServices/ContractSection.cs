@@ -417,12 +417,21 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // null and both DiffContractSections and the Audit call below throw.
                 ContractSectionDTO oldContractSection = ContractSection.GetAContractSectionByCol(ContractSectionColumns.ID, _obj.ID.ToString());
                 string diffString = ContractSection.DiffContractSections(_obj, oldContractSection);
-                // The audit entry is written before the update runs and outside any transaction.
-                // If UpdateByID then fails, the entry stays even though nothing changed.
-                SecurityManager.Audit(ObjectCommand.Update, "ContractSection", oldContractSection.ID, diffString);
 
                 string[] arr = ContractSection.PackToStringArray(_obj);
-                return ContractSectionDT.UpdateByID(_obj.ID.ToString(), arr);
+                // The update and its audit record commit together, as in Save.
+                DBAccess.BeginTrans();
+                if (ContractSectionDT.UpdateByID(_obj.ID.ToString(), arr)
+                    && SecurityManager.Audit(ObjectCommand.Update, "ContractSection", oldContractSection.ID, diffString))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+                else
+                {
+                    DBAccess.RollbackTrans();
+                    return false;
+                }
             }
             else
             {

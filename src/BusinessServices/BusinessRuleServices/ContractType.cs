@@ -218,9 +218,16 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // Throws NullReferenceException in the diff when no stored row has this ID.
                 ContractTypeDTO current = GetAContractTypeByCol(ContractTypeColumns.ID, _obj.ID.ToString());
                 string changes = DiffContractTypes(_obj, current);
-                SecurityManager.Audit(ObjectCommand.Update, "ContractType", current.ID, changes);
                 string[] values = PackToStringArray(_obj);
-                return ContractTypeDT.UpdateByID(_obj.ID.ToString(), values);
+                DBAccess.BeginTrans();
+                if (ContractTypeDT.UpdateByID(_obj.ID.ToString(), values)
+                    && SecurityManager.Audit(ObjectCommand.Update, "ContractType", current.ID, changes))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+                DBAccess.RollbackTrans();
+                return false;
             }
             return false;
         }

@@ -299,12 +299,18 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 CustomerDTO oldCustomer = GetACustomerByCol(CustomerColumns.ID, _obj.ID.ToString());
 
                 string diff = DiffCustomers(_obj, oldCustomer);
-                // The audit is written before the update and outside any transaction, so it stays
-                // even if the update fails.
-                SecurityManager.Audit(ObjectCommand.Update, "Customer", oldCustomer.ID, diff);
 
                 string[] customer = PackToStringArray(_obj);
-                return (CustomerDT.UpdateByID(_obj.ID.ToString(), customer));
+                // Update and audit entry commit together or are both rolled back.
+                DBAccess.BeginTrans();
+                if (CustomerDT.UpdateByID(_obj.ID.ToString(), customer) &&
+                    SecurityManager.Audit(ObjectCommand.Update, "Customer", oldCustomer.ID, diff))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+                DBAccess.RollbackTrans();
+                return false;
             }
             return false;
         }

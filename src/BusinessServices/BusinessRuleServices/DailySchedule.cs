@@ -212,17 +212,23 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         }
         public bool Update()
         {
-            // The audit is written before the update and is not in a transaction, so a failed
-            // update still leaves its audit entry.
+            // The update and its audit entry commit together, as in Save.
             if (Validate())
             {
                 // Throws NullReferenceException in the diff when no stored row has this ID.
                 DailyScheduleDTO current = GetADailyScheduleByCol(DailyScheduleColumns.ID, _obj.ID.ToString());
                 string changes = DiffDailySchedules(_obj, current);
-                SecurityManager.Audit(ObjectCommand.Update, "DailySchedule", current.ID, changes);
                 string[] values = PackToStringArray(_obj);
                 UpdateSpots(_obj, values);
-                return DailyScheduleDT.UpdateByID(_obj.ID.ToString(), values);
+                DBAccess.BeginTrans();
+                if (DailyScheduleDT.UpdateByID(_obj.ID.ToString(), values)
+                    && SecurityManager.Audit(ObjectCommand.Update, "DailySchedule", current.ID, changes))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+                DBAccess.RollbackTrans();
+                return false;
             }
             return false;
         }

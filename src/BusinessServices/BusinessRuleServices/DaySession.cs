@@ -190,11 +190,17 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // -> new values. The record must already exist.
                 DaySessionDTO oldDaySessionDTO = GetADaySessionByCol(DaySessionColumns.ID, _obj.ID.ToString());
                 string UpdateInfo = DiffDaySessions(_obj, oldDaySessionDTO);
-                // The audit entry is written before the update and outside any transaction, so it
-                // is kept even when the update returns false.
-                SecurityManager.Audit(ObjectCommand.Update, "DaySession", oldDaySessionDTO.ID, UpdateInfo);
                 String[] DaySession = PackToStringArray(_obj);
-                return DaySessionDT.UpdateByID(_obj.ID.ToString(), DaySession);
+                // The update and its audit entry share one transaction, as in Save.
+                DBAccess.BeginTrans();
+                if (DaySessionDT.UpdateByID(_obj.ID.ToString(), DaySession) &&
+                    SecurityManager.Audit(ObjectCommand.Update, "DaySession", oldDaySessionDTO.ID, UpdateInfo))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+                else
+                { DBAccess.RollbackTrans(); return false; }
             }
             return false;
         }

@@ -193,11 +193,19 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // missing row makes oldEntity null and throws.
                 GroupDTO oldEntity = GetAGroupByCol(GroupColumns.ID, _obj.ID.ToString());
                 string diff = DiffGroups(_obj, oldEntity);
-                // This audit call is outside any transaction and its result is ignored, so it is
-                // recorded even if the update then fails.
-                Security.SecurityManager.Audit(ObjectCommand.Update, "Group", oldEntity.ID, diff);
                 string[] table = PackToStringArray(_obj);
-                return GroupDT.UpdateByID(_obj.ID.ToString(), table);
+                // The update and its audit record share one transaction, as in Save.
+                global::DataAccessServices.DBAccess.BeginTrans();
+                if (GroupDT.UpdateByID(_obj.ID.ToString(), table) && Security.SecurityManager.Audit(ObjectCommand.Update, "Group", oldEntity.ID, diff))
+                {
+                    global::DataAccessServices.DBAccess.CommitTrans();
+                    return true;
+                }
+                else
+                {
+                    global::DataAccessServices.DBAccess.RollbackTrans();
+                    return false;
+                }
             }
             else
                 return false;

@@ -242,12 +242,20 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // changes. If the ID no longer exists, oldJobCode is null and DiffJobCodes throws.
                 JobCodeDTO oldJobCode = GetAJobCodeByCol( JobCodeColumns.ID, this._obj.ID.ToString() );
                 string changes = JobCode.DiffJobCodes(_obj, oldJobCode);
-                // The audit is written outside any transaction and before the update. A failed
-                // update still leaves an audit entry.
-                SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "JobCode", oldJobCode.ID, changes);
 
                 string[] str = JobCode.PackToStringArray(this._obj);
-                return JobCodeDT.UpdateByID(_obj.ID.ToString(), str);
+                // The update and its audit record share one transaction, as in Save.
+                DataAccessServices.DBAccess.BeginTrans();
+                if (JobCodeDT.UpdateByID(_obj.ID.ToString(), str) && SecurityManager.Audit(global::BusinessObjects.ObjectCommand.Update, "JobCode", oldJobCode.ID, changes))
+                {
+                    DataAccessServices.DBAccess.CommitTrans();
+                    return true;
+                }
+                else
+                {
+                    DataAccessServices.DBAccess.RollbackTrans();
+                    return false;
+                }
             }
 
             return false;

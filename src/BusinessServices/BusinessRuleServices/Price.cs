@@ -220,10 +220,19 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // values. It assumes the ID exists, since oldPrice is dereferenced directly.
                 PriceDTO oldPrice = GetAPriceByCol(PriceColumns.ID, this._obj.ID.ToString());
                 string changes = DiffPrices(_obj, oldPrice);
-                // The audit entry is written before the update itself runs.
-                SecurityManager.Audit(ObjectCommand.Update, "Price", oldPrice.ID, changes);
                 string[] row = PackToStringArray(this._obj);
-                return PriceDT.UpdateByID(this._obj.ID.ToString(), row);
+                // The update and the audit entry share one transaction, as in Save.
+                DBAccess.BeginTrans();
+                if (PriceDT.UpdateByID(this._obj.ID.ToString(), row))
+                {
+                    if (SecurityManager.Audit(ObjectCommand.Update, "Price", oldPrice.ID, changes))
+                    {
+                        DBAccess.CommitTrans();
+                        return true;
+                    }
+                }
+                DBAccess.RollbackTrans();
+                return false;
             }
             else return false;
         }

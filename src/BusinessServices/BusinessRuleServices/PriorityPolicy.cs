@@ -251,12 +251,17 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 				PriorityPolicyDTO oDto = GetAPriorityPolicyByCol(PriorityPolicyColumns.ID, this._obj.ID.ToString());
 				//audit log
 				string log1 = DiffPriorityPolicys(this._obj, oDto);
-				// The audit is written outside any transaction and before the update, so it
-				// remains even if UpdateByID then fails.
-				SecurityManager.Audit(ObjectCommand.Update, "PriorityPolicy", oDto.ID, log1);
 
 				string[] arr = PackToStringArray(this._obj);
-				return PriorityPolicyDT.UpdateByID(this._obj.ID.ToString(), arr);
+				DBAccess.BeginTrans();
+				if (PriorityPolicyDT.UpdateByID(this._obj.ID.ToString(), arr) && SecurityManager.Audit(ObjectCommand.Update, "PriorityPolicy", oDto.ID, log1))
+				{
+					DBAccess.CommitTrans();
+					return true;
+				}
+
+				DBAccess.RollbackTrans();
+				return false;
 			}
 
 			return false;

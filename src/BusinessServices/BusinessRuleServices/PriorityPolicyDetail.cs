@@ -207,12 +207,17 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 				PriorityPolicyDetailDTO oDto = GetAPriorityPolicyDetailByCol(PriorityPolicyDetailColumns.ID, this._obj.ID.ToString());
 				//audit log
 				string log1 = DiffPriorityPolicyDetails(this._obj, oDto);
-				// The audit is written before the update and outside a transaction, so it remains
-				// even if the update fails.
-				SecurityManager.Audit(ObjectCommand.Update, "PriorityPolicyDetail", oDto.ID, log1);
 
 				string[] arr = PackToStringArray(this._obj);
-				return PriorityPolicyDetailDT.UpdateByID(this._obj.ID.ToString(), arr);
+				DBAccess.BeginTrans();
+				if (PriorityPolicyDetailDT.UpdateByID(this._obj.ID.ToString(), arr) && SecurityManager.Audit(ObjectCommand.Update, "PriorityPolicyDetail", oDto.ID, log1))
+				{
+					DBAccess.CommitTrans();
+					return true;
+				}
+
+				DBAccess.RollbackTrans();
+				return false;
 			}
 
 			return false;

@@ -182,9 +182,17 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             {
                 ProductDTO oldObj = GetAProductByCol(ProductColumns.ID, _obj.ID.ToString());
                 string diffs = DiffProducts(_obj, oldObj);
-                SecurityManager.Audit(ObjectCommand.Update, "Product", oldObj.ID, diffs);
                 string[] data = PackToStringArray(_obj);
-                return ProductDT.UpdateByID(_obj.ID.ToString(), data);
+                DBAccess.BeginTrans();
+                if (ProductDT.UpdateByID(_obj.ID.ToString(), data) &&
+               SecurityManager.Audit(ObjectCommand.Update, "Product", oldObj.ID, diffs))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+
+                DBAccess.RollbackTrans();
+                return false;
             }
             return false;
         }
