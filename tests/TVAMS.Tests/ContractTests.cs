@@ -5,6 +5,9 @@ using System.Reflection;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.BusinessServices.UCController;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
+using TVAMS.PresentationServices.Forms;
+using TVAMS.PresentationServices.UIController;
+using TVAMS.PresentationServices.ViewObjects;
 using Xunit;
 
 namespace TVAMS.Tests
@@ -101,6 +104,23 @@ namespace TVAMS.Tests
             Assert.True(Contract.GetContractByID(w.Contract.ID).CType);
             list.DetailFrm.Dispose();
             list.Dispose();
+        }
+
+        /// <summary>
+        /// A signing date typed as 1026 for 2026 is refused by the database (datetime starts in
+        /// 1753): the update fails and the audit lists no Update of the contract.
+        /// </summary>
+        [Fact]
+        public void AContractUpdateTheDatabaseRefusesLeavesNoAuditEntry()
+        {
+            var w = new World();
+            w.Contract.SignDate = new DateTime(1026, 3, 1);
+            bool ok = true;
+            IList<string> dialogs = ModalDialogs.Run(() => ok = World.UC("UCManageContractCtrl").Update(w.Contract));
+            Assert.False(ok);
+            Assert.Contains(dialogs, d => d.StartsWith("Lỗi khi thực hiện câu truy vấn sql:"));
+            IList<AuditModel> rows = Ui.Rows<AuditModel>((UIListCtrl)Ui.Create("UIAuditListCtrl"), new SearchFilter("ObjectID", "=", w.Contract.ID.ToString(), ""));
+            Assert.Equal(new[] { "Create" }, rows.Select(r => r.Action));
         }
     }
 }
