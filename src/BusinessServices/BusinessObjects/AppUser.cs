@@ -248,12 +248,14 @@ namespace TVAMS.BusinessServices.BusinessObjects
 
         /// <summary>
         /// The stored row is loaded by ID, so the user must already exist. If no row is found,
-        /// appUser is null and the next line throws.
+        /// false is returned.
         /// </summary>
         public bool Update()
         {
             string newPassword = Encrypter.Hash(_obj.Password);
             AppUserDTO appUser = GetAAppUserByCol(AppUserColumns.ID,_obj.ID.ToString());
+            if (appUser == null)
+                return false;
             string password = appUser.Password;
             if (Validate())
             {

@@ -210,6 +210,8 @@ namespace TVAMS.BusinessServices.BusinessObjects
             if (Validate())
             {
                 BangKeChungTuDTO dto = GetAPBanKeChungTyByCol(BangKeChungTuColumns.ID, _obj.ID.ToString());
+                if (dto == null)
+                    return false;
                 // Argument order matters: the in-memory object is the new value and the stored row
                 // is the old one.
                 string log = DiffPlaylists(_obj, dto);

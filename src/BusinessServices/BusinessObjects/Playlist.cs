@@ -204,14 +204,16 @@ namespace TVAMS.BusinessServices.BusinessObjects
         }
                
         /// <summary>
-        /// The audit is written only after a successful update. A missing stored row leaves
-        /// oldPlaylist null and throws in DiffPlaylists.
+        /// The audit is written only after a successful update. A missing stored row returns
+        /// false.
         /// </summary>
         public bool Update()
         {            
             if (Validate())
             {
                 PlaylistDTO oldPlaylist = GetAPlaylistByCol(PlaylistColumns.ID, _obj.ID.ToString());
+                if (oldPlaylist == null)
+                    return false;
                 string diffValues = DiffPlaylists(_obj, oldPlaylist);
                 string[] paras = PackToStringArray(_obj);                
                 if (!PlaylistDT.UpdateByID(_obj.ID.ToString(), paras))

@@ -228,8 +228,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             {
                 // The update and its audit entry commit together, as in Save and DeleteByID.
                 AdTypeDTO oldObj = GetAAdTypeByCol(AdTypeColumns.ID, _obj.ID.ToString());
-                // oldObj is null when no row has this ID, and DiffAdTypes would then throw on the
-                // first property access.
+                if (oldObj == null)
+                    return false;
                 string diff = DiffAdTypes(_obj, oldObj);
                 string[] args = PackToStringArray(_obj);
                 DBAccess.BeginTrans();

@@ -205,8 +205,10 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             if (Validate())
             {
                 // The update and its audit entry commit together. If the ID no longer exists,
-                // oldObj is null and the diff throws.
+                // oldObj is null and false is returned.
                 AdType_PriceDTO oldObj = GetAAdType_PriceByCol(AdType_PriceColumns.ID, _obj.ID.ToString());
+                if (oldObj == null)
+                    return false;
                 string audit = DiffAdType_Prices(_obj, oldObj);
 
                 string[] table = PackToStringArray(_obj);

@@ -181,8 +181,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             {
                 // Get old object for Auditing writing to database
                 AppUser_GroupDTO oldObj = GetAAppUser_GroupByCol(AppUser_GroupColumns.ID, _obj.ID.ToString());
-                // oldObj is null when no row has this ID, and then the diff throws; Update
-                // therefore expects an existing row.
+                if (oldObj == null)
+                    return false;
                 string changes = DiffAppUser_Groups(_obj, oldObj);
                 
                 string[] strArr = PackToStringArray(_obj);

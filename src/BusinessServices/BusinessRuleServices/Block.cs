@@ -306,6 +306,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // The stored block is read before the write, so the diff compares old database
                 // values with the new ones.
                 BlockDTO oldBlock = GetABlockByCol(BlockColumns.ID, _obj.ID.ToString());
+                if (oldBlock == null)
+                    return false;
 
                 string diff = DiffBlocks(_obj, oldBlock);
 

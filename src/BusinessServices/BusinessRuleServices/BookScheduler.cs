@@ -522,8 +522,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // Reads the stored state before the update so the diff and the tape-change check
                 // compare against the old values.
                 BookSchedulerDTO oldbookScheduler = GetABookSchedulerByCol(BookSchedulerColumns.ID, this._obj.ID.ToString());
+                if (oldbookScheduler == null)
+                    return false;
                 string log = DiffBookSchedulers(bookScheduler, oldbookScheduler);
-                // Throws NullReferenceException if the record no longer exists.
                 UpdateDailySch();
 
                 string[] columns = PackToStringArray(bookScheduler);
@@ -777,12 +778,13 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
         /// <summary>
         /// An audit line is written only when the update succeeded and addNum is not zero. The DB
-        /// applies addNum as a delta, not as an absolute count. Throws NullReferenceException if
-        /// bookID is unknown.
+        /// applies addNum as a delta, not as an absolute count. An unknown bookID returns false.
         /// </summary>
         internal static bool UpdateSpotNum(Guid bookID, int addNum)
         {
             BookSchedulerDTO bookScheduler = GetABookSchedulerByCol(BookSchedulerColumns.ID, bookID.ToString());
+            if (bookScheduler == null)
+                return false;
             if (!BookSchedulerDT.UpdateSpotNum(bookID.ToString(), addNum.ToString()))
                 return false;
             if (bookScheduler.SpotCount != bookScheduler.SpotCount + addNum)

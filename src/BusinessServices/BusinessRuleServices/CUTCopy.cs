@@ -198,13 +198,15 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
         /// <summary>
         /// Reads the stored row first to build the change text; if the ID does not exist objOld is
-        /// null and the diff throws.
+        /// null and false is returned.
         /// </summary>
         public bool Update()
         {
             if (this.Validate())
             {
                 CUTCopyDTO objOld = GetACUTCopyByCol(CUTCopyColumns.ID, this._obj.ID.ToString());
+                if (objOld == null)
+                    return false;
                 string v = CUTCopy.DiffChanels(this._obj, objOld);
                 string[] val = CUTCopy.PackToStringArray(this._obj);
 

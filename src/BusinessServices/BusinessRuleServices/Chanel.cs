@@ -255,6 +255,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // The stored row is read before the write so the diff shows old against new
                 // values. The update and its audit entry commit together.
                 ChanelDTO oldChanel = GetAChanelByCol(ChanelColumns.ID, _obj.ID.ToString());
+                if (oldChanel == null)
+                    return false;
                 string differences = DiffChanels(_obj, oldChanel);
                 
                 string[] fieldValues = PackToStringArray(_obj);

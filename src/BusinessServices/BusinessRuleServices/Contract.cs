@@ -322,8 +322,10 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             {
 
                 // The stored row is read before writing so the audit can record old -> new values.
-                // If the ID no longer exists, oldCon is null and DiffContracts throws.
+                // If the ID no longer exists, oldCon is null and false is returned.
                 ContractDTO oldCon = GetAContractByCol(ContractColumns.ID, this._obj.ID.ToString());
+                if (oldCon == null)
+                    return false;
                 string diff = DiffContracts(this._obj, oldCon);
 
                 string[] data = PackToStringArray(this._obj);

@@ -414,8 +414,10 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             {
                 // The row is re-read by ID so the audit diff compares against what is stored, not
                 // against the edited object. If the row no longer exists, oldContractSection is
-                // null and both DiffContractSections and the Audit call below throw.
+                // null and false is returned.
                 ContractSectionDTO oldContractSection = ContractSection.GetAContractSectionByCol(ContractSectionColumns.ID, _obj.ID.ToString());
+                if (oldContractSection == null)
+                    return false;
                 string diffString = ContractSection.DiffContractSections(_obj, oldContractSection);
 
                 string[] arr = ContractSection.PackToStringArray(_obj);

@@ -215,8 +215,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
         {
             if (Validate())
             {
-                // Throws NullReferenceException in the diff when no stored row has this ID.
                 ContractTypeDTO current = GetAContractTypeByCol(ContractTypeColumns.ID, _obj.ID.ToString());
+                if (current == null)
+                    return false;
                 string changes = DiffContractTypes(_obj, current);
                 string[] values = PackToStringArray(_obj);
                 DBAccess.BeginTrans();

@@ -297,6 +297,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             {
                 // The stored record is read before writing so the audit shows old and new values.
                 CustomerDTO oldCustomer = GetACustomerByCol(CustomerColumns.ID, _obj.ID.ToString());
+                if (oldCustomer == null)
+                    return false;
 
                 string diff = DiffCustomers(_obj, oldCustomer);
 

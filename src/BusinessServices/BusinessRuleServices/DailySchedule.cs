@@ -215,8 +215,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             // The update and its audit entry commit together, as in Save.
             if (Validate())
             {
-                // Throws NullReferenceException in the diff when no stored row has this ID.
                 DailyScheduleDTO current = GetADailyScheduleByCol(DailyScheduleColumns.ID, _obj.ID.ToString());
+                if (current == null)
+                    return false;
                 string changes = DiffDailySchedules(_obj, current);
                 string[] values = PackToStringArray(_obj);
                 UpdateSpots(_obj, values);

@@ -189,6 +189,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 // The stored row is read before it is overwritten so the audit text can show old
                 // -> new values. The record must already exist.
                 DaySessionDTO oldDaySessionDTO = GetADaySessionByCol(DaySessionColumns.ID, _obj.ID.ToString());
+                if (oldDaySessionDTO == null)
+                    return false;
                 string UpdateInfo = DiffDaySessions(_obj, oldDaySessionDTO);
                 String[] DaySession = PackToStringArray(_obj);
                 // The update and its audit entry share one transaction, as in Save.

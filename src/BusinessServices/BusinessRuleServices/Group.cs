@@ -190,8 +190,10 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             if (Validate())
             {
                 // Reads the stored row before writing so the audit text shows old -> new values; a
-                // missing row makes oldEntity null and throws.
+                // missing row makes oldEntity null and false is returned.
                 GroupDTO oldEntity = GetAGroupByCol(GroupColumns.ID, _obj.ID.ToString());
+                if (oldEntity == null)
+                    return false;
                 string diff = DiffGroups(_obj, oldEntity);
                 string[] table = PackToStringArray(_obj);
                 // The update and its audit record share one transaction, as in Save.

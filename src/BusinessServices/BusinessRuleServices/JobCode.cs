@@ -239,8 +239,10 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             if (this.Validate())
             {
                 // The old row is read before the update so the audit can record field-level
-                // changes. If the ID no longer exists, oldJobCode is null and DiffJobCodes throws.
+                // changes. If the ID no longer exists, oldJobCode is null and false is returned.
                 JobCodeDTO oldJobCode = GetAJobCodeByCol( JobCodeColumns.ID, this._obj.ID.ToString() );
+                if (oldJobCode == null)
+                    return false;
                 string changes = JobCode.DiffJobCodes(_obj, oldJobCode);
 
                 string[] str = JobCode.PackToStringArray(this._obj);

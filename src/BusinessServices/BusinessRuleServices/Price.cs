@@ -217,8 +217,10 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             if (this.Validate())
             {
                 // The stored row is read before the write so the diff compares against persisted
-                // values. It assumes the ID exists, since oldPrice is dereferenced directly.
+                // values. A missing ID gives a null oldPrice and false is returned.
                 PriceDTO oldPrice = GetAPriceByCol(PriceColumns.ID, this._obj.ID.ToString());
+                if (oldPrice == null)
+                    return false;
                 string changes = DiffPrices(_obj, oldPrice);
                 string[] row = PackToStringArray(this._obj);
                 // The update and the audit entry share one transaction, as in Save.

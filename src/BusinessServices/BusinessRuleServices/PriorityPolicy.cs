@@ -249,6 +249,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 				// The stored row is read before writing so the audit text shows the old and new
 				// values.
 				PriorityPolicyDTO oDto = GetAPriorityPolicyByCol(PriorityPolicyColumns.ID, this._obj.ID.ToString());
+				if (oDto == null)
+					return false;
 				//audit log
 				string log1 = DiffPriorityPolicys(this._obj, oDto);
 

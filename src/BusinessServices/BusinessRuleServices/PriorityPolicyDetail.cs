@@ -205,6 +205,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 			{
 				// The stored row is read first so the audit text can show what changed.
 				PriorityPolicyDetailDTO oDto = GetAPriorityPolicyDetailByCol(PriorityPolicyDetailColumns.ID, this._obj.ID.ToString());
+				if (oDto == null)
+					return false;
 				//audit log
 				string log1 = DiffPriorityPolicyDetails(this._obj, oDto);
 

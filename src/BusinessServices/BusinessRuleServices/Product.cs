@@ -181,6 +181,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             if (Validate())
             {
                 ProductDTO oldObj = GetAProductByCol(ProductColumns.ID, _obj.ID.ToString());
+                if (oldObj == null)
+                    return false;
                 string diffs = DiffProducts(_obj, oldObj);
                 string[] data = PackToStringArray(_obj);
                 DBAccess.BeginTrans();
