@@ -117,7 +117,7 @@ namespace TVAMS
                 {
                 }
             }
-            if (this._listFrm == null)
+            if (this._listFrm == null || this._listFrm.IsDisposed)
             {
                 this.toolStripButton_Print.Enabled = false;
                 this.toolStripButton_Add.Enabled = false;
