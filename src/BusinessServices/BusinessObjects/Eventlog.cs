@@ -109,16 +109,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
                     }
                     else
                         S = Convert.ToInt32(mtime * 60); //Giây
-                    if (S == 60)
-                    {
-                        S = 0;
-                        M++;
-                        if (M == 60)
-                        {
-                            M = 0;
-                            H++;
-                        }
-                    }
+                    CarrySecondsIntoMinute(ref H, ref M, ref S);
 
 
                     spot.BroadcastTime = ConvertDoubletoTime(Convert.ToDouble(value));
@@ -177,6 +168,19 @@ namespace TVAMS.BusinessServices.BusinessObjects
             }
             else
                 S = Convert.ToInt32(mtime * 60); //Giây
+            CarrySecondsIntoMinute(ref H, ref M, ref S);
+
+
+            // Each part is padded to two digits, for example 0.5104166 gives "12:15:00".
+            strtime = String.Format("{0:00}", H) + ":" + String.Format("{0:00}", M) + ":" + String.Format("{0:00}", S);
+            return strtime;
+        }
+
+        /// <summary>
+        /// Seconds rounded up to 60 carry into the minute, and 60 minutes into the hour.
+        /// </summary>
+        private static void CarrySecondsIntoMinute(ref int H, ref int M, ref int S)
+        {
             if (S == 60)
             {
                 S = 0;
@@ -187,11 +191,6 @@ namespace TVAMS.BusinessServices.BusinessObjects
                     H++;
                 }
             }
-
-
-            // Each part is padded to two digits, for example 0.5104166 gives "12:15:00".
-            strtime = String.Format("{0:00}", H) + ":" + String.Format("{0:00}", M) + ":" + String.Format("{0:00}", S);
-            return strtime;
         }
         /// <summary>
         /// Chuyển đổi giá trị kiểu string thành kiểu double
