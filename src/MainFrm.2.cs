@@ -97,8 +97,7 @@ namespace TVAMS
                 { ConnectSQL obj = new ConnectSQL(); obj.ReIndexDatabase(ProjectCache.ProjectConnectionString.SystemDatabese); MsgBox.ShowInformation(); }
 
             }
-            // Ctrl+F10 only moves focus; focusing mruEdit1 raises its Enter event, which then
-            // opens whatever name the box currently holds.
+            // Ctrl+F10 only moves focus into mruEdit1, where the name typed is opened with Enter.
             if (e.KeyCode == Keys.F10 && (ModifierKeys & Keys.Control) == Keys.Control)
             {
                 //mở nhanh form
@@ -1836,10 +1835,17 @@ namespace TVAMS
 
         private void mruEdit1_Enter(object sender, EventArgs e)
         {
-            // Entering the box opens the screen named by its current value, so focusing it,
-            // including through Ctrl+F10, opens a screen straight away.
-            MethodInvoker action = delegate { OpenMenu(ToStrings(mruEdit1.EditValue)); };
-            this.BeginInvoke(action);
+            // Entering the box, including through Ctrl+F10, only lets the user type or choose a
+            // screen name; the screen opens on the Enter key (mruEdit1_KeyDown).
+        }
+
+        private void mruEdit1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                MethodInvoker action = delegate { OpenMenu(mruEdit1.Text); };
+                this.BeginInvoke(action);
+            }
         }
         #region Open Menu
         /// <summary>
