@@ -1895,9 +1895,10 @@ namespace TVAMS
 
         private void tùyChỉnhLướiToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The flag is saved as true on every click, even when the menu item is being
-            // unchecked.
-            LocalStorage.SaveData("Editable", true);
+            // The item has no CheckOnClick, so each click flips its check here, and the flag is
+            // saved with the new state.
+            tùyChỉnhLướiToolStripMenuItem.Checked = !tùyChỉnhLướiToolStripMenuItem.Checked;
+            LocalStorage.SaveData("Editable", tùyChỉnhLướiToolStripMenuItem.Checked);
             try
             {
                 // ActiveMdiChild is null when no screen is open; the resulting
