@@ -122,5 +122,18 @@ namespace TVAMS.Tests
             IList<AuditModel> rows = Ui.Rows<AuditModel>((UIListCtrl)Ui.Create("UIAuditListCtrl"), new SearchFilter("ObjectID", "=", w.Contract.ID.ToString(), ""));
             Assert.Equal(new[] { "Create" }, rows.Select(r => r.Action));
         }
+
+        /// <summary>
+        /// A new blank contract (no number, no name yet) is refused by the required rule, not by
+        /// an exception from the uniqueness lookup.
+        /// </summary>
+        [Fact]
+        public void AContractWithoutANumberIsRefusedAsMissingIt()
+        {
+            World.Login();
+            UCManageInfoCtrl ctrl = World.UC("UCManageContractCtrl");
+            Assert.False(ctrl.Add(new ContractDTO { ID = Guid.NewGuid(), ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "" }));
+            Assert.Equal("Số hợp đồng không được để trống.", Assert.Single(ctrl.ValidationErrors));
+        }
     }
 }

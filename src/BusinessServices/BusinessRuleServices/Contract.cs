@@ -85,9 +85,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
             // Uniqueness rules look up the existing row once, at construction time, so an edit to
             // Code or Name made after this point is checked against the row found for the old
-            // value. A null Code or Name makes the lookup throw instead of yielding a rule.
-            AddRule(new ValidateCode("Code", "ID", "Mã", (ObjectDTO)GetAContractByCol(ContractColumns.Code, this._obj.Code)));
-            AddRule(new ValidateCode("Name", "ID", "Tên", (ObjectDTO)GetAContractByCol(ContractColumns.Name, this._obj.Name)));               
+            // value. A null Code or Name is not looked up; the required rules report it.
+            AddRule(new ValidateCode("Code", "ID", "Mã", this._obj.Code == null ? null : (ObjectDTO)GetAContractByCol(ContractColumns.Code, this._obj.Code)));
+            AddRule(new ValidateCode("Name", "ID", "Tên", this._obj.Name == null ? null : (ObjectDTO)GetAContractByCol(ContractColumns.Name, this._obj.Name)));               
         }
 
         #endregion
