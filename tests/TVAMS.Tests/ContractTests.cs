@@ -135,5 +135,17 @@ namespace TVAMS.Tests
             Assert.False(ctrl.Add(new ContractDTO { ID = Guid.NewGuid(), ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "" }));
             Assert.Equal("Số hợp đồng không được để trống.", Assert.Single(ctrl.ValidationErrors));
         }
+
+        /// <summary>
+        /// No rule asks for a content: a contract without one is saved and read back with an empty one.
+        /// </summary>
+        [Fact]
+        public void AContractWithoutContentIsSaved()
+        {
+            var w = new World();
+            var contract = new ContractDTO { ID = Guid.NewGuid(), Code = "HN" + w.Tag, Name = "HN" + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Description = "" };
+            World.Add(World.UC("UCManageContractCtrl"), contract);
+            Assert.Equal("", Contract.GetContractByID(contract.ID).Content);
+        }
     }
 }

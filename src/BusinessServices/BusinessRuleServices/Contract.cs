@@ -145,9 +145,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
         private static string[] PackToStringArray(ContractDTO contract)
         {
-            // Fifteen slots, one per column in the same order UnPackFromStringArray reads. Code,
-            // Name, Content and Description must be non-null or ToString throws
-            // NullReferenceException before anything is written.
+            // Fifteen slots, one per column in the same order UnPackFromStringArray reads. Code
+            // and Name must be non-null or ToString throws NullReferenceException before anything
+            // is written; a null Content or Description is stored as NULL.
             string[] data = new string[15];
 
             data[0]  = contract.ID.ToString();
@@ -164,8 +164,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             data[9]  = contract.ValidTo.ToString();
             data[10] = contract.SignSource.ToString();
             data[11] = contract.Status.ToString();
-            data[12] = contract.Content.ToString();
-            data[13] = contract.Description.ToString();
+            data[12] = contract.Content;
+            data[13] = contract.Description;
             data[14] = contract.CType.ToString();
             
             return data;
