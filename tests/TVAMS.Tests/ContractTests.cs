@@ -147,5 +147,20 @@ namespace TVAMS.Tests
             World.Add(World.UC("UCManageContractCtrl"), contract);
             Assert.Equal("", Contract.GetContractByID(contract.ID).Content);
         }
+
+        /// <summary>
+        /// The contract list loads a GRP contract and a spot one: each row keeps its own kind.
+        /// </summary>
+        [Fact]
+        public void EachListedContractKeepsItsOwnKind()
+        {
+            var w = new World();
+            var grp = new ContractDTO { ID = Guid.NewGuid(), Code = "GRP" + w.Tag, Name = "GRP" + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "", CType = true };
+            World.Add(World.UC("UCManageContractCtrl"), grp);
+            IList<ContractModel> rows = Ui.Rows<ContractModel>((UIListCtrl)Ui.Create("UIContractListCtrl"));
+            FieldInfo isRating = typeof(ContractModel).GetField("IsRating");
+            Assert.True((bool)isRating.GetValue(rows.Single(r => r.ID == grp.ID)));
+            Assert.False((bool)isRating.GetValue(rows.Single(r => r.ID == w.Contract.ID)));
+        }
     }
 }

@@ -16,10 +16,9 @@ namespace TVAMS.PresentationServices.ViewObjects
     public class ContractModel : ObjectModel
     {
         /// <summary>
-        /// This is static, so FromDTO overwrites it for every contract loaded. It reflects the last
-        /// contract converted, not this instance.
+        /// The kind of this contract as FromDTO loaded it: true for GRP, false for spot.
         /// </summary>
-        public static bool IsRating;
+        public bool IsRating;
         [Description("ID")]
         public Guid ID { get; set; }
 
@@ -178,7 +177,7 @@ namespace TVAMS.PresentationServices.ViewObjects
             {
                 model.ContractSectionID = cType.ContractSectionID;
             }
-            IsRating = dto.CType;
+            model.IsRating = dto.CType;
             return model;
         }
 
