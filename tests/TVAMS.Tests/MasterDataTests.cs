@@ -178,6 +178,27 @@ namespace TVAMS.Tests
             Assert.True(((UIListCtrl)Ui.Create("UIChanelListCtrl")).Delete(chanel.ID));
         }
 
+        /// <summary>
+        /// An empty code set after a channel was opened by ID starts a new channel: Save adds it
+        /// and leaves the opened one as it was.
+        /// </summary>
+        [Fact]
+        public void AnEmptyCodeAfterAnOpenedChanelAddsANewOne()
+        {
+            var ctrl = (UIDetailCtrl)Ui.Create("UIChanelCtrl");
+            ChanelModel first = Ui.New<ChanelModel>(ctrl);
+            first.Code = Ui.Unique("K");
+            first.Name = "Kênh cũ";
+            Guid firstID = Ui.Save(ctrl, first);
+            Ui.Open<ChanelModel>(ctrl, firstID);
+            ctrl.ObjCode = "";
+            var second = (ChanelModel)ctrl.ObjModel;
+            second.Code = Ui.Unique("K");
+            second.Name = "Kênh mới";
+            Assert.NotEqual(firstID, Ui.Save(ctrl, second));
+            Assert.Equal("Kênh cũ", Ui.Row<ChanelModel>((UIListCtrl)Ui.Create("UIChanelListCtrl"), firstID).Name);
+        }
+
         [Fact]
         public void DaySessionIsAddedEditedAndDeleted()
         {

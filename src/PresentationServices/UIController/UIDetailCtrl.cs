@@ -48,6 +48,7 @@ namespace TVAMS.PresentationServices.UIController
                 else
                 {
                     _objModel = Mapper.CreateObjectModel(_uCCtrl.GetDTOType());
+                    _objID = Guid.Empty;
                 }
             }
         }
