@@ -96,13 +96,14 @@ namespace TVAMS.DataTranslationServices.DataTranslationObjects
         public PriorityPolicyDetailDTO() { }
 
         /// <summary>
-        /// Copy constructor; SpotPos is not copied and keeps its default.
+        /// Copy constructor.
         /// </summary>
         public PriorityPolicyDetailDTO(PriorityPolicyDetailDTO obj)
         {
             _iD = obj._iD;
             _priorityPolicyID = obj._priorityPolicyID;
             _name = obj._name;
+            _spotPos = obj._spotPos;
             _unit = obj._unit;
             _policyType = obj._policyType;
             _addedPercent = obj._addedPercent;
