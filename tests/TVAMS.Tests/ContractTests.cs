@@ -122,5 +122,45 @@ namespace TVAMS.Tests
             IList<AuditModel> rows = Ui.Rows<AuditModel>((UIListCtrl)Ui.Create("UIAuditListCtrl"), new SearchFilter("ObjectID", "=", w.Contract.ID.ToString(), ""));
             Assert.Equal(new[] { "Create" }, rows.Select(r => r.Action));
         }
+
+        /// <summary>
+        /// A new blank contract (no number, no name yet) is refused by the required rule, not by
+        /// an exception from the uniqueness lookup.
+        /// </summary>
+        [Fact]
+        public void AContractWithoutANumberIsRefusedAsMissingIt()
+        {
+            World.Login();
+            UCManageInfoCtrl ctrl = World.UC("UCManageContractCtrl");
+            Assert.False(ctrl.Add(new ContractDTO { ID = Guid.NewGuid(), ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "" }));
+            Assert.Equal("Số hợp đồng không được để trống.", Assert.Single(ctrl.ValidationErrors));
+        }
+
+        /// <summary>
+        /// No rule asks for a content: a contract without one is saved and read back with an empty one.
+        /// </summary>
+        [Fact]
+        public void AContractWithoutContentIsSaved()
+        {
+            var w = new World();
+            var contract = new ContractDTO { ID = Guid.NewGuid(), Code = "HN" + w.Tag, Name = "HN" + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Description = "" };
+            World.Add(World.UC("UCManageContractCtrl"), contract);
+            Assert.Equal("", Contract.GetContractByID(contract.ID).Content);
+        }
+
+        /// <summary>
+        /// The contract list loads a GRP contract and a spot one: each row keeps its own kind.
+        /// </summary>
+        [Fact]
+        public void EachListedContractKeepsItsOwnKind()
+        {
+            var w = new World();
+            var grp = new ContractDTO { ID = Guid.NewGuid(), Code = "GRP" + w.Tag, Name = "GRP" + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "", CType = true };
+            World.Add(World.UC("UCManageContractCtrl"), grp);
+            IList<ContractModel> rows = Ui.Rows<ContractModel>((UIListCtrl)Ui.Create("UIContractListCtrl"));
+            FieldInfo isRating = typeof(ContractModel).GetField("IsRating");
+            Assert.True((bool)isRating.GetValue(rows.Single(r => r.ID == grp.ID)));
+            Assert.False((bool)isRating.GetValue(rows.Single(r => r.ID == w.Contract.ID)));
+        }
     }
 }

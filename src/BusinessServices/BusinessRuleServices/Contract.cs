@@ -85,9 +85,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
             // Uniqueness rules look up the existing row once, at construction time, so an edit to
             // Code or Name made after this point is checked against the row found for the old
-            // value. A null Code or Name makes the lookup throw instead of yielding a rule.
-            AddRule(new ValidateCode("Code", "ID", "Mã", (ObjectDTO)GetAContractByCol(ContractColumns.Code, this._obj.Code)));
-            AddRule(new ValidateCode("Name", "ID", "Tên", (ObjectDTO)GetAContractByCol(ContractColumns.Name, this._obj.Name)));               
+            // value. A null Code or Name is not looked up; the required rules report it.
+            AddRule(new ValidateCode("Code", "ID", "Mã", this._obj.Code == null ? null : (ObjectDTO)GetAContractByCol(ContractColumns.Code, this._obj.Code)));
+            AddRule(new ValidateCode("Name", "ID", "Tên", this._obj.Name == null ? null : (ObjectDTO)GetAContractByCol(ContractColumns.Name, this._obj.Name)));               
         }
 
         #endregion
@@ -145,9 +145,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
         private static string[] PackToStringArray(ContractDTO contract)
         {
-            // Fifteen slots, one per column in the same order UnPackFromStringArray reads. Code,
-            // Name, Content and Description must be non-null or ToString throws
-            // NullReferenceException before anything is written.
+            // Fifteen slots, one per column in the same order UnPackFromStringArray reads. Code
+            // and Name must be non-null or ToString throws NullReferenceException before anything
+            // is written; a null Content or Description is stored as NULL.
             string[] data = new string[15];
 
             data[0]  = contract.ID.ToString();
@@ -164,8 +164,8 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
             data[9]  = contract.ValidTo.ToString();
             data[10] = contract.SignSource.ToString();
             data[11] = contract.Status.ToString();
-            data[12] = contract.Content.ToString();
-            data[13] = contract.Description.ToString();
+            data[12] = contract.Content;
+            data[13] = contract.Description;
             data[14] = contract.CType.ToString();
             
             return data;
