@@ -158,9 +158,8 @@ namespace TVAMS.Tests
             var grp = new ContractDTO { ID = Guid.NewGuid(), Code = "GRP" + w.Tag, Name = "GRP" + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "", CType = true };
             World.Add(World.UC("UCManageContractCtrl"), grp);
             IList<ContractModel> rows = Ui.Rows<ContractModel>((UIListCtrl)Ui.Create("UIContractListCtrl"));
-            FieldInfo isRating = typeof(ContractModel).GetField("IsRating");
-            Assert.True((bool)isRating.GetValue(rows.Single(r => r.ID == grp.ID)));
-            Assert.False((bool)isRating.GetValue(rows.Single(r => r.ID == w.Contract.ID)));
+            Assert.True(rows.Single(r => r.ID == grp.ID).IsRating);
+            Assert.False(rows.Single(r => r.ID == w.Contract.ID).IsRating);
         }
     }
 }
