@@ -631,6 +631,11 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
                 DBAccess.CommitTrans();
             }
+            else
+            {
+                DBAccess.RollbackTrans();
+                return false;
+            }
 
             return true;
         }
