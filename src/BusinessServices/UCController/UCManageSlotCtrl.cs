@@ -198,8 +198,14 @@ namespace TVAMS.BusinessServices.UCController
             //Voi moi spot ma het book date no lon hon thu gian hieu luc thi chuyen spot id sang new slot roi update
             for (int i = 0; i < Spots.Count; i++)
             {
-                // Both ends are inclusive. Spots dated after to stay on the old slot even though
-                // it now ends before from.
+                // Both ends are inclusive. A spot dated after to would be left on the old slot,
+                // which now ends before from, so it refuses the split.
+                if (Spots[i].BookDate > to)
+                {
+                    DBAccess.RollbackTrans();
+                    msg = String.Format("Có spot đã được book {0:dd/MM/yyyy} nằm ngoài thời gian hiệu lực mới {1:dd/MM/yyyy} -> {2:dd/MM/yyyy}", Spots[i].BookDate, from, to);
+                    return false;
+                }
                 if (Spots[i].BookDate >= from && Spots[i].BookDate <= to)
                 {
                     Spots[i].SlotID = newSlot.ID;
