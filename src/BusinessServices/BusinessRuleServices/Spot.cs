@@ -928,11 +928,12 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                                 return true;
                             }
                         }
+
+                // A schedule move that fails partway rolls back the count changes it already made.
+                DBAccess.RollbackTrans();
+                return false;
             }
 
-            // This path is also reached when the schedule-move chain above fails partway, with the
-            // transaction still open. Any count changes it already made stay inside the same
-            // transaction, which the rollback below undoes.
             diff = DiffSpots(newSpot, oldSpot);
             if (SpotDT.UpdateByID(newSpot.ID.ToString(), lstContainValues))
                 if (BookScheduler.UpdateSpotNum(oldSpot.BookScheudlerID, GetUpdateSpotNum(oldSpot, newSpot)))
