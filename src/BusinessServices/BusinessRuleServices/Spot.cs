@@ -591,9 +591,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
         public static bool EqualPos(SpotPos pos1, char pos2)
         {
-            // Compares pos2 with the fourth character of the enum member's name, so member names
-            // such as PosA must keep the position letter at index 3.
-            char pos = DTUtil.GetEnumName(typeof(SpotPos), pos1)[3];
+            // Compares pos2 with the character at index 4 of the bracketed enum member's name
+            // ("[PosA]"), as PostionToChar reads it.
+            char pos = DTUtil.GetEnumName(typeof(SpotPos), pos1)[4];
 
             if (pos == pos2)
                 return true;
