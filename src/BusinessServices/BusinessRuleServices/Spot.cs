@@ -591,9 +591,9 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
         public static bool EqualPos(SpotPos pos1, char pos2)
         {
-            // Compares pos2 with the fourth character of the enum member's name, so member names
-            // such as PosA must keep the position letter at index 3.
-            char pos = DTUtil.GetEnumName(typeof(SpotPos), pos1)[3];
+            // Compares pos2 with the character at index 4 of the bracketed enum member's name
+            // ("[PosA]"), as PostionToChar reads it.
+            char pos = DTUtil.GetEnumName(typeof(SpotPos), pos1)[4];
 
             if (pos == pos2)
                 return true;
@@ -630,6 +630,11 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 SecurityManager.Audit(ObjectCommand.Create, "Spot", newSpot.ID, "");
 
                 DBAccess.CommitTrans();
+            }
+            else
+            {
+                DBAccess.RollbackTrans();
+                return false;
             }
 
             return true;
@@ -923,11 +928,12 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                                 return true;
                             }
                         }
+
+                // A schedule move that fails partway rolls back the count changes it already made.
+                DBAccess.RollbackTrans();
+                return false;
             }
 
-            // This path is also reached when the schedule-move chain above fails partway, with the
-            // transaction still open. Any count changes it already made stay inside the same
-            // transaction, which the rollback below undoes.
             diff = DiffSpots(newSpot, oldSpot);
             if (SpotDT.UpdateByID(newSpot.ID.ToString(), lstContainValues))
                 if (BookScheduler.UpdateSpotNum(oldSpot.BookScheudlerID, GetUpdateSpotNum(oldSpot, newSpot)))
