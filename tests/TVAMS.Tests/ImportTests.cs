@@ -149,6 +149,20 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void TNSReportWithADurationThatIsNoNumberIsReportedAndNoRowsAreHandedBack()
+        {
+            string path = Workbook("TNS",
+                ("C2", "HTV7"), ("E2", "30"), ("F2", "Chiến dịch"), ("G2", "x"), ("I2", "QC1"),
+                ("C3", "HTV7"), ("E3", "ba mươi"), ("F3", "Chiến dịch"), ("G3", "x"), ("I3", "QC2"));
+            Type t = typeof(UCManageInfoCtrl).Assembly.GetType("TVAMS.BusinessServices.UCController.UCEventLogCtrl");
+            System.Collections.IList rows = null;
+            IList<string> dialogs = ModalDialogs.Run(() => rows = (System.Collections.IList)t.GetMethod("GetReport", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Activator.CreateInstance(t, true), new object[] { "HTV7", path }));
+            Assert.Equal(new[] { ": OK" }, dialogs);
+            Assert.Empty(rows);
+        }
+
+        [Fact]
         public void VoucherRowWithAnEmptyColumnAIsImportedAndTheRowsBelowItToo()
         {
             World.Login();

@@ -13,12 +13,13 @@ namespace TVAMS.BusinessServices.BusinessObjects
 
         /// <summary>
         /// Returns the shared static list itself; each read clears and refills it, which also
-        /// changes lists returned earlier. An empty path or a failed open leaves the previous
-        /// contents.
+        /// changes lists returned earlier. An empty path, a failed open or a row that cannot be
+        /// read gives an empty list instead.
         /// </summary>
         public static System.Collections.Generic.IList<TVAMS.PresentationServices.ViewObjects.TNSReportModel> GetList(string filePath, string chanelCode) 
         {
-            ReadFromExcel(filePath, chanelCode);
+            if (!ReadFromExcel(filePath, chanelCode))
+                return new List<TNSReportModel>();
             return _items;
         }
 
@@ -76,9 +77,10 @@ namespace TVAMS.BusinessServices.BusinessObjects
             }
             catch (Exception ex)
             {
-                // Rows added before the failure stay in the list.
+                // Rows added before the failure stay in _items, but GetList does not hand them back.
                 excelApp.Quit();
                 System.Console.WriteLine(ex.Message);
+                DevExpress.XtraEditors.XtraMessageBox.Show("Không đọc được file: chi tiết lỗi: " + ex.Message);
                 return false;
             }
             ((_Workbook)excelApp.ActiveWorkbook).Close(Type.Missing, Type.Missing, Type.Missing);           
