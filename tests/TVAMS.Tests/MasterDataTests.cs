@@ -859,6 +859,21 @@ namespace TVAMS.Tests
         }
 
         /// <summary>
+        /// The second row's price (column B) exists by then, and its empty 60 s amount ends the
+        /// import: the price is not made a second time.
+        /// </summary>
+        [Fact]
+        public void PriceImport_AnEmptyAmountUnderAnExistingPriceMakesNoSecondPrice()
+        {
+            BlockModel block = NewBlock();
+            string adType = NewCoded<AdTypeModel>("UIAdTypeCtrl", "LQC");
+            Import(PriceSheet(new object[] { "19:00-19:05", block.Code, Ui.Unique("SBG"), 1000, 2000, 3000, 4000, 6000, 9000, 12000 },
+                new object[] { "19:05-19:10", block.Code, Ui.Unique("SBG"), 1000, 2000, 3000, 4000, 6000, 9000 }),
+                new DateTime(2026, 2, 1), adType, block.PriorityPolicyCode);
+            Assert.Single(Ui.Rows<PriceModel>((UIListCtrl)Ui.Create("UIPriceListCtrl")), p => p.Code == block.Code);
+        }
+
+        /// <summary>
         /// On the promotion form two programmes are picked from the programme list and a section
         /// through its customer and contract; reopened, the promotion shows them, and a programme
         /// removed is gone after the next save.

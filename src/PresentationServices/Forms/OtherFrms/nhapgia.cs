@@ -539,7 +539,7 @@ VALUES ( '" + SqlText(ID) + "'," + Unit + "," + PriceType + "," + MinDur + ","+M
             {
                 // A price code with no match leaves getPricenew without rows, so indexing it
                 // throws and the catch creates the price with column 2 as code and name. Any other
-                // exception in this block also ends in the catch.
+                // exception in this block, such as an empty amount cell, goes on to bt_start_Click.
                 string PriceID = getPricenew[0][0].ToString();
                 var AdType_PriceID = Guid.NewGuid();
                 if (createAdType_Price(AdType_PriceID, name_row, AdTypeID, PriceID))
@@ -553,7 +553,7 @@ VALUES ( '" + SqlText(ID) + "'," + Unit + "," + PriceType + "," + MinDur + ","+M
 
                 }
             }
-            catch (Exception)
+            catch (Exception) when (getPricenew == null)
             {
                 var Price_PriorityPolicyID = Guid.NewGuid().ToString();
                 if (createPrice(Price_PriorityPolicyID, PriceCode))
