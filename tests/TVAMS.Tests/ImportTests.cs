@@ -163,6 +163,22 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void PlaylistRowWithAnEmptyFileNameIsImportedAndTheRowsBelowItToo()
+        {
+            World.Login();
+            string file = "PE" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string path = Workbook("3(5)", ("A1", "Playlist 2027"),
+                ("C3", "19:00:00"), ("F3", "00:00:20"), ("B4", file), ("C4", "19:00:20"), ("F4", "00:00:20"));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            string msg;
+            try { msg = new UCImportPlaylistCtrlCaller().Import(path); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+
+            Assert.Contains("--- Tổng kết: nhập được 2 thành công, bị lỗi 0", msg);
+            Assert.Single(World.UC("UCManagePlaylistCtrl").GetDTOList().Cast<PlaylistDTO>(), x => x.FileName == file);
+        }
+
+        [Fact]
         public void VoucherRowWithAnEmptyColumnAIsImportedAndTheRowsBelowItToo()
         {
             World.Login();
