@@ -149,6 +149,36 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void TNSReportWithADurationThatIsNoNumberIsReportedAndNoRowsAreHandedBack()
+        {
+            string path = Workbook("TNS",
+                ("C2", "HTV7"), ("E2", "30"), ("F2", "Chiến dịch"), ("G2", "x"), ("I2", "QC1"),
+                ("C3", "HTV7"), ("E3", "ba mươi"), ("F3", "Chiến dịch"), ("G3", "x"), ("I3", "QC2"));
+            Type t = typeof(UCManageInfoCtrl).Assembly.GetType("TVAMS.BusinessServices.UCController.UCEventLogCtrl");
+            System.Collections.IList rows = null;
+            IList<string> dialogs = ModalDialogs.Run(() => rows = (System.Collections.IList)t.GetMethod("GetReport", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Activator.CreateInstance(t, true), new object[] { "HTV7", path }));
+            Assert.Equal(new[] { ": OK" }, dialogs);
+            Assert.Empty(rows);
+        }
+
+        [Fact]
+        public void PlaylistRowWithAnEmptyFileNameIsImportedAndTheRowsBelowItToo()
+        {
+            World.Login();
+            string file = "PE" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string path = Workbook("3(5)", ("A1", "Playlist 2027"),
+                ("C3", "19:00:00"), ("F3", "00:00:20"), ("B4", file), ("C4", "19:00:20"), ("F4", "00:00:20"));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            string msg;
+            try { msg = new UCImportPlaylistCtrlCaller().Import(path); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+
+            Assert.Contains("--- Tổng kết: nhập được 2 thành công, bị lỗi 0", msg);
+            Assert.Single(World.UC("UCManagePlaylistCtrl").GetDTOList().Cast<PlaylistDTO>(), x => x.FileName == file);
+        }
+
+        [Fact]
         public void VoucherRowWithAnEmptyColumnAIsImportedAndTheRowsBelowItToo()
         {
             World.Login();
