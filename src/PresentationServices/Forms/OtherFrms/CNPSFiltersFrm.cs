@@ -1164,8 +1164,7 @@ ORDER BY sp.BookDate, bn.StartTime,[time], bn.Name, t.Code	, sp.Ord
             return ds;
         }
         /// <summary>
-        /// from and to are ignored. The query reads FromDate and ToDate from the editors. The
-        /// format list has nine arguments for eight placeholders, so the book filter is never used.
+        /// from and to are ignored. The query reads FromDate and ToDate from the editors.
         /// </summary>
         public DataSet GetTongketQC(DateTime from, DateTime to)
         {
@@ -1180,7 +1179,7 @@ ORDER BY sp.BookDate, bn.StartTime,[time], bn.Name, t.Code	, sp.Ord
 	FROM    dbo.vwBooking b INNER JOIN
 			dbo.vwTape t ON b.BS_TapeID = t.T_ID INNER JOIN
             dbo.vwContract c on b.BS_ContractSectionID = c.CS_ID  
-    WHERE   {0} AND {1} AND {2} AND {3} AND {4} AND {5} AND {6} AND {7} and b.SP_Status in (0,1,4) 
+    WHERE   {0} AND {1} AND {2} AND {3} AND {4} AND {5} AND {6} AND {7} AND {8} and b.SP_Status in (0,1,4) 
 	GROUP BY t.T_Name, t.T_Code, t.T_Duration, b.SP_BookDate ";
             sql = String.Format(sql, Paramenterized("b.SP_BookDate", " >= ", FromDate),
                 Paramenterized("b.SP_BookDate", " <= ", ToDate),
