@@ -121,6 +121,11 @@ namespace TVAMS
         }
         public static void ExportExcelFile(string fileName, DataTable data)
         {
+            if (data.Rows.Count == 0)
+            {
+                MessageBox.Show("Không có dữ liệu");
+                return;
+            }
             if (File.Exists(fileName))
             {
                 
@@ -138,8 +143,7 @@ namespace TVAMS
                 int col = workSheet.UsedRange.Columns.Count;
                 int row = workSheet.UsedRange.Rows.Count;
 
-                // Header values come from the first row, so an empty table throws
-                // IndexOutOfRangeException here.
+                // Header values come from the first row; an empty table is turned away above.
                 workSheet.Cells[2, 3] = data.Rows[0]["Customer"];
                 workSheet.Cells[3, 3] = data.Rows[0]["Product"];
                 workSheet.Cells[5, 3] = data.Rows[0]["SP_BookDate"];
