@@ -130,6 +130,7 @@ select  c.Cus_PrintedName, c.Cus_Address, c.Cus_Phone, c.Cus_Fax, c.CS_Code, c.C
 		g.CPRP as CPRP,  (case when g.GPRP < g.MaxGRP then g.GPRP else g.MaxGRP end)*g.CPRP as GrossValue,t.STD_Spot30Ratio*g.GPRP as GRP30, e.Name as Emp 
     from vwContract c inner join vwBooking b on c.CS_ID = b.BS_ContractSectionID                               
 		inner join vwTape t on b.BS_TapeID = t.T_ID inner join GRP g on g.ContractSectionID = c.CS_ID and MONTH(g.BookMonth) = MONTH(b.SP_BookDate)
+		left join vwBlock bl on b.S_SubBlockID = bl.SB_ID and b.SP_BookDate between bl.BN_StartDate and bl.BN_EndDate
 		inner join Employee e on e.ID = c.C_EmployeeID inner join (             
 		select contractsectionID, sum(gprp) as gprp from BookScheduler bsch group by contractsectionID) book on book.contractsectionID = c.CS_ID
 					where c.C_CType = 1 and b.SP_Status in (0, 1, 4)  AND {0} AND {1} AND {2} AND {3} and {4} and {5} and {6} and {7} and {8} and {9} and {10}
