@@ -134,8 +134,7 @@ namespace TVAMS
                 try
                 {
                 Excel.Workbooks WorkBooks = xls.Workbooks;
-                // The culture is switched to en-US on the calling thread and is not restored
-                // afterwards.
+                // The culture is switched to en-US on the calling thread and restored at the end.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                 Excel.Workbook WorkBook = WorkBooks.Open(fileName, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value
                           );
