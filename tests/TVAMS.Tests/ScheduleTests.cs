@@ -5,7 +5,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.BusinessServices.UCController;
+using TVAMS.Context;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
+using TVAMS.PresentationServices.Forms.DetailFrms;
 using TVAMS.PresentationServices.UIController;
 using TVAMS.PresentationServices.ViewObjects;
 using Xunit;
@@ -78,6 +80,59 @@ namespace TVAMS.Tests
             // DailySchedulerOrderFrm's automatic sort: no other tape to swap with, so nothing moves.
             CallInternal(order, "ShortAutomated", rows);
             Assert.Equal(new[] { 1, 2, 3 }, order.GetDailySchedulerOrderList(w.AdType.Style).Select(r => r.Ord).ToArray());
+        }
+
+        /// <summary>
+        /// Opens DailySchedulerOrderFrm as the program does, an MDI child of the main window, and
+        /// logs in again once the main window is gone.
+        /// </summary>
+        private static void WithOrderForm(Action<DailySchedulerOrderFrm> use)
+        {
+            MainFrm main = null;
+            ModalDialogs.Run(() => main = new MainFrm());  // its login dialog, closed unanswered
+            try
+            {
+                main.Show();
+                use(new DailySchedulerOrderFrm());
+            }
+            finally
+            {
+                main.Dispose();
+                TVAMSContext.MainFrm = null;
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
+        }
+
+        /// <summary>
+        /// The booking grid opens the order form on one spot (here of the second CUT); on closing
+        /// the form renumbers that spot's CUT, whose order has a gap as a deleted spot leaves.
+        /// </summary>
+        [Fact]
+        public void OrderFormOpenedOnASpotRenumbersThatSpotsCutOnClose()
+        {
+            var w = new World();
+            DateTime day = new DateTime(2027, 3, 10);
+            var cut2 = new SubBlockDTO
+            {
+                ID = Guid.NewGuid(), PrintedName = "CUT", Name = "CUT2" + w.Tag, BlockID = w.Block.ID, Order = 2, MaxDuration = 60, StartDate = World.From, EndDate = World.To,
+                Status = 2, StartTime = w.Sub.StartTime, EndTime = w.Sub.EndTime, PriceID = w.Price.ID, PriorityPolicyID = w.Policy.ID, Description = "",
+            };
+            World.Add(World.UC("UCManageSubBlockCtrl"), cut2);
+            var ui = World.Open(w.NewBook(day, day).ID);
+            decimal n, p, f;
+            foreach (string cut in new[] { w.Sub.Name, cut2.Name, cut2.Name })
+                Assert.True(ui.Book(Keys.A, cut, day, "", out n, out p, out f));
+            var order = new UIDailyScheduleOrderCtrl(day, w.Chanel.Code);
+            IList<DailySchedulerOrderModel> rows = order.GetDailySchedulerOrderList(w.AdType.Style);
+            Assert.True(order.UpdateSpotOrd(rows[2].SpotID, 5));
+
+            WithOrderForm(form =>
+            {
+                form.AdType = w.AdType.Style;
+                form.Display(day, w.Chanel.Code, rows[1].SpotID);
+                form.Close();
+            });
+            Assert.Equal(new[] { 1, 1, 2 }, order.GetDailySchedulerOrderList(w.AdType.Style).Select(r => r.Ord).ToArray());
         }
 
         [Fact]

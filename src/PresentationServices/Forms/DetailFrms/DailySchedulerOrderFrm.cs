@@ -236,6 +236,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         void LoadData()
         {
             _dataSource = _uICtrl.GetDailySchedulerOrderList(AdType);
+            _bookCUT = _dataSource.IndexOf(_dataSource.FirstOrDefault(r => r.SpotID == _spotID));
             _rowColorChanged = new bool[_dataSource.Count];
             UpdateRowColors();
             gridControl1.DataSource = _dataSource;
@@ -677,8 +678,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
 
         /// <summary>
         /// Saves the focused row's edits, then writes SpotOrd for every row whose Ord differs from
-        /// it. When the form was opened for one spot, only the AdCode run around _bookCUT is
-        /// written, scanning backward and then forward from it.
+        /// it. When the form was opened for one spot, only the AdCode run around that spot's row
+        /// (_bookCUT, found by LoadData) is written, scanning backward and then forward from it; a
+        /// spot not in the list writes no order.
         /// </summary>
         private void SaveChanges()
         {
@@ -689,7 +691,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                     _uICtrl.UpdateSpot(_dataSource[this.gridView1.GetDataSourceRowIndex(gridView1.FocusedRowHandle)]);
                 }
             }
-            if (_spotID != Guid.Empty)
+            if (_spotID != Guid.Empty && _bookCUT >= 0)
             {
                 int startIndex = _bookCUT;
                 for (int i = startIndex; i >= 0; i--)
@@ -705,7 +707,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                         _uICtrl.UpdateSpotOrd(_dataSource[i].SpotID, _dataSource[i].SpotOrd);
                 }
             }
-            else
+            else if (_spotID == Guid.Empty)
             {
                 for (int i = 0; i < _dataSource.Count; i++)
                 {
