@@ -135,6 +135,32 @@ namespace TVAMS.Tests
             Assert.Equal(new[] { 1, 1, 2 }, order.GetDailySchedulerOrderList(w.AdType.Style).Select(r => r.Ord).ToArray());
         }
 
+        /// <summary>
+        /// Kiểm tra walks the neighbouring spots; after a full pass where every "same tape" pair
+        /// was accepted, the next Kiểm tra walks them again.
+        /// </summary>
+        [Fact]
+        public void RuleCheckAfterAFullPassChecksTheDayAgain()
+        {
+            var w = new World();
+            DateTime day = new DateTime(2027, 3, 11);
+            var ui = World.Open(w.NewBook(day, day).ID);
+            decimal n, p, f;
+            for (int k = 0; k < 3; k++)
+                Assert.True(ui.Book(Keys.A, w.Sub.Name, day, "", out n, out p, out f));
+            Guid spot = new UIDailyScheduleOrderCtrl(day, w.Chanel.Code).GetDailySchedulerOrderList(w.AdType.Style)[0].SpotID;
+
+            WithOrderForm(form =>
+            {
+                form.AdType = w.AdType.Style;
+                form.Display(day, w.Chanel.Code, spot);
+                MethodInfo check = typeof(DailySchedulerOrderFrm).GetMethod("CheckRule", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+                Assert.Equal(2, ModalDialogs.Run(() => check.Invoke(form, null), "Yes").Count);
+                Assert.Equal(2, ModalDialogs.Run(() => check.Invoke(form, null), "Yes").Count);
+                form.Close();
+            });
+        }
+
         [Fact]
         public void LockingADateShowsItLockedAndUnlockingFreesIt()
         {

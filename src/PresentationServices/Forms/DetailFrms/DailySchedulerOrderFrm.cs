@@ -902,7 +902,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         /// </summary>
         private void CheckRule() 
         {
-            if (currentCheck == gridView1.RowCount)
+            if (currentCheck >= gridView1.RowCount - 1)
                 currentCheck = 0;
             for (; currentCheck < gridView1.RowCount - 1; currentCheck++)
             {
