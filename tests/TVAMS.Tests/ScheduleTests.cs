@@ -161,6 +161,34 @@ namespace TVAMS.Tests
             });
         }
 
+        private static DailySchedulerOrderModel Row(string block, string cut, string tape, string time)
+        {
+            return new DailySchedulerOrderModel { Block = block, AdCode = cut, TapeCode = tape, Start_end_Time = time };
+        }
+
+        private static EventlogModel Aired(int h, int m, int s, string tape)
+        {
+            return new EventlogModel { HTime = h, MTime = m, STime = s, TapeCode = tape, Dur = "00:00:20:00" };
+        }
+
+        /// <summary>
+        /// The comparison with the playout log marks the schedule when the log has fewer lines than
+        /// the schedule (a spot not aired), and when it gives more blocks than the schedule (here the
+        /// last CUT of the day holds one spot).
+        /// </summary>
+        [Fact]
+        public void EventlogComparisonMarksTheScheduleWhenLogAndScheduleDifferInSize()
+        {
+            var ctrl = new UCManageDailyScheduleCtrl();
+            var missed = new List<DailySchedulerOrderModel> { Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B1", "C1", "T1", "19:00 - 19:05") };
+            CallInternal(ctrl, "CompareEventlog", missed, new List<EventlogModel> { Aired(19, 0, 0, "T1"), Aired(19, 0, 20, "T1") });
+            Assert.All(missed, r => Assert.Equal((int)BroadcastStatus.ErrorDaily, r.BroadcastStatus));
+
+            var day = new List<DailySchedulerOrderModel> { Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B2", "C2", "T2", "20:00 - 20:05"), Row("B2", "C3", "T3", "20:00 - 20:05") };
+            CallInternal(ctrl, "CompareEventlog", day, new List<EventlogModel> { Aired(19, 0, 0, "X"), Aired(20, 0, 0, "T2"), Aired(20, 2, 0, "T3") });
+            Assert.Equal((int)BroadcastStatus.MissTape, day[0].BroadcastStatus);
+        }
+
         [Fact]
         public void LockingADateShowsItLockedAndUnlockingFreesIt()
         {

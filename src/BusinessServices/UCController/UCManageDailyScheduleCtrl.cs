@@ -392,7 +392,7 @@ namespace TVAMS.BusinessServices.UCController
                 {
                     int numberBlockEventlog = eventLogBlock.Count;
                     int numberBlockDaily = DailyBlock.Count;
-                    if (numberBlockDaily > numberBlockEventlog)//Block nào trong Daily không có trong Eventlog thì đánh dấu là block đó bị lỗi tất cả các trạng thái phát là 2
+                    if (numberBlockDaily != numberBlockEventlog)//Block nào trong Daily không có trong Eventlog thì đánh dấu là block đó bị lỗi tất cả các trạng thái phát là 2
                     {
                         for (int i = 0; i < numberBlockDaily; i++)
                         {
@@ -867,8 +867,7 @@ namespace TVAMS.BusinessServices.UCController
         }
         /// <summary>
         /// Groups the schedule rows into blocks by Block, and inside each block into runs of
-        /// consecutive rows with the same AdCode. Row 0 must exist. When the schedule has more rows
-        /// than the log, nothing is grouped and an empty list is returned.
+        /// consecutive rows with the same AdCode. Row 0 must exist.
         /// </summary>
         public static IList<IList<IList<DailySchedulerOrderModel>>> GetDailyBlock(IList<DailySchedulerOrderModel> _dataSource, IList<EventlogModel> _eventlog) 
         {
@@ -878,7 +877,6 @@ namespace TVAMS.BusinessServices.UCController
 
             string block = _dataSource[0].Block;
             string adcode = _dataSource[0].AdCode;
-            if (_dataSource.Count <= _eventlog.Count) 
             {
                 for (int i = 0; i < _dataSource.Count; i++) 
                 {
