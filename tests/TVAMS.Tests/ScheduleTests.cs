@@ -189,6 +189,17 @@ namespace TVAMS.Tests
             Assert.Equal((int)BroadcastStatus.MissTape, day[0].BroadcastStatus);
         }
 
+        /// <summary>
+        /// A day whose last CUT holds a single spot is compared up to that spot.
+        /// </summary>
+        [Fact]
+        public void EventlogComparisonReachesASingleSpotInTheLastCut()
+        {
+            var day = new List<DailySchedulerOrderModel> { Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B1", "C2", "T2", "19:00 - 19:05") };
+            CallInternal(new UCManageDailyScheduleCtrl(), "CompareEventlog", day, new List<EventlogModel> { Aired(19, 0, 0, "T1"), Aired(19, 0, 20, "T1"), Aired(19, 2, 0, "X") });
+            Assert.Equal((int)BroadcastStatus.MissTape, day[2].BroadcastStatus);
+        }
+
         [Fact]
         public void LockingADateShowsItLockedAndUnlockingFreesIt()
         {

@@ -908,6 +908,11 @@ namespace TVAMS.BusinessServices.UCController
                            AoXViewL = new List<DailySchedulerOrderModel>();
                            AoXViewL.Add(_dataSource[i]);
                            adcode = _dataSource[i].AdCode;
+                           if (i == _dataSource.Count - 1)//nếu là dòng cuối thì đóng luôn AoXViewL và block
+                           {
+                               blockAdcode.Add(AoXViewL);
+                               blockDaily.Add(blockAdcode);
+                           }
                         }
                     }
                     else//Xét trường hợp khác Block
