@@ -200,6 +200,17 @@ namespace TVAMS.Tests
             Assert.Equal((int)BroadcastStatus.MissTape, day[2].BroadcastStatus);
         }
 
+        /// <summary>
+        /// A playout log that ends inside the first block leaves the later, unaired block marked.
+        /// </summary>
+        [Fact]
+        public void EventlogEndingBeforeTheLastBlockMarksThatBlockNotAired()
+        {
+            var day = new List<DailySchedulerOrderModel> { Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B2", "C2", "T2", "20:00 - 20:05") };
+            CallInternal(new UCManageDailyScheduleCtrl(), "CompareEventlog", day, new List<EventlogModel> { Aired(19, 0, 0, "T1"), Aired(19, 0, 20, "T1") });
+            Assert.Equal((int)BroadcastStatus.ErrorDaily, day[1].BroadcastStatus);
+        }
+
         [Fact]
         public void LockingADateShowsItLockedAndUnlockingFreesIt()
         {

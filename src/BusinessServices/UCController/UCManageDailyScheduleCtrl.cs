@@ -843,6 +843,7 @@ namespace TVAMS.BusinessServices.UCController
                                     eventLogList.Add(_eventlog[j]);
                                     BlockAdeventLog.Add(eventLogList);
                                     eventLogBlock.Add(BlockAdeventLog);
+                                    BlockAdeventLog = new List<IList<EventlogModel>>();
                                 }
                                 else//Nếu không trùng nhau thì tiến hành add 2 block này vào BlockAdeventLog và tạo ra 1 block mới eventLogList
                                 {
