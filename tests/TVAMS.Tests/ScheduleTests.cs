@@ -5,7 +5,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.BusinessServices.UCController;
+using TVAMS.Context;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
+using TVAMS.PresentationServices.Forms.DetailFrms;
 using TVAMS.PresentationServices.UIController;
 using TVAMS.PresentationServices.ViewObjects;
 using Xunit;
@@ -78,6 +80,135 @@ namespace TVAMS.Tests
             // DailySchedulerOrderFrm's automatic sort: no other tape to swap with, so nothing moves.
             CallInternal(order, "ShortAutomated", rows);
             Assert.Equal(new[] { 1, 2, 3 }, order.GetDailySchedulerOrderList(w.AdType.Style).Select(r => r.Ord).ToArray());
+        }
+
+        /// <summary>
+        /// Opens DailySchedulerOrderFrm as the program does, an MDI child of the main window, and
+        /// logs in again once the main window is gone.
+        /// </summary>
+        private static void WithOrderForm(Action<DailySchedulerOrderFrm> use)
+        {
+            MainFrm main = null;
+            ModalDialogs.Run(() => main = new MainFrm());  // its login dialog, closed unanswered
+            try
+            {
+                main.Show();
+                use(new DailySchedulerOrderFrm());
+            }
+            finally
+            {
+                main.Dispose();
+                TVAMSContext.MainFrm = null;
+                Assert.True(Ui.Login("Administrator", "admin"));
+            }
+        }
+
+        /// <summary>
+        /// The booking grid opens the order form on one spot (here of the second CUT); on closing
+        /// the form renumbers that spot's CUT, whose order has a gap as a deleted spot leaves.
+        /// </summary>
+        [Fact]
+        public void OrderFormOpenedOnASpotRenumbersThatSpotsCutOnClose()
+        {
+            var w = new World();
+            DateTime day = new DateTime(2027, 3, 10);
+            var cut2 = new SubBlockDTO
+            {
+                ID = Guid.NewGuid(), PrintedName = "CUT", Name = "CUT2" + w.Tag, BlockID = w.Block.ID, Order = 2, MaxDuration = 60, StartDate = World.From, EndDate = World.To,
+                Status = 2, StartTime = w.Sub.StartTime, EndTime = w.Sub.EndTime, PriceID = w.Price.ID, PriorityPolicyID = w.Policy.ID, Description = "",
+            };
+            World.Add(World.UC("UCManageSubBlockCtrl"), cut2);
+            var ui = World.Open(w.NewBook(day, day).ID);
+            decimal n, p, f;
+            foreach (string cut in new[] { w.Sub.Name, cut2.Name, cut2.Name })
+                Assert.True(ui.Book(Keys.A, cut, day, "", out n, out p, out f));
+            var order = new UIDailyScheduleOrderCtrl(day, w.Chanel.Code);
+            IList<DailySchedulerOrderModel> rows = order.GetDailySchedulerOrderList(w.AdType.Style);
+            Assert.True(order.UpdateSpotOrd(rows[2].SpotID, 5));
+
+            WithOrderForm(form =>
+            {
+                form.AdType = w.AdType.Style;
+                form.Display(day, w.Chanel.Code, rows[1].SpotID);
+                form.Close();
+            });
+            Assert.Equal(new[] { 1, 1, 2 }, order.GetDailySchedulerOrderList(w.AdType.Style).Select(r => r.Ord).ToArray());
+        }
+
+        /// <summary>
+        /// Kiểm tra walks the neighbouring spots; after a full pass where every "same tape" pair
+        /// was accepted, the next Kiểm tra walks them again.
+        /// </summary>
+        [Fact]
+        public void RuleCheckAfterAFullPassChecksTheDayAgain()
+        {
+            var w = new World();
+            DateTime day = new DateTime(2027, 3, 11);
+            var ui = World.Open(w.NewBook(day, day).ID);
+            decimal n, p, f;
+            for (int k = 0; k < 3; k++)
+                Assert.True(ui.Book(Keys.A, w.Sub.Name, day, "", out n, out p, out f));
+            Guid spot = new UIDailyScheduleOrderCtrl(day, w.Chanel.Code).GetDailySchedulerOrderList(w.AdType.Style)[0].SpotID;
+
+            WithOrderForm(form =>
+            {
+                form.AdType = w.AdType.Style;
+                form.Display(day, w.Chanel.Code, spot);
+                MethodInfo check = typeof(DailySchedulerOrderFrm).GetMethod("CheckRule", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+                Assert.Equal(2, ModalDialogs.Run(() => check.Invoke(form, null), "Yes").Count);
+                Assert.Equal(2, ModalDialogs.Run(() => check.Invoke(form, null), "Yes").Count);
+                form.Close();
+            });
+        }
+
+        private static DailySchedulerOrderModel Row(string block, string cut, string tape, string time)
+        {
+            return new DailySchedulerOrderModel { Block = block, AdCode = cut, TapeCode = tape, Start_end_Time = time };
+        }
+
+        private static EventlogModel Aired(int h, int m, int s, string tape)
+        {
+            return new EventlogModel { HTime = h, MTime = m, STime = s, TapeCode = tape, Dur = "00:00:20:00" };
+        }
+
+        /// <summary>
+        /// The comparison with the playout log marks the schedule when the log has fewer lines than
+        /// the schedule (a spot not aired), and when it gives more blocks than the schedule (here the
+        /// last CUT of the day holds one spot).
+        /// </summary>
+        [Fact]
+        public void EventlogComparisonMarksTheScheduleWhenLogAndScheduleDifferInSize()
+        {
+            var ctrl = new UCManageDailyScheduleCtrl();
+            var missed = new List<DailySchedulerOrderModel> { Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B1", "C1", "T1", "19:00 - 19:05") };
+            CallInternal(ctrl, "CompareEventlog", missed, new List<EventlogModel> { Aired(19, 0, 0, "T1"), Aired(19, 0, 20, "T1") });
+            Assert.All(missed, r => Assert.Equal((int)BroadcastStatus.ErrorDaily, r.BroadcastStatus));
+
+            var day = new List<DailySchedulerOrderModel> { Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B2", "C2", "T2", "20:00 - 20:05"), Row("B2", "C3", "T3", "20:00 - 20:05") };
+            CallInternal(ctrl, "CompareEventlog", day, new List<EventlogModel> { Aired(19, 0, 0, "X"), Aired(20, 0, 0, "T2"), Aired(20, 2, 0, "T3") });
+            Assert.Equal((int)BroadcastStatus.MissTape, day[0].BroadcastStatus);
+        }
+
+        /// <summary>
+        /// A day whose last CUT holds a single spot is compared up to that spot.
+        /// </summary>
+        [Fact]
+        public void EventlogComparisonReachesASingleSpotInTheLastCut()
+        {
+            var day = new List<DailySchedulerOrderModel> { Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B1", "C2", "T2", "19:00 - 19:05") };
+            CallInternal(new UCManageDailyScheduleCtrl(), "CompareEventlog", day, new List<EventlogModel> { Aired(19, 0, 0, "T1"), Aired(19, 0, 20, "T1"), Aired(19, 2, 0, "X") });
+            Assert.Equal((int)BroadcastStatus.MissTape, day[2].BroadcastStatus);
+        }
+
+        /// <summary>
+        /// A playout log that ends inside the first block leaves the later, unaired block marked.
+        /// </summary>
+        [Fact]
+        public void EventlogEndingBeforeTheLastBlockMarksThatBlockNotAired()
+        {
+            var day = new List<DailySchedulerOrderModel> { Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B2", "C2", "T2", "20:00 - 20:05") };
+            CallInternal(new UCManageDailyScheduleCtrl(), "CompareEventlog", day, new List<EventlogModel> { Aired(19, 0, 0, "T1"), Aired(19, 0, 20, "T1") });
+            Assert.Equal((int)BroadcastStatus.ErrorDaily, day[1].BroadcastStatus);
         }
 
         [Fact]

@@ -392,7 +392,7 @@ namespace TVAMS.BusinessServices.UCController
                 {
                     int numberBlockEventlog = eventLogBlock.Count;
                     int numberBlockDaily = DailyBlock.Count;
-                    if (numberBlockDaily > numberBlockEventlog)//Block nào trong Daily không có trong Eventlog thì đánh dấu là block đó bị lỗi tất cả các trạng thái phát là 2
+                    if (numberBlockDaily != numberBlockEventlog)//Block nào trong Daily không có trong Eventlog thì đánh dấu là block đó bị lỗi tất cả các trạng thái phát là 2
                     {
                         for (int i = 0; i < numberBlockDaily; i++)
                         {
@@ -843,6 +843,7 @@ namespace TVAMS.BusinessServices.UCController
                                     eventLogList.Add(_eventlog[j]);
                                     BlockAdeventLog.Add(eventLogList);
                                     eventLogBlock.Add(BlockAdeventLog);
+                                    BlockAdeventLog = new List<IList<EventlogModel>>();
                                 }
                                 else//Nếu không trùng nhau thì tiến hành add 2 block này vào BlockAdeventLog và tạo ra 1 block mới eventLogList
                                 {
@@ -867,8 +868,7 @@ namespace TVAMS.BusinessServices.UCController
         }
         /// <summary>
         /// Groups the schedule rows into blocks by Block, and inside each block into runs of
-        /// consecutive rows with the same AdCode. Row 0 must exist. When the schedule has more rows
-        /// than the log, nothing is grouped and an empty list is returned.
+        /// consecutive rows with the same AdCode. Row 0 must exist.
         /// </summary>
         public static IList<IList<IList<DailySchedulerOrderModel>>> GetDailyBlock(IList<DailySchedulerOrderModel> _dataSource, IList<EventlogModel> _eventlog) 
         {
@@ -878,7 +878,6 @@ namespace TVAMS.BusinessServices.UCController
 
             string block = _dataSource[0].Block;
             string adcode = _dataSource[0].AdCode;
-            if (_dataSource.Count <= _eventlog.Count) 
             {
                 for (int i = 0; i < _dataSource.Count; i++) 
                 {
@@ -910,6 +909,11 @@ namespace TVAMS.BusinessServices.UCController
                            AoXViewL = new List<DailySchedulerOrderModel>();
                            AoXViewL.Add(_dataSource[i]);
                            adcode = _dataSource[i].AdCode;
+                           if (i == _dataSource.Count - 1)//nếu là dòng cuối thì đóng luôn AoXViewL và block
+                           {
+                               blockAdcode.Add(AoXViewL);
+                               blockDaily.Add(blockAdcode);
+                           }
                         }
                     }
                     else//Xét trường hợp khác Block
