@@ -102,6 +102,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
 				SpotDTO spot = this._uICtrl.GetFocusedSpot(this.listBox_Spots.SelectedIndex);
 				// With no focused spot, Guid.Empty is passed and no spot is preselected.
 				Guid spotID = (spot != null) ? spot.ID : Guid.Empty;
+				// A closed order form is disposed, so the next use makes a new one with the booking's ad type.
+				if (this._dailyFrm.IsDisposed) { this._dailyFrm = new DailySchedulerOrderFrm(); this._dailyFrm.AdType = this._uICtrl.AdType; }
 				this._dailyFrm.Display(this.Date, this._uICtrl.Chanel, spotID);
 				// Repaints the current slot's row after the daily form has been used.
 				this.InvalidateRow(this.SubBlockName);

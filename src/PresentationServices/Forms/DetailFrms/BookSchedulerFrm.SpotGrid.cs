@@ -585,6 +585,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                         SpotDTO spot = _uICtrl.GetFocusedSpot(0);
                         Guid spotID;
                         spotID = spot == null ? Guid.Empty : spot.ID; 
+                        // A closed order form is disposed, so the next use makes a new one with the booking's ad type.
+                        if (_dailyFrm.IsDisposed) { _dailyFrm = new DailySchedulerOrderFrm(); _dailyFrm.AdType = _uICtrl.AdType; }
                         _dailyFrm.Display(Date, _uICtrl.Chanel, spotID);
                         InvalidateRow(SubBlockName); 
                     }

@@ -92,6 +92,8 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
 
             // AdType matches the menu items: 0 for this item, 1 for Key logo, 2 for Bảng chữ, 3
             // for Popup.
+            // A closed order form is disposed, so the next use makes a new one.
+            if (_dailySchFrm.IsDisposed) _dailySchFrm = new DailySchedulerOrderFrm();
             this._dailySchFrm.AdType = 0;
             _dailySchFrm.Display(this.SelectedDate , this.SelectedChanelCode , 0);
             // The arranger may have changed the day's schedules, so the list is searched again
@@ -140,6 +142,7 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
                 return;
             }
 
+            if (_dailySchFrm.IsDisposed) _dailySchFrm = new DailySchedulerOrderFrm();
             _dailySchFrm.Display(this.SelectedDate, this.SelectedChanelCode, 2);
         }
 
@@ -311,6 +314,7 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
                 return;
             }
 
+            if (_dailySchFrm.IsDisposed) _dailySchFrm = new DailySchedulerOrderFrm();
             this._dailySchFrm.AdType = 1;
             _dailySchFrm.Display(this.SelectedDate, this.SelectedChanelCode, 0);
             ReloadItems();
@@ -324,6 +328,7 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
                 return;
             }
 
+            if (_dailySchFrm.IsDisposed) _dailySchFrm = new DailySchedulerOrderFrm();
             this._dailySchFrm.AdType = 2;
             _dailySchFrm.Display(this.SelectedDate, this.SelectedChanelCode, 0);
             ReloadItems();
@@ -336,6 +341,7 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
                 DevExpress.XtraEditors.XtraMessageBox.Show("Bạn không có quyền sắp lịch phát sóng");
                 return;
             }
+            if (_dailySchFrm.IsDisposed) _dailySchFrm = new DailySchedulerOrderFrm();
             this._dailySchFrm.AdType = 3;
             _dailySchFrm.Display(this.SelectedDate, this.SelectedChanelCode, 0);
             ReloadItems();
