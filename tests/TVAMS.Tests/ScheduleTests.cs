@@ -190,7 +190,8 @@ namespace TVAMS.Tests
         }
 
         /// <summary>
-        /// A day whose last CUT holds a single spot is compared up to that spot.
+        /// A day whose last CUT holds a single spot is compared up to that spot, and a log of a
+        /// single line is compared too.
         /// </summary>
         [Fact]
         public void EventlogComparisonReachesASingleSpotInTheLastCut()
@@ -198,6 +199,9 @@ namespace TVAMS.Tests
             var day = new List<DailySchedulerOrderModel> { Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B1", "C1", "T1", "19:00 - 19:05"), Row("B1", "C2", "T2", "19:00 - 19:05") };
             CallInternal(new UCManageDailyScheduleCtrl(), "CompareEventlog", day, new List<EventlogModel> { Aired(19, 0, 0, "T1"), Aired(19, 0, 20, "T1"), Aired(19, 2, 0, "X") });
             Assert.Equal((int)BroadcastStatus.MissTape, day[2].BroadcastStatus);
+            var one = new List<DailySchedulerOrderModel> { Row("B1", "C1", "T1", "19:00 - 19:05") };
+            CallInternal(new UCManageDailyScheduleCtrl(), "CompareEventlog", one, new List<EventlogModel> { Aired(19, 0, 0, "X") });
+            Assert.Equal((int)BroadcastStatus.MissTape, one[0].BroadcastStatus);
         }
 
         /// <summary>
