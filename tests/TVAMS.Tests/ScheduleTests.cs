@@ -161,6 +161,46 @@ namespace TVAMS.Tests
             });
         }
 
+        /// <summary>
+        /// A double-click on the booking grid's spot list opens the order form again after it was closed (a closed form is disposed).
+        /// </summary>
+        [Fact]
+        public void SpotListDoubleClickOpensTheOrderFormAgainAfterItWasClosed()
+        {
+            var w = new World();
+            DateTime day = new DateTime(2027, 3, 12);
+            BookSchedulerDTO book = w.NewBook(day, day);
+            var ui = World.Open(book.ID);
+            decimal n, p, f;
+            for (int k = 0; k < 2; k++)
+                Assert.True(ui.Book(Keys.A, w.Sub.Name, day, "", out n, out p, out f));
+
+            WithOrderForm(_ =>
+            {
+                var list = new TVAMS.PresentationServices.Forms.ListFrms.BookSchedulerListFrm();
+                list.LoadDetailFrm();
+                list.DetailFrm.Display(book.ID);
+                var form = (BookSchedulerFrm)list.DetailFrm;
+                form.Show();
+                Func<string, object> field = name => typeof(BookSchedulerFrm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                // A click on the day's cell of the CUT lists its two spots; the first is picked.
+                var grid = form.gridControl_Booking.Controls.OfType<DataGridView>().Single();
+                DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().Single(c => day.Equals(((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).Tag));
+                grid.CurrentCell = grid[column.Index, 0];
+                CallInternal(grid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(column.Index, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+                var spots = (ListBox)field("listBox_Spots");
+                spots.SelectedIndex = 0;
+                CallInternal(form, "listBox_Spots_DoubleClick", spots, EventArgs.Empty);
+                ((Form)field("_dailyFrm")).Close();
+                // Shown again, the disposed form threw and ended the program.
+                CallInternal(form, "listBox_Spots_DoubleClick", spots, EventArgs.Empty);
+                Assert.True(((Form)field("_dailyFrm")).Visible);
+                ((Form)field("_dailyFrm")).Close();
+                form.Dispose();
+                list.Dispose();
+            });
+        }
+
         private static DailySchedulerOrderModel Row(string block, string cut, string tape, string time)
         {
             return new DailySchedulerOrderModel { Block = block, AdCode = cut, TapeCode = tape, Start_end_Time = time };
