@@ -98,6 +98,27 @@ namespace TVAMS.Tests
         {
             return (bool)Call(Create("UILoginCtrl"), "Login", user, password);
         }
+
+        /// <summary>
+        /// The main window, its login dialog closed unanswered, shown for use; afterwards it is
+        /// disposed and Administrator logs in again.
+        /// </summary>
+        public static void WithMainFrm(Action<MainFrm> use)
+        {
+            MainFrm main = null;
+            ModalDialogs.Run(() => main = new MainFrm());
+            try
+            {
+                main.Show();
+                use(main);
+            }
+            finally
+            {
+                main.Dispose();
+                TVAMS.Context.TVAMSContext.MainFrm = null;
+                Assert.True(Login("Administrator", "admin"));
+            }
+        }
     }
 
     [Collection("Database")]

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.BusinessServices.UCController;
-using TVAMS.Context;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.Forms.DetailFrms;
 using TVAMS.PresentationServices.UIController;
@@ -83,24 +82,11 @@ namespace TVAMS.Tests
         }
 
         /// <summary>
-        /// Opens DailySchedulerOrderFrm as the program does, an MDI child of the main window, and
-        /// logs in again once the main window is gone.
+        /// Opens DailySchedulerOrderFrm as the program does, an MDI child of the main window.
         /// </summary>
         private static void WithOrderForm(Action<DailySchedulerOrderFrm> use)
         {
-            MainFrm main = null;
-            ModalDialogs.Run(() => main = new MainFrm());  // its login dialog, closed unanswered
-            try
-            {
-                main.Show();
-                use(new DailySchedulerOrderFrm());
-            }
-            finally
-            {
-                main.Dispose();
-                TVAMSContext.MainFrm = null;
-                Assert.True(Ui.Login("Administrator", "admin"));
-            }
+            Ui.WithMainFrm(_ => use(new DailySchedulerOrderFrm()));
         }
 
         /// <summary>
@@ -175,7 +161,7 @@ namespace TVAMS.Tests
             for (int k = 0; k < 2; k++)
                 Assert.True(ui.Book(Keys.A, w.Sub.Name, day, "", out n, out p, out f));
 
-            WithOrderForm(_ =>
+            Ui.WithMainFrm(_ =>
             {
                 var list = new TVAMS.PresentationServices.Forms.ListFrms.BookSchedulerListFrm();
                 list.LoadDetailFrm();

@@ -145,13 +145,10 @@ namespace TVAMS.Tests
         [Fact]
         public void Logout_ToolbarLeavesTheClosedLists()
         {
-            MainFrm main = null;
-            ModalDialogs.Run(() => main = new MainFrm());  // its login dialog, closed unanswered
-            Func<string, System.Windows.Forms.ToolStripButton> button = name => (System.Windows.Forms.ToolStripButton)typeof(MainFrm)
-                .GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
-            try
+            Ui.WithMainFrm(main =>
             {
-                main.Show();
+                Func<string, System.Windows.Forms.ToolStripButton> button = name => (System.Windows.Forms.ToolStripButton)typeof(MainFrm)
+                    .GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
                 var list = new TVAMS.PresentationServices.Forms.ListFrms.CustomerListFrm();
                 typeof(MainFrm).GetProperty("ListFrm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, list, null);
                 System.Windows.Forms.Application.DoEvents();
@@ -162,13 +159,7 @@ namespace TVAMS.Tests
                 System.Windows.Forms.Application.DoEvents();
                 Assert.All(new[] { "toolStripButton_Add", "toolStripButton_Edit", "toolStripButton_Delete", "toolStripButton_Print" },
                     name => Assert.False(button(name).Enabled, name));
-            }
-            finally
-            {
-                main.Dispose();
-                TVAMSContext.MainFrm = null;
-                Assert.True(Ui.Login("Administrator", "admin"));
-            }
+            });
         }
 
         /// <summary>
@@ -178,36 +169,29 @@ namespace TVAMS.Tests
         [Fact]
         public void Login_AfterACancelledLoginShowsTheReportMenus()
         {
-            MainFrm main = null;
-            ModalDialogs.Run(() => main = new MainFrm());  // its login dialog, closed unanswered
-            Func<string, System.Windows.Forms.ToolStripMenuItem> item = name => (System.Windows.Forms.ToolStripMenuItem)typeof(MainFrm)
-                .GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
             string[] reports = { "báoCáoThốngKêToolStripMenuItem1", "báoCáoKếToánToolStripMenuItem", "báoCáoQuảngCáoToolStripMenuItem" };
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
-                foreach (var login in System.Windows.Forms.Application.OpenForms.OfType<TVAMS.PresentationServices.Forms.DetailFrms.LoginFrm>().Where(f => f.Modal).ToList())
+                timer.Tick += delegate
                 {
-                    var boxes = login.Controls.OfType<System.Windows.Forms.TextBox>().ToList();
-                    boxes[0].Text = "Administrator";
-                    boxes[1].Text = "admin";
-                    login.Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text == "Đăng nhập").PerformClick();
-                }
-            };
-            try
-            {
-                Assert.All(reports, name => Assert.False(item(name).Available, name));
-                timer.Start();
-                typeof(MainFrm).GetMethod("SetupSecurity", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, null);
-                timer.Stop();
-                Assert.All(reports, name => Assert.True(item(name).Available, name));
-            }
-            finally
-            {
-                timer.Dispose();
-                main.Dispose();
-                TVAMSContext.MainFrm = null;
-                Assert.True(Ui.Login("Administrator", "admin"));
+                    foreach (var login in System.Windows.Forms.Application.OpenForms.OfType<TVAMS.PresentationServices.Forms.DetailFrms.LoginFrm>().Where(f => f.Modal).ToList())
+                    {
+                        var boxes = login.Controls.OfType<System.Windows.Forms.TextBox>().ToList();
+                        boxes[0].Text = "Administrator";
+                        boxes[1].Text = "admin";
+                        login.Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text == "Đăng nhập").PerformClick();
+                    }
+                };
+                Ui.WithMainFrm(main =>
+                {
+                    Func<string, System.Windows.Forms.ToolStripMenuItem> item = name => (System.Windows.Forms.ToolStripMenuItem)typeof(MainFrm)
+                        .GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+                    Assert.All(reports, name => Assert.False(item(name).Available, name));
+                    timer.Start();
+                    typeof(MainFrm).GetMethod("SetupSecurity", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, null);
+                    timer.Stop();
+                    Assert.All(reports, name => Assert.True(item(name).Available, name));
+                });
             }
         }
 
