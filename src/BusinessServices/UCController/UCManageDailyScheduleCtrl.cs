@@ -832,7 +832,8 @@ namespace TVAMS.BusinessServices.UCController
                             }
                             else//Trường hợp tiến đến cuối er-rô
                             {
-                                string temp1 = string.Format("{0:00}", _eventlog[Math.Max(j - 1, 0)].HTime) + ":" + string.Format("{0:00}", _eventlog[Math.Max(j - 1, 0)].MTime) + ":" + string.Format("{0:00}", _eventlog[Math.Max(j - 1, 0)].STime) + ":00";
+                                int prev = Math.Max(j - 1, 0);//một dòng log duy nhất thì so với chính nó
+                                string temp1 = string.Format("{0:00}", _eventlog[prev].HTime) + ":" + string.Format("{0:00}", _eventlog[prev].MTime) + ":" + string.Format("{0:00}", _eventlog[prev].STime) + ":00";
                                 double ConvertTemp1 = ConvertStringtoDouble(temp1) + ConvertStringtoDouble(_eventlog[j].Dur);
                                 string temp = string.Format("{0:00}", _eventlog[j].HTime) + ":" + string.Format("{0:00}", _eventlog[j].MTime) + ":" + string.Format("{0:00}", _eventlog[j].STime) + ":00";
                                 double ConvertTemp = ConvertStringtoDouble(temp);
