@@ -858,6 +858,19 @@ namespace TVAMS.Tests
             }), periods);
         }
 
+        /// <summary>
+        /// A sub-block's price period is found by the price it names.
+        /// </summary>
+        [Fact]
+        public void SubBlockPrice_IsFoundByItsPrice()
+        {
+            var w = new World();
+            var period = new TVAMS.DataTranslationServices.DataTranslationObjects.SubBlock_PriceDTO { SubBlockID = w.Sub.ID, PriceID = w.Price.ID, FromDate = World.From, ToDate = World.To };
+            Assert.True(new TVAMS.BusinessServices.BusinessObjects.SubBlock_Price().Save(period));
+            var found = World.Static<IList<TVAMS.DataTranslationServices.DataTranslationObjects.SubBlock_PriceDTO>>(typeof(TVAMS.BusinessServices.BusinessObjects.SubBlock_Price), "GetSubBlock_PricesByPriceID", w.Price.ID);
+            Assert.Equal(period.ID, Assert.Single(found).ID);
+        }
+
         [Fact]
         public void PriceImport_CreatesSubBlockPricesThenStartsANewPeriod()
         {

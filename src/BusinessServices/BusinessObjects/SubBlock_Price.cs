@@ -237,9 +237,8 @@ namespace TVAMS.BusinessServices.BusinessObjects
             return GetSubBlock_PricesByCol(SubBlock_PriceColumns.SubBlockID, colID);
         }
 
-        public static IList<SubBlock_PriceDTO> GetSubBlock_PricesByPriceID(decimal colID)
+        public static IList<SubBlock_PriceDTO> GetSubBlock_PricesByPriceID(System.Guid colID)
         {
-            // The decimal is passed to the data layer as its culture-formatted string.
             return GetSubBlock_PricesByCol(SubBlock_PriceColumns.PriceID, colID.ToString());
         }
 
