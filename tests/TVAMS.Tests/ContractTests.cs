@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using TVAMS.BusinessServices.BusinessObjects;
 using TVAMS.BusinessServices.BusinessRuleServices;
+using TVAMS.BusinessServices.UCControllers;
 using TVAMS.BusinessServices.UCController;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.Forms;
@@ -121,6 +123,64 @@ namespace TVAMS.Tests
             Assert.Contains(dialogs, d => d.StartsWith("Lỗi khi thực hiện câu truy vấn sql:"));
             IList<AuditModel> rows = Ui.Rows<AuditModel>((UIListCtrl)Ui.Create("UIAuditListCtrl"), new SearchFilter("ObjectID", "=", w.Contract.ID.ToString(), ""));
             Assert.Equal(new[] { "Create" }, rows.Select(r => r.Action));
+        }
+
+        /// <summary>
+        /// Runs an action signed in as an account that another machine removes meanwhile, so the
+        /// audit of a change cannot find its user and throws.
+        /// </summary>
+        private static void AsARemovedAccount(World w, Action act)
+        {
+            var user = new AppUserDTO { ID = Guid.NewGuid(), UserName = "u" + w.Tag, Password = "mk1", Status = 1, ValidFromDate = new DateTime(2020, 1, 1), ValidToDate = new DateTime(2099, 1, 1), EmployeeID = w.Contract.EmployeeID };
+            Assert.True(new AppUser(user).Save());
+            Assert.True(UCLoginController.Login(user.UserName, "mk1"));
+            try
+            {
+                Assert.True(TVAMS.DataTranslationServices.DT.AppUserDT.DeleteByID(user.ID.ToString()));
+                Assert.Throws<NullReferenceException>(act);
+            }
+            finally
+            {
+                World.Login();
+            }
+        }
+
+        /// <summary>
+        /// A new contract whose audit throws is not kept (the insert is rolled back).
+        /// </summary>
+        [Fact]
+        public void AContractWhoseAuditThrowsIsNotKept()
+        {
+            var w = new World();
+            var contract = new ContractDTO { ID = Guid.NewGuid(), Code = "N" + w.Tag, Name = "N" + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "" };
+            AsARemovedAccount(w, () => World.UC("UCManageContractCtrl").Add(contract));
+            Assert.Null(Contract.GetContractByID(contract.ID));
+        }
+
+        /// <summary>
+        /// A contract delete whose audit throws is undone: the contract stays.
+        /// </summary>
+        [Fact]
+        public void AContractDeleteWhoseAuditThrowsLeavesTheContract()
+        {
+            var w = new World();
+            var contract = new ContractDTO { ID = Guid.NewGuid(), Code = "D" + w.Tag, Name = "D" + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "" };
+            World.Add(World.UC("UCManageContractCtrl"), contract);
+            AsARemovedAccount(w, () => World.UC("UCManageContractCtrl").Delete(contract.ID));
+            Assert.NotNull(Contract.GetContractByID(contract.ID));
+        }
+
+        /// <summary>
+        /// A contract update whose audit throws is undone: the stored name stays.
+        /// </summary>
+        [Fact]
+        public void AContractUpdateWhoseAuditThrowsKeepsTheStoredRow()
+        {
+            var w = new World();
+            string code = w.Contract.Code;
+            w.Contract.Code = "S" + w.Tag;
+            AsARemovedAccount(w, () => World.UC("UCManageContractCtrl").Update(w.Contract));
+            Assert.Equal(code, Contract.GetContractByID(w.Contract.ID).Code);
         }
 
         /// <summary>

@@ -247,14 +247,22 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 return false;
             }
 
-            // The delete and its audit entry commit together; if either returns false both are
-            // rolled back. An exception thrown by either call leaves the transaction open.
+            // The delete and its audit entry commit together; if either returns false or throws,
+            // both are rolled back (an exception is then passed on to the caller).
             DBAccess.BeginTrans();
-            if (ContractDT.DeleteByID(id.ToString())
-                && SecurityManager.Audit(ObjectCommand.Delete, "Contract", id, ""))
-            {                
-                DBAccess.CommitTrans();
-                return true;
+            try
+            {
+                if (ContractDT.DeleteByID(id.ToString())
+                    && SecurityManager.Audit(ObjectCommand.Delete, "Contract", id, ""))
+                {
+                    DBAccess.CommitTrans();
+                    return true;
+                }
+            }
+            catch
+            {
+                DBAccess.RollbackTrans();
+                throw;
             }
 
             DBAccess.RollbackTrans();
@@ -299,11 +307,19 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
 
                 DBAccess.BeginTrans();
                 // Insert and audit share one transaction: a failed audit also undoes the insert.
-                if (ContractDT.Insert(data)
-                    && SecurityManager.Audit(ObjectCommand.Create, "Contract", this._obj.ID, ""))
+                try
                 {
-                    DBAccess.CommitTrans();
-                    return true;
+                    if (ContractDT.Insert(data)
+                        && SecurityManager.Audit(ObjectCommand.Create, "Contract", this._obj.ID, ""))
+                    {
+                        DBAccess.CommitTrans();
+                        return true;
+                    }
+                }
+                catch
+                {
+                    DBAccess.RollbackTrans();
+                    throw;
                 }
 
                 DBAccess.RollbackTrans();
@@ -331,11 +347,19 @@ namespace TVAMS.BusinessServices.BusinessRuleServices
                 string[] data = PackToStringArray(this._obj);
                 // Update and audit share one transaction, as in Save.
                 DBAccess.BeginTrans();
-                if (ContractDT.UpdateByID(this._obj.ID.ToString(), data)
-                    && SecurityManager.Audit(ObjectCommand.Update, "Contract", oldCon.ID, diff))
+                try
                 {
-                    DBAccess.CommitTrans();
-                    return true;
+                    if (ContractDT.UpdateByID(this._obj.ID.ToString(), data)
+                        && SecurityManager.Audit(ObjectCommand.Update, "Contract", oldCon.ID, diff))
+                    {
+                        DBAccess.CommitTrans();
+                        return true;
+                    }
+                }
+                catch
+                {
+                    DBAccess.RollbackTrans();
+                    throw;
                 }
 
                 DBAccess.RollbackTrans();
