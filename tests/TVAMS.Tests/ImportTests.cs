@@ -137,6 +137,24 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void VoucherRowWithAnAmountOrADateThatDoesNotParseIsCountedAsFailedAndNotSaved()
+        {
+            World.Login();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string path = Workbook("BK",
+                ("A7", "Số CT ghi sổ"), ("H7", "Tiền NT"), ("P7", "Số CT"),
+                ("A8", "GS1"), ("H8", "một trăm"), ("O8", "2027-03-01"), ("P8", "A" + tag), ("R8", "2027-03-01"), ("U8", "2027-03-01"), ("V8", "2027-03-01"),
+                ("A9", "GS2"), ("H9", 200.0), ("O9", "mồng 2"), ("P9", "B" + tag), ("R9", "2027-03-02"), ("U9", "2027-03-02"), ("V9", "2027-03-02"));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            string msg;
+            try { msg = CallImport("UCImportBangKeCTuCtrl", path); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+
+            Assert.Contains("--- Sheet[BK]: nhập được 0 thành công, bị lỗi 2", msg);
+            Assert.DoesNotContain(World.UC("UCManageBangKeChungTuCtrl").GetDTOList().Cast<BangKeChungTuDTO>(), r => r.SoCTu.EndsWith(tag));
+        }
+
+        [Fact]
         public void EventlogTimeWhoseSecondsRoundUpCarriesIntoTheMinute()
         {
             // 12:14:59.7 as Excel's fraction of a day; its seconds round to 60.

@@ -95,8 +95,8 @@ namespace TVAMS.BusinessServices.UCController
                             string colText = Convert.ToString(ar.GetValue(1, 1));
 
                             #region
-                            // Defaults kept when a cell is blank or does not parse: empty strings,
-                            // 0 and DateTime.MinValue.
+                            // Defaults kept when a cell is blank: empty strings, 0 and
+                            // DateTime.MinValue.
                             string SoChungTuGhiSo = "";
                             string MaDoiTuong = "";
                             string TenDoiTuong = "";
@@ -122,10 +122,10 @@ namespace TVAMS.BusinessServices.UCController
                             DateTime NgayKy = DateTime.MinValue;
                             DateTime NgayKyHD = DateTime.MinValue;
                             string SoCtuVAT = "";
+                            bool parseErr = false;
                             #endregion
-                            // Each cell is read on its own and any failure is swallowed, so a bad
-                            // number or date is stored as its default instead of rejecting the
-                            // row.
+                            // Each cell is read on its own; a number or date that does not parse
+                            // sets parseErr, and the row is then counted as failed and not saved.
                             if (ar.GetValue(1, 1) != null)
                                 try
                                 {
@@ -189,7 +189,7 @@ namespace TVAMS.BusinessServices.UCController
                                 }
                                 catch
                                 {
-
+                                    parseErr = true;
                                 }
                             if (ar.GetValue(1, 8) != null)
                                 try
@@ -198,7 +198,7 @@ namespace TVAMS.BusinessServices.UCController
                                 }
                                 catch
                                 {
-
+                                    parseErr = true;
                                 }
                             if (ar.GetValue(1, 9) != null)
                                 try
@@ -243,7 +243,7 @@ namespace TVAMS.BusinessServices.UCController
                                 }
                                 catch
                                 {
-
+                                    parseErr = true;
                                 }
                             if (ar.GetValue(1, 14) != null)
                                 try
@@ -263,7 +263,7 @@ namespace TVAMS.BusinessServices.UCController
                                 }
                                 catch
                                 {
-
+                                    parseErr = true;
                                 }
                             if (ar.GetValue(1, 16) != null)
                                 try
@@ -290,7 +290,7 @@ namespace TVAMS.BusinessServices.UCController
                                 }
                                 catch
                                 {
-
+                                    parseErr = true;
                                 }
                             if (ar.GetValue(1, 19) != null)
                                 try
@@ -317,7 +317,7 @@ namespace TVAMS.BusinessServices.UCController
                                 }
                                 catch
                                 {
-
+                                    parseErr = true;
                                 }
                             if (ar.GetValue(1, 22) != null)
                                 try
@@ -326,7 +326,7 @@ namespace TVAMS.BusinessServices.UCController
                                 }
                                 catch
                                 {
-
+                                    parseErr = true;
                                 }
                             if (ar.GetValue(1, 23) != null)
                                 try
@@ -341,7 +341,9 @@ namespace TVAMS.BusinessServices.UCController
                             // Insert or update is decided by SoCTu, column P, alone; an update
                             // keeps the found record's ID.
                             BangKeChungTuDTO bkDTO = BangKeChungTu.GetBangKeChungTyBySoCTu(SoCTu) as BangKeChungTuDTO;
-                            if (bkDTO == null)
+                            if (parseErr)
+                                counterErr++;
+                            else if (bkDTO == null)
                             {
                                 if (ImportABangKeChungTu(SoChungTuGhiSo, MaDoiTuong, TenDoiTuong, DienGiai,
                                                     TKNo, TKCo, Tien, TienNTe, MaDoiTuongBuTru, TenDoiTuongBuTru,
