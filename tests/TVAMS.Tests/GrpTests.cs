@@ -35,6 +35,45 @@ namespace TVAMS.Tests
             Assert.Equal(15m, Assert.Single(GRP.GetGRPByCSID(w.Section.ID)).RequestGRP);
         }
 
+        /// <summary>
+        /// Saving a booking schedule whose GRP asks for 200 GRP at 10 % over keeps the 200 and
+        /// gives a MaxGRP of 220.
+        /// </summary>
+        [Fact]
+        public void SavingABookScheduleKeepsItsRequestedGRPAndComputesMaxGRPFromIt()
+        {
+            var w = new World();
+            var target = new TargetDTO { ID = Guid.NewGuid(), Name = "TB" + w.Tag, Note = "" };
+            var market = new MarketDTO { ID = Guid.NewGuid(), Name = "MB" + w.Tag, Note = "" };
+            World.Add(World.UC("UCManageTargetCtrl"), target);
+            World.Add(World.UC("UCManageMarketCtrl"), market);
+            var grp = new GRPDTO
+            {
+                ID = Guid.NewGuid(), TapeID = w.Tape.ID, ContractSectionID = w.Section.ID, TargetID = target.ID, MarketID = market.ID,
+                RequestGRP = 200, MaxGRP = 220, MaxGRPPercent = 10, Note = "", BookMonth = World.From, FromDate = World.From, ToDate = World.To,
+            };
+            World.Add(World.UC("UCManageGRPCtrl"), grp);
+            var book = new BookSchedulerDTO
+            {
+                ID = Guid.NewGuid(), Code = "LB" + w.Tag, Name = "Lịch " + w.Tag, TapeID = w.Tape.ID, ChanelID = w.Chanel.ID, ContractID = w.Contract.ID,
+                ContractSectionID = w.Section.ID, RegisterDate = World.From, ValidFrom = World.From, ValidToDate = World.From, Note = "", GRPID = grp.ID,
+            };
+            World.Add(World.UC("UCManageBookSchedulerCtrl"), book);
+
+            Ui.WithMainFrm(_ =>
+            {
+                var list = new TVAMS.PresentationServices.Forms.ListFrms.BookSchedulerListFrm();
+                list.LoadDetailFrm();
+                list.DetailFrm.Display(book.ID);
+                Ui.Call(list.DetailFrm, "FormToData");
+                list.DetailFrm.Dispose();
+                list.Dispose();
+            });
+            GRPDTO stored = GRP.GetGRPByID(grp.ID);
+            Assert.Equal(200m, stored.RequestGRP);
+            Assert.Equal(220m, stored.MaxGRP);
+        }
+
         [Fact]
         public void AnEmptyGRPIsRefusedAndNotSaved()
         {

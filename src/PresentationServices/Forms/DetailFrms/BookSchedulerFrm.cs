@@ -236,7 +236,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // With no target chosen, no GRP record is written at all.
             if (string.IsNullOrEmpty(buttonEditUserCtrl_Target.EditButtonText))
                 return;
-            var grpVO = new GRPModel();
+            // The stored GRP is edited in place, as GRPFrm does, so what this form does not show
+            // (the requested GRP, period and note) keeps its value.
+            var grpVO = GRPModel.FromDTO(GRP.GetGRPByID(_grpID)) ?? new GRPModel();
             grpVO.ID = _grpID;            
             grpVO.TapeCode = buttonEditUserCtrl_TapeCode.EditButtonText;
 
@@ -252,10 +254,9 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
             // stops.
             grpVO.TargetID = new Guid(buttonEditUserCtrl_Target.SelectedID);
             grpVO.MarketID = new Guid(buttonEditUserCtrl_Market.SelectedID);
-            if (ParentID != Guid.Empty)
-            {
-                grpVO.ContractSectionID = ParentID;
-            }
+            // Without a parent this is empty, so ToDTO finds the section by the code set above
+            // rather than keeping the stored one.
+            grpVO.ContractSectionID = ParentID;
             // MaxGRP is only computed when a positive percentage is set: RequestGRP 200 with
             // MaxGRPPercent 10 gives 200 * 110 / 100 = 220.
             if(spinEdit_MaxGRPPercent.Value>0)            
