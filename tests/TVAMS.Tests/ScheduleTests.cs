@@ -122,6 +122,38 @@ namespace TVAMS.Tests
         }
 
         /// <summary>
+        /// Ctrl+Down on the last spot of a CUT, whose Dịch xuống is off (moves stay in a CUT by
+        /// default), leaves the spot in its CUT.
+        /// </summary>
+        [Fact]
+        public void CtrlDownOnTheLastSpotOfACutLeavesItThereAsItsDisabledButtonDoes()
+        {
+            var w = new World();
+            DateTime day = new DateTime(2027, 3, 13);
+            var cut2 = new SubBlockDTO
+            {
+                ID = Guid.NewGuid(), PrintedName = "CUT", Name = "CUT2" + w.Tag, BlockID = w.Block.ID, Order = 2, MaxDuration = 60, StartDate = World.From, EndDate = World.To,
+                Status = 2, StartTime = w.Sub.StartTime, EndTime = w.Sub.EndTime, PriceID = w.Price.ID, PriorityPolicyID = w.Policy.ID, Description = "",
+            };
+            World.Add(World.UC("UCManageSubBlockCtrl"), cut2);
+            var ui = World.Open(w.NewBook(day, day).ID);
+            decimal n, p, f;
+            foreach (string cut in new[] { w.Sub.Name, cut2.Name })
+                Assert.True(ui.Book(Keys.A, cut, day, "", out n, out p, out f));
+            var order = new UIDailyScheduleOrderCtrl(day, w.Chanel.Code);
+            Guid spot = order.GetDailySchedulerOrderList(w.AdType.Style)[0].SpotID;
+
+            WithOrderForm(form =>
+            {
+                form.AdType = w.AdType.Style;
+                form.Display(day, w.Chanel.Code, spot);
+                ModalDialogs.Run(() => CallInternal(form, "gridView1_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.Down)), "Yes");
+                form.Close();
+            });
+            Assert.Equal(w.Sub.Name, order.GetDailySchedulerOrderList(w.AdType.Style).Single(r => r.SpotID == spot).AdCode);
+        }
+
+        /// <summary>
         /// Kiểm tra walks the neighbouring spots; after a full pass where every "same tape" pair
         /// was accepted, the next Kiểm tra walks them again.
         /// </summary>

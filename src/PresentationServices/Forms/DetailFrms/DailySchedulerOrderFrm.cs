@@ -1013,8 +1013,10 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
         }
 
         /// <summary>
-        /// Ctrl+Up or Ctrl+Down moves the spot. Handled is set so the grid does not also move
-        /// focus.
+        /// Ctrl+Up or Ctrl+Down moves the spot as the move button of that direction does, only while
+        /// that button is enabled: not on a locked day or in compare mode, nor past the spot's CUT
+        /// (its Block when AllowMoveSpotsInBlock is set). Handled is set so the grid does not also
+        /// move focus.
         /// </summary>
         private void gridView1_KeyDown(object sender, KeyEventArgs e)
         {
@@ -1028,7 +1030,8 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
                         direction = SpotDirection.Down;
                     else
                         return;
-                MoveSpot(direction);
+                if ((direction == SpotDirection.Up ? barButtonItem_MoveUp : barButtonItem_MoveDown).Enabled)
+                    MoveSpot(direction);
                 e.Handled = true;
                 return;
             }
