@@ -1877,8 +1877,7 @@ bk.SP_BookDate as SpotDate,cn.Code as ChanelCode,
 
         /// <summary>
         /// Runs CNPS2, merges it into month-grid rows, then scales the per-spot amounts by the
-        /// number of spot letters in the row. The budget sums the unscaled TongCongInVAT values,
-        /// one per merged row.
+        /// number of spot letters in the row. The budget sums the rows' scaled TongCongInVAT totals.
         /// </summary>
         private void GetBangKeChiTietDS(out DataTable dtCNPS, out BangKeChiTiet_Jalvilia rpt)
         {
@@ -1914,9 +1913,8 @@ bk.SP_BookDate as SpotDate,cn.Code as ChanelCode,
                     }
                 }
                 dtCNPS.Rows[i]["SpotCount"] = spots;
-                // budget is read before the next lines multiply TongCongInVAT. Moving this line
-                // below them would turn the budget into the spot-weighted total.
-                budget += double.Parse(dtCNPS.Rows[i]["TongCongInVAT"].ToString());
+                // budget adds the row's total: the per-spot TongCongInVAT times the row's spots.
+                budget += double.Parse(dtCNPS.Rows[i]["TongCongInVAT"].ToString()) * spots;
                 // double.Parse throws on DBNull. Rows where every part of the amount is NULL would
                 // fail here.
                 dtCNPS.Rows[i]["TongCong"] = double.Parse(dtCNPS.Rows[i]["TongCong"].ToString()) * spots;
