@@ -3003,7 +3003,7 @@ bk.SP_BookDate as SpotDate,cn.Code as ChanelCode,
         public DataSet GetBangTongKetTVC()
         {
             string sql = String.Format(@"SELECT distinct b.SP_BookDate as BookDate, pg.Name as ProgramName,
-	                            case when t.T_Duration = 10 then 1 else 0 end as TVC10,
+	                            case when t.T_Duration = 10 then sum(1) else 0 end as TVC10,
 	                            case when t.T_Duration = 15 then sum(1) else 0 end as TVC15,
 	                            case when t.T_Duration = 30 then sum(1) else 0 end as TVC30,
 	                            case when t.T_Duration = 45 then sum(1) else 0 end as TVC45,
