@@ -462,7 +462,7 @@ WHERE PriceDetail.id = '" + SqlText(id) + "'";
             string onlstValidDateTime =
 @"INSERT INTO PriceDetail (ID,Unit,PriceType,MinDur,MaxDur,Amount,AdType_PriceID,AdType,FromDate,ToDate)  
 VALUES ( '" + SqlText(ID) + "'," + Unit + "," + PriceType + "," + MinDur + ","+MaxDur+",'" + SqlText(Amount) + "','" + SqlText(AdType_PriceID) + "'," +
-            ad_type + ",'" + FromDate.Year+" - " + FromDate.Month+ " - " + FromDate.Day + "','2099-01-01' )";
+            ad_type + ",'" + FromDate.ToString("yyyy-MM-dd") + "','2099-01-01' )";
             return onlstValidDateTime;
         }
         //update PriceDetail cu neu gia moi nhieu hon gia cu
