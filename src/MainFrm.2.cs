@@ -1821,8 +1821,8 @@ namespace TVAMS
         private void mruEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
 
-            // The editor button's caption is used as the screen name to open.
-            MethodInvoker action = delegate { OpenMenu(e.Button.Caption); };
+            // The name typed or chosen in the box is the screen name to open, as with Enter.
+            MethodInvoker action = delegate { OpenMenu(mruEdit1.Text); };
             // BeginInvoke defers the opening until the current button event has finished, so the
             // new child form is created after the editor's own event handling is done.
             this.BeginInvoke(action);
@@ -1836,7 +1836,7 @@ namespace TVAMS
         private void mruEdit1_Enter(object sender, EventArgs e)
         {
             // Entering the box, including through Ctrl+F10, only lets the user type or choose a
-            // screen name; the screen opens on the Enter key (mruEdit1_KeyDown).
+            // screen name; the screen opens on the Enter key (mruEdit1_KeyDown) or the box's button.
         }
 
         private void mruEdit1_KeyDown(object sender, KeyEventArgs e)
