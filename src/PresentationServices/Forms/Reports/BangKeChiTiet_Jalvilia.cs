@@ -34,7 +34,7 @@ namespace TVAMS.PresentationServices.Forms.Reports
         }
 
         /// <summary>
-        /// The budget: the sum of the rows' per-spot amounts including VAT.
+        /// The budget: the sum of the rows' totals including VAT.
         /// </summary>
         public double buget { get; set; }
     }
