@@ -126,6 +126,15 @@ namespace TVAMS.Tests
         }
 
         /// <summary>
+        /// A new contract of the world's customer, employee and type, numbered and named code + tag,
+        /// valid over the world's period.
+        /// </summary>
+        private static ContractDTO NewContract(World w, string code)
+        {
+            return new ContractDTO { ID = Guid.NewGuid(), Code = code + w.Tag, Name = code + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "" };
+        }
+
+        /// <summary>
         /// Runs an action signed in as an account that another machine removes meanwhile, so the
         /// audit of a change cannot find its user and throws.
         /// </summary>
@@ -152,7 +161,7 @@ namespace TVAMS.Tests
         public void AContractWhoseAuditThrowsIsNotKept()
         {
             var w = new World();
-            var contract = new ContractDTO { ID = Guid.NewGuid(), Code = "N" + w.Tag, Name = "N" + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "" };
+            ContractDTO contract = NewContract(w, "N");
             AsARemovedAccount(w, () => World.UC("UCManageContractCtrl").Add(contract));
             Assert.Null(Contract.GetContractByID(contract.ID));
         }
@@ -164,7 +173,7 @@ namespace TVAMS.Tests
         public void AContractDeleteWhoseAuditThrowsLeavesTheContract()
         {
             var w = new World();
-            var contract = new ContractDTO { ID = Guid.NewGuid(), Code = "D" + w.Tag, Name = "D" + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "" };
+            ContractDTO contract = NewContract(w, "D");
             World.Add(World.UC("UCManageContractCtrl"), contract);
             AsARemovedAccount(w, () => World.UC("UCManageContractCtrl").Delete(contract.ID));
             Assert.NotNull(Contract.GetContractByID(contract.ID));
@@ -203,7 +212,8 @@ namespace TVAMS.Tests
         public void AContractWithoutContentIsSaved()
         {
             var w = new World();
-            var contract = new ContractDTO { ID = Guid.NewGuid(), Code = "HN" + w.Tag, Name = "HN" + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Description = "" };
+            ContractDTO contract = NewContract(w, "HN");
+            contract.Content = null;
             World.Add(World.UC("UCManageContractCtrl"), contract);
             Assert.Equal("", Contract.GetContractByID(contract.ID).Content);
         }
@@ -215,7 +225,8 @@ namespace TVAMS.Tests
         public void EachListedContractKeepsItsOwnKind()
         {
             var w = new World();
-            var grp = new ContractDTO { ID = Guid.NewGuid(), Code = "GRP" + w.Tag, Name = "GRP" + w.Tag, CustomerID = w.Customer.ID, EmployeeID = w.Contract.EmployeeID, ContractTypeID = w.ContractType.ID, SignDate = World.From, ValidFrom = World.From, ValidTo = World.To, Content = "", Description = "", CType = true };
+            ContractDTO grp = NewContract(w, "GRP");
+            grp.CType = true;
             World.Add(World.UC("UCManageContractCtrl"), grp);
             IList<ContractModel> rows = Ui.Rows<ContractModel>((UIListCtrl)Ui.Create("UIContractListCtrl"));
             Assert.True(rows.Single(r => r.ID == grp.ID).IsRating);

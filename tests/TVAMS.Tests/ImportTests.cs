@@ -35,13 +35,19 @@ namespace TVAMS.Tests
             return path;
         }
 
+        /// <summary>
+        /// Runs an import controller's Import on a file and gives back its message; the thread
+        /// culture the import sets is put back after.
+        /// </summary>
         internal static string CallImport(string ctrlName, string path)
         {
             Type t = typeof(UCManageInfoCtrl).Assembly.GetType("TVAMS.BusinessServices.UCController." + ctrlName);
             object ctrl = Activator.CreateInstance(t, true);
             object[] args = { path, "" };
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             try { t.GetMethod("Import", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(ctrl, args); }
             catch (TargetInvocationException e) { throw e.InnerException; }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
             return (string)args[1];
         }
 
@@ -53,10 +59,7 @@ namespace TVAMS.Tests
             string path = Workbook("3(4)",
                 ("A1", "Playlist 2027"),
                 ("B3", file), ("C3", "19:00:00"), ("D3", "00:00:00"), ("E3", "00:00:20"), ("F3", "00:00:20"), ("H3", "ghi chú"));
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            string msg;
-            try { msg = new UCImportPlaylistCtrlCaller().Import(path); }
-            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            string msg = CallImport("UCImportPlaylistCtrl", path);
 
             Assert.Contains("--- Sheet[3(4)]: nhập được 1 thành công, bị lỗi 0", msg);
             PlaylistDTO row = World.UC("UCManagePlaylistCtrl").GetDTOList().Cast<PlaylistDTO>().Single(x => x.FileName == file);
@@ -145,10 +148,7 @@ namespace TVAMS.Tests
                 ("A7", "Số CT ghi sổ"), ("H7", "Tiền NT"), ("P7", "Số CT"),
                 ("A8", "GS1"), ("H8", "một trăm"), ("O8", "2027-03-01"), ("P8", "A" + tag), ("R8", "2027-03-01"), ("U8", "2027-03-01"), ("V8", "2027-03-01"),
                 ("A9", "GS2"), ("H9", 200.0), ("O9", "mồng 2"), ("P9", "B" + tag), ("R9", "2027-03-02"), ("U9", "2027-03-02"), ("V9", "2027-03-02"));
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            string msg;
-            try { msg = CallImport("UCImportBangKeCTuCtrl", path); }
-            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            string msg = CallImport("UCImportBangKeCTuCtrl", path);
 
             Assert.Contains("--- Sheet[BK]: nhập được 0 thành công, bị lỗi 2", msg);
             Assert.DoesNotContain(World.UC("UCManageBangKeChungTuCtrl").GetDTOList().Cast<BangKeChungTuDTO>(), r => r.SoCTu.EndsWith(tag));
@@ -187,10 +187,7 @@ namespace TVAMS.Tests
             string file = "PE" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string path = Workbook("3(5)", ("A1", "Playlist 2027"),
                 ("C3", "19:00:00"), ("F3", "00:00:20"), ("B4", file), ("C4", "19:00:20"), ("F4", "00:00:20"));
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            string msg;
-            try { msg = new UCImportPlaylistCtrlCaller().Import(path); }
-            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            string msg = CallImport("UCImportPlaylistCtrl", path);
 
             Assert.Contains("--- Tổng kết: nhập được 2 thành công, bị lỗi 0", msg);
             Assert.Single(World.UC("UCManagePlaylistCtrl").GetDTOList().Cast<PlaylistDTO>(), x => x.FileName == file);
@@ -205,10 +202,7 @@ namespace TVAMS.Tests
                 ("A7", "Số CT ghi sổ"), ("H7", "Tiền NT"), ("P7", "Số CT"),
                 ("D8", "chi"), ("H8", 100.0), ("O8", "2027-03-01"), ("P8", "A" + tag), ("R8", "2027-03-01"), ("U8", "2027-03-01"), ("V8", "2027-03-01"),
                 ("A9", "GS2"), ("D9", "thu"), ("H9", 200.0), ("O9", "2027-03-02"), ("P9", "B" + tag), ("R9", "2027-03-02"), ("U9", "2027-03-02"), ("V9", "2027-03-02"));
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            string msg;
-            try { msg = CallImport("UCImportBangKeCTuCtrl", path); }
-            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            string msg = CallImport("UCImportBangKeCTuCtrl", path);
 
             Assert.Contains("--- Sheet[BK]: nhập được 2 thành công, bị lỗi 0", msg);
             var rows = World.UC("UCManageBangKeChungTuCtrl").GetDTOList().Cast<BangKeChungTuDTO>().Where(r => r.SoCTu.EndsWith(tag)).OrderBy(r => r.SoCTu).ToList();

@@ -90,6 +90,20 @@ namespace TVAMS.Tests
         }
 
         /// <summary>
+        /// Adds a second CUT to the world's block, after w.Sub and with its hours.
+        /// </summary>
+        private static SubBlockDTO AddSecondCut(World w)
+        {
+            var cut2 = new SubBlockDTO
+            {
+                ID = Guid.NewGuid(), PrintedName = "CUT", Name = "CUT2" + w.Tag, BlockID = w.Block.ID, Order = 2, MaxDuration = 60, StartDate = World.From, EndDate = World.To,
+                Status = 2, StartTime = w.Sub.StartTime, EndTime = w.Sub.EndTime, PriceID = w.Price.ID, PriorityPolicyID = w.Policy.ID, Description = "",
+            };
+            World.Add(World.UC("UCManageSubBlockCtrl"), cut2);
+            return cut2;
+        }
+
+        /// <summary>
         /// The booking grid opens the order form on one spot (here of the second CUT); on closing
         /// the form renumbers that spot's CUT, whose order has a gap as a deleted spot leaves.
         /// </summary>
@@ -98,12 +112,7 @@ namespace TVAMS.Tests
         {
             var w = new World();
             DateTime day = new DateTime(2027, 3, 10);
-            var cut2 = new SubBlockDTO
-            {
-                ID = Guid.NewGuid(), PrintedName = "CUT", Name = "CUT2" + w.Tag, BlockID = w.Block.ID, Order = 2, MaxDuration = 60, StartDate = World.From, EndDate = World.To,
-                Status = 2, StartTime = w.Sub.StartTime, EndTime = w.Sub.EndTime, PriceID = w.Price.ID, PriorityPolicyID = w.Policy.ID, Description = "",
-            };
-            World.Add(World.UC("UCManageSubBlockCtrl"), cut2);
+            SubBlockDTO cut2 = AddSecondCut(w);
             var ui = World.Open(w.NewBook(day, day).ID);
             decimal n, p, f;
             foreach (string cut in new[] { w.Sub.Name, cut2.Name, cut2.Name })
@@ -130,12 +139,7 @@ namespace TVAMS.Tests
         {
             var w = new World();
             DateTime day = new DateTime(2027, 3, 13);
-            var cut2 = new SubBlockDTO
-            {
-                ID = Guid.NewGuid(), PrintedName = "CUT", Name = "CUT2" + w.Tag, BlockID = w.Block.ID, Order = 2, MaxDuration = 60, StartDate = World.From, EndDate = World.To,
-                Status = 2, StartTime = w.Sub.StartTime, EndTime = w.Sub.EndTime, PriceID = w.Price.ID, PriorityPolicyID = w.Policy.ID, Description = "",
-            };
-            World.Add(World.UC("UCManageSubBlockCtrl"), cut2);
+            SubBlockDTO cut2 = AddSecondCut(w);
             var ui = World.Open(w.NewBook(day, day).ID);
             decimal n, p, f;
             foreach (string cut in new[] { w.Sub.Name, cut2.Name })
@@ -362,13 +366,6 @@ namespace TVAMS.Tests
         public bool ImportAPlaylist(string fileName, string onAir, string sIn, string sOut, string duration, string note, DateTime date)
         {
             return (bool)T.GetMethod("ImportAPlaylist").Invoke(Ctrl, new object[] { fileName, onAir, sIn, sOut, duration, note, date });
-        }
-
-        public string Import(string path)
-        {
-            object[] args = { path, "" };
-            T.GetMethod("Import", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ctrl, args);
-            return (string)args[1];
         }
     }
 }
